@@ -1,0 +1,56 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Control_System.UControle
+{
+    public partial class userSettingDefaultBill : UserControl
+    {
+        public userSettingDefaultBill()
+        {
+            InitializeComponent();
+        }
+
+        #region private
+        /// <summary>
+        /// The Tag names the form class to open, for example "SettingInvoice_frm".
+        /// </summary>
+        void Opne_Click(object sender, EventArgs e) { var MyTag = (((Control)sender).Tag).ToString(); checkOpen(MyTag); }
+
+        void checkOpen(string FormName)
+        {
+            try
+            {
+                if (System.Windows.Forms.Application.OpenForms[FormName] != null)
+                {
+                    System.Windows.Forms.Application.OpenForms[FormName].WindowState = System.Windows.Forms.FormWindowState.Normal;
+                }
+                else
+                {
+                    // Only the first type in this assembly with that simple name is used. An
+                    // unknown name does nothing.
+                    Type close_type = System.Linq.Enumerable.FirstOrDefault<Type>(System.Reflection.Assembly.GetExecutingAssembly().GetTypes(), (Type x) => x.Name == FormName);
+                    if (close_type == null)
+                    {
+                        return;
+                    }
+                    else
+                    {
+                        Form openFriend = Activator.CreateInstance(close_type) as Form;
+                        PL.frmMain frmMainOpen = (System.Windows.Forms.Application.OpenForms["frmMain"]) as PL.frmMain;
+                        // Owned by the main window, the new form stays above it and minimizes with
+                        // it. If frmMain is not open, the form has no owner.
+                        openFriend.Owner = System.Windows.Forms.Application.OpenForms["frmMain"];
+                        openFriend.Show();
+                        openFriend.BringToFront();
+                        this.Hide();
+                    }
+                }
+            }
+            catch (Exception ex) { MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Hand); }
+            finally { }
+        }
+
+        #endregion
+    }
+}

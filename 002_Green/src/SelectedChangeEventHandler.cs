@@ -1,0 +1,14 @@
+using System;
+
+namespace Green
+{
+    /// <summary>
+    /// Event data for a selection change, giving the chosen index, its value and its shown text.
+    /// </summary>
+    public class SelectedChangeEventHandler : EventArgs
+    {
+        public int SelectedIndex { get; set; }
+        public string SelectedValue { get; set; }
+        public string Text { get; set; }
+    }
+}
