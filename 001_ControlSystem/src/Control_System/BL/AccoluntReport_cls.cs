@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
-using Control_System.DAL.EndDayClasses;
 using System.Windows.Forms;
 using Control_System.DAL;
 

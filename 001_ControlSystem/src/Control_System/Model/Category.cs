@@ -1,4 +1,3 @@
-using Control_System.connection;
 using System.ComponentModel;
 using System.Data.SqlClient;
 

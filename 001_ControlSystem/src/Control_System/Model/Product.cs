@@ -1,4 +1,3 @@
-using Control_System.connection;
 using System;
 using System.Data.SqlClient;
 

@@ -1,5 +1,3 @@
-using DevExpress.Utils.Drawing.Helpers;
-using DevExpress.XtraEditors;
 using System;
 using System.Data;
 using System.Drawing;

@@ -1,17 +1,7 @@
-using BL;
-using BL.HR;
-using BL.Models;
-using Classes;
-using Classes.AccountTreeModel;
-using Classes.BarcodePrinter;
-using Classes.ComputerInfo;
-using Classes.Invoice;
-using Control_System.PrireFen.Foam;
 using Control_System.BL;
 using Control_System.BL.Account;
 using Control_System.BL.Sales;
 using Control_System.PL.RPT;
-using DevExpress.Utils.MVVM;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -2,22 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Control_System.BS;
-using Control_System.PL.Reports;
 using Control_System.Properties;
-using Excel = Microsoft.Office.Interop.Excel;
 using Control_System.DAL;
-using DevExpress.XtraGrid.Columns;
-using DAL;
-using System.Management;
-using System.Web.UI.WebControls;
-using SqlDependencyDemo;
-using TableDependency.SqlClient;
-using WindowsFormsApp;
-using TableDependency.SqlClient.Base.EventArgs;
-using NotificationTest;
-using DevExpress.Utils;
-using Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
 
 namespace Control_System.PL
