@@ -176,7 +176,7 @@ namespace Control_System
 
             // The order type is taken from the OrderTypes enum, not a literal, so it follows the
             // enum value.
-            int Maintenanceint = Convert.ToInt32(Order_cls.OrderTypes.BillMaintenance);
+            int Maintenanceint = Convert.ToInt32(OrderTypes.BillMaintenance);
             string strSQL = "SELECT   dbo.Accounts.AccountName, dbo.Users.EmpName, dbo.OrderDetails.Id, dbo.OrderDetails.OrderId, dbo.OrderDetails.ProdecutID, dbo.OrderDetails.Unit, \r\n" +
                               "                         dbo.OrderDetails.UnitFactor, dbo.OrderDetails.UnitOperating, dbo.OrderDetails.Quantity, dbo.OrderDetails.QtyConverter, dbo.OrderDetails.Price, \r\n" +
                               "                         dbo.OrderDetails.TotalPrice, dbo.OrderDetails.TotalBayPrice * dbo.OrderDetails.CurrencyRate AS TotalBayPrice, \r\n" +

@@ -54,7 +54,7 @@ namespace Control_System.PL.Execl
                 if (dialog.ShowDialog() == DialogResult.OK)
                 {
                     txtPath.Text = dialog.FileName;
-                    using (FileStream stream = File.Open(dialog.FileName, FileMode.Open, FileAccess.Read))
+                    using (FileStream stream = System.IO.File.Open(dialog.FileName, FileMode.Open, FileAccess.Read))
                     using (IExcelDataReader reader = ExcelReaderFactory.CreateReader(stream))
                     {
                         // With UseHeaderRow, each sheet's first row becomes the column names and
