@@ -155,9 +155,10 @@ namespace Green
                         }
                     }
                 }
-            RowsDatas = new List<RowsDataImage>();
+            var rows = new List<RowsDataImage>();
             for (int I = 0; I < Names.Count; I++)
-                RowsDatas.Add(new RowsDataImage { Index = I, Name = Names[I], Id = Ids[I], Image = Images[I] });
+                rows.Add(new RowsDataImage { Index = I, Name = Names[I], Id = Ids[I], Image = Images[I] });
+            RowsDatas = rows;
             Count = RowsDatas.Count;
            
              // The scroll position is reset before CreateRectangles, which offsets tiles by

@@ -126,7 +126,7 @@ namespace Green
     /// Shows a list of entries as one comma-separated line of names and lets the designer expand it
     /// by position.
     /// </summary>
-    public class ItemConverter : TypeConverter
+    public class MyTypeConverter : TypeConverter
     {
         public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
         {

@@ -1,3 +1,4 @@
+using Green;
 using System;
 using System.ComponentModel;
 using System.Drawing;

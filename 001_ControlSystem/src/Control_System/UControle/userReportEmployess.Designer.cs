@@ -1,3 +1,5 @@
+using Green;
+using Control_System.BL;
 using System;
 using System.Data;
 using System.Linq;

@@ -1,3 +1,4 @@
+using Green;
 namespace Control_System.UControle
 {
     partial class userUserName
