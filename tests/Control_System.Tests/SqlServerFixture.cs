@@ -86,11 +86,11 @@ namespace Control_System.Tests
         static string FindServer()
         {
             var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-            while (dir != null && !File.Exists(Path.Combine(dir.FullName, "stubs", "SqlServer", "SqlServer.csproj"))) dir = dir.Parent;
+            while (dir != null && !System.IO.File.Exists(Path.Combine(dir.FullName, "stubs", "SqlServer", "SqlServer.csproj"))) dir = dir.Parent;
             if (dir == null) throw new InvalidOperationException("stubs/SqlServer not found above " + AppDomain.CurrentDomain.BaseDirectory);
             string project = Path.Combine(dir.FullName, "stubs", "SqlServer");
             Func<string> newest = () => Directory.Exists(Path.Combine(project, "bin"))
-                ? Directory.GetFiles(Path.Combine(project, "bin"), "SqlServer.dll", SearchOption.AllDirectories).OrderByDescending(File.GetLastWriteTimeUtc).FirstOrDefault()
+                ? Directory.GetFiles(Path.Combine(project, "bin"), "SqlServer.dll", SearchOption.AllDirectories).OrderByDescending(System.IO.File.GetLastWriteTimeUtc).FirstOrDefault()
                 : null;
             string dll = newest();
             if (dll == null)
