@@ -12,7 +12,6 @@ using System.Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Green;
-using static Control_System.ClsPermissions;
 
 namespace Control_System
 {
