@@ -477,12 +477,16 @@ sealed partial class Session
         if (!Cols.TryGetValue(table, out var types)) return tmp;
         void Bind(int i, string col)
         {
-            if (!types.TryGetValue(col, out var ty) || Rewriter.IsCharType(ty) || !c.Vars.TryGetValue(q[i].V, out var v)) return;
+            if (!types.TryGetValue(col, out var ty) || Rewriter.IsCharType(ty)) return;
+            object val;
+            // A date written as a literal is stored in the same form as one from a parameter, so the two compare.
+            if (q[i].K == K.Str) { if (Rewriter.BaseType(ty) is not ("date" or "datetime" or "datetime2" or "smalldatetime")) return; val = q[i].V; }
+            else if (c.Vars.TryGetValue(q[i].V, out var v)) val = v.V; else return;
             var name = "@__a" + tmp.Count;
-            c.Vars[name] = new Var { Type = ty, V = Values.ConvertTo(v.V is string sv && sv.Trim() == "" ? Values.Empty(ty) : v.V, ty) };
+            c.Vars[name] = new Var { Type = ty, V = Values.ConvertTo(val is string sv && sv.Trim() == "" ? Values.Empty(ty) : val, ty) };
             q[i] = new Tok(K.Var, name); tmp.Add(name);
         }
-        bool Single(int i) => q[i].K == K.Var && q[i + 1].K is K.Comma or K.RP;
+        bool Single(int i) => q[i].K is K.Var or K.Str && q[i + 1].K is K.Comma or K.RP;
         if (ev == 'I' && after < q.Count && (q[after].K == K.LP || q[after].Is("VALUES")))
         {
             int e = q[after].K == K.LP ? Lexer.Match(q, after) : after - 1;
@@ -506,7 +510,7 @@ sealed partial class Session
             {
                 if (q[i].K == K.LP) d++; else if (q[i].K == K.RP) d--;
                 if (d == 0 && q[i].Is("WHERE")) break;
-                if (d == 0 && q[i].IsName && q[i + 1].IsOp("=") && q[i + 2].K == K.Var && (q[i - 1].Is("SET") || q[i - 1].K == K.Comma)
+                if (d == 0 && q[i].IsName && q[i + 1].IsOp("=") && q[i + 2].K is K.Var or K.Str && (q[i - 1].Is("SET") || q[i - 1].K == K.Comma)
                     && (i + 3 >= q.Count || q[i + 3].K == K.Comma || q[i + 3].Is("WHERE") || q[i + 3].K == K.Semi)) Bind(i + 2, q[i].V);
             }
         }
