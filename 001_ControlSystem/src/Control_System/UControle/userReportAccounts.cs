@@ -1,3 +1,4 @@
+using Control_System.BL;
 using Control_System.PL;
 using Control_System.PL.Account;
 using Green;

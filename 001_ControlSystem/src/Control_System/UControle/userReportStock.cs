@@ -1,3 +1,4 @@
+using Control_System.BL;
 using Control_System.UControle;
 using System;
 using System.Data;

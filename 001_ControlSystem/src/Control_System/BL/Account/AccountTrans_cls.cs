@@ -137,6 +137,13 @@ INNER JOIN
 dbo.JournalEntritsDetails.AccountId=@AccountId And VoucherType in (" + voucherTypes + ") AND (@UserId IS NULL OR  dbo.JournalEntritsMain.UserId = @UserId) order by dbo.JournalEntritsMain.VoucherDate,DoneInDate,VoucherCode";
             return ExecteRader(SQL, CommandType.Text, parameters.ToArray());
         }
+        /// <summary>
+        /// The voucher types the journal holds, for the VoucherType list of the statement.
+        /// </summary>
+        public DataTable VoucherTypes()
+        {
+            return ExecteRader("select distinct VoucherType from JournalEntritsMain where VoucherType IS NOT NULL order by VoucherType", CommandType.Text);
+        }
         public DataTable Search_Date_Balacy(DateTime VoucherDate, string AccountId, int? UserId, string vmnum=null)
         {
             string SQL;
