@@ -221,10 +221,11 @@ namespace Control_System
         {
             // Because of this existence check, editing the body below never changes a procedure
             // already in the database. It must be dropped first for a new body to apply.
+            // CREATE PROCEDURE must open its batch, so after the IF it runs through EXEC.
             Execute_SQL("IF  ( SELECT COUNT(*)            FROM   sysobjects \r\n" +
             "            WHERE  id = object_id(N'[dbo].[ProductProfiles]') \r\n" +
             "                   and OBJECTPROPERTY(id, N'IsProcedure') = 1 )=0\r\n" +
-            "CREATE\tPROCEDURE [dbo].[ProductProfiles]\r\n" +
+            "EXEC(N'CREATE\tPROCEDURE [dbo].[ProductProfiles]\r\n" +
             "    @MyDate\tdate=NULL,\r\n" +
             "    @MyDate2\tdate=NULL,\r\n" +
             "    @StoreID int = NULL,\r\n" +
@@ -248,7 +249,7 @@ namespace Control_System
             "\t\t\t  \r\n" +
             "\tAND  (@StoreID IS NULL OR  dbo.Sales_Details.StoreID = @StoreID)\r\n" +
             "\tAND  (@CategoryID IS NULL OR  dbo.Prodecuts.CategoryID = @CategoryID)\r\n" +
-            "\tAND  (@ProdecutID IS NULL OR  dbo.Prodecuts.ProdecutID = @ProdecutID )", CommandType.Text);
+            "\tAND  (@ProdecutID IS NULL OR  dbo.Prodecuts.ProdecutID = @ProdecutID )')", CommandType.Text);
         }
 
     }

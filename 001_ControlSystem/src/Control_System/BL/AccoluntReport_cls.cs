@@ -3,7 +3,6 @@ using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using Control_System.DAL;
 
 
 namespace Control_System.BL

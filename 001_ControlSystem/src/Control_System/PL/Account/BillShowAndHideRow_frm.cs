@@ -32,6 +32,8 @@ namespace Control_System.PL.Account
                     cls.Insert_BillShowAndHideRow(2, chRBay.GetItemChecked(0), chRBay.GetItemChecked(1), chRBay.GetItemChecked(2), chRBay.GetItemChecked(3), chRBay.GetItemChecked(4), chRBay.GetItemChecked(5), chRBay.GetItemChecked(6), chRBay.GetItemChecked(7));
                     cls.Insert_BillShowAndHideRow(3, chSales.GetItemChecked(0), chSales.GetItemChecked(1), chSales.GetItemChecked(2), chSales.GetItemChecked(3), chSales.GetItemChecked(4), chSales.GetItemChecked(5), chSales.GetItemChecked(6), chSales.GetItemChecked(7));
                     cls.Insert_BillShowAndHideRow(4, chRSales.GetItemChecked(0), chRSales.GetItemChecked(1), chRSales.GetItemChecked(2), chRSales.GetItemChecked(3), chRSales.GetItemChecked(4), chRSales.GetItemChecked(5), chRSales.GetItemChecked(6), chRSales.GetItemChecked(7));
+                    // The rows exist now, so a second save in the same session updates them.
+                    IsEdit = true;
                 }
                 else
                 {
