@@ -30,5 +30,15 @@ namespace Control_System.Properties
 
         [UserScopedSetting, DefaultSettingValue("")]
         public string UserChangePassword { get { return (string)this["UserChangePassword"]; } set { this["UserChangePassword"] = value; } }
+
+        /// <summary>
+        /// Mono's settings provider writes every setting that was not assigned as an empty value
+        /// (PathDatabase would come back "" after the next start), so each is assigned before saving.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (SettingsProperty p in Properties) { this[p.Name] = this[p.Name]; }
+            base.Save();
+        }
     }
 }
