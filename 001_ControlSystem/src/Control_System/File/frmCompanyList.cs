@@ -109,7 +109,7 @@ namespace Control_System.File
                 }
                 else
                 {
-                    st = @"Data Source=" + c.ServerName + ",1433" + @";Network Library=DBMSSOCN;Initial Catalog =master;User ID='" + c.UserName + "' ;Password='" + c.PWd + "'";
+                    st = @"Data Source=" + c.ServerName + ",1433" + @";Initial Catalog =master;User ID='" + c.UserName + "' ;Password='" + c.PWd + "'";
                     open_new_company.Mode = true;
                 }
 

@@ -13,7 +13,7 @@ namespace Control_System.Properties
         [UserScopedSetting, DefaultSettingValue("")]
         public string ServerConnection_String { get { return (string)this["ServerConnection_String"]; } set { this["ServerConnection_String"] = value; } }
 
-        [UserScopedSetting, DefaultSettingValue("Companies.xml")]
+        [UserScopedSetting, DefaultSettingValue("Companys.xml")]
         public string PathDatabase { get { return (string)this["PathDatabase"]; } set { this["PathDatabase"] = value; } }
 
         [UserScopedSetting, DefaultSettingValue("127.0.0.1:8090")]
