@@ -104,6 +104,7 @@ sealed partial class Session
         {
             case "CREATE TABLE": CreateTable(t, c); return;
             case "ALTER TABLE": AlterTable(t, c); return;
+            case "CREATE TYPE": CreateType(t); return;
             case "CREATE DATABASE":
                 {
                     var n = Name(t, ref i);

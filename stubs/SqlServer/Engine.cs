@@ -649,7 +649,8 @@ sealed partial class Session
             else if (pos < def.Params.Count) p = def.Params[pos++];
             else throw new TsqlError(8144, $"Procedure or function {def.Name} has too many arguments specified.");
             a.Bound = p.Name; supplied.Add(p.Name);
-            if (!a.IsDefault) c.Vars[p.Name].V = Values.ConvertTo(a.Value, p.Type);
+            if (a.Value is Tvp tvp) (c.Tables ??= new(StringComparer.OrdinalIgnoreCase))[p.Name] = TvpTable(p.Type, tvp);
+            else if (!a.IsDefault) c.Vars[p.Name].V = Values.ConvertTo(a.Value, p.Type);
             else if (p.Default == null) supplied.Remove(p.Name);
         }
         foreach (var p in def.Params)
@@ -657,7 +658,7 @@ sealed partial class Session
                 throw new TsqlError(201, $"Procedure or function '{def.Name}' expects parameter '{p.Name}', which was not supplied.");
         bool nc = nocount;
         try { ExecList(def.Body, c); }
-        finally { nocount = nc; }
+        finally { nocount = nc; if (c.Tables != null) foreach (var tt in c.Tables.Values) Run($"DROP TABLE IF EXISTS temp.{Q(tt)}"); }
         foreach (var a in args) if (a.Out && a.Target != null && caller.Vars.TryGetValue(a.Target, out var tv)) tv.V = Values.ConvertTo(c.Vars[a.Bound].V, tv.Type);
         vars = c.Vars;
         return c.Ret ?? 0;

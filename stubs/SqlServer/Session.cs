@@ -115,7 +115,8 @@ sealed partial class Session
         Run("PRAGMA journal_mode=WAL; PRAGMA foreign_keys=ON;");
         Run("CREATE TABLE IF NOT EXISTS __procs(name TEXT PRIMARY KEY COLLATE NOCASE, src TEXT);" +
             "CREATE TABLE IF NOT EXISTS __triggers(name TEXT PRIMARY KEY COLLATE NOCASE, tbl TEXT COLLATE NOCASE, events TEXT, src TEXT);" +
-            "CREATE TABLE IF NOT EXISTS __identity(tbl TEXT PRIMARY KEY COLLATE NOCASE, col TEXT, seed INTEGER, incr INTEGER);");
+            "CREATE TABLE IF NOT EXISTS __identity(tbl TEXT PRIMARY KEY COLLATE NOCASE, col TEXT, seed INTEGER, incr INTEGER);" +
+            "CREATE TABLE IF NOT EXISTS __types(name TEXT PRIMARY KEY COLLATE NOCASE, cols TEXT);");
         Run(CatalogViews);
     }
 

@@ -286,6 +286,7 @@ static class Rewriter
                 if (m != null) { t.Add(new Tok(K.QId, m, k.Pos, k.End)); continue; }
                 if (k.K == K.Id && k.U is "SYSOBJECTS" or "SYSDATABASES" or "OBJECT_ID" or "OBJECTPROPERTY" or "DB_ID") catalog = true;
             }
+            if (k.K == K.Var && env.MapTable(k.V) is string tv) { t.Add(new Tok(K.QId, tv, k.Pos, k.End)); continue; }  // a table-valued parameter
             if (k.K == K.Var && k.V.StartsWith("@@"))
             {
                 var g = env.Global(k.V.ToUpperInvariant());

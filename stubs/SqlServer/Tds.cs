@@ -140,6 +140,7 @@ sealed class TdsType
         byte code = r.ReadByte(); TdsType t; value = null;
         switch (code)
         {
+            case 0xF3: return TvpReader.Read(r, out value);
             case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F: case 0x24:
                 {
                     int size = r.ReadByte(); int len = r.ReadByte();

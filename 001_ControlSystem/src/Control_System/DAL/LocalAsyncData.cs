@@ -220,7 +220,7 @@ namespace Control_System.DAL
                                     }
                                     #endregion
                                     ///update prodecuts balance in table and static data
-                                    foreach (DataRow item in dttmporder.Rows)
+                                    foreach (DataRow item in dttmporderdet.Rows)
                                     {
                                         string P = $@"SELECT    ISNULL( sum(QtyConverter),0) Qty, OrderDetails.StoreID StoreID,   Prodecuts.ProdecutID, Prodecuts.ProdecutName, Prodecuts.FiestUnit, Prodecuts.FiestUnitOperating, Prodecuts.FiestUnitFactor, Prodecuts.FiestUnitBarcode, Prodecuts.FiestUnitPrice1, Prodecuts.FiestUnitPrice2, 
                          Prodecuts.FiestUnitPrice3, Prodecuts.Vat, Prodecuts.VatType FROM Prodecuts left JOIN

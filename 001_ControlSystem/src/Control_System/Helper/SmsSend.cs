@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Management;
 using System.Windows.Forms;
 
 namespace Control_System.Helper

@@ -52,7 +52,7 @@ namespace Control_System.Helper
             {
                 FileInfo fi = new FileInfo(nfile.FullName);
 
-                var script = File.ReadAllText(nfile.FullName, Encoding.UTF8);
+                var script = System.IO.File.ReadAllText(nfile.FullName, Encoding.UTF8);
                 // split script on GO command
                 IEnumerable<string> commandStrings = Regex.Split(script, @"^\s*GO\s*$",
                                          RegexOptions.Multiline | RegexOptions.IgnoreCase);

@@ -1,0 +1,148 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Control_System.Helper;
+using Control_System.Properties;
+using TableDependency.SqlClient;
+using TableDependency.SqlClient.Base.Enums;
+using Xunit;
+
+namespace Control_System.Tests
+{
+    /// <summary>Live refresh (the table-dependency stand-in, ASyncData), the invoice push to the server (LocalAsyncData) and the start-up database updates, on a new company database.</summary>
+    [Collection("Program settings")]
+    public class SyncTests : IClassFixture<SqlServerFixture>
+    {
+        readonly SqlServerFixture server;
+        readonly string db;
+
+        public SyncTests(SqlServerFixture server)
+        {
+            this.server = server;
+            string name = "Sync" + Guid.NewGuid().ToString("N");
+            using (var master = new SqlConnection(server.ConnectionString("master")))
+                DB.Schema.Create(master, name);
+            db = server.ConnectionString(name);
+            Settings.Default.Connection_String = db;
+        }
+
+        static void Sql(string sql)
+        {
+            new DataAccessLayer().Execute_SQL(sql);
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(100);
+        }
+
+        [Fact]
+        public void Dependency_reports_insert_update_and_delete_with_the_changed_row()
+        {
+            var seen = new List<Tuple<ChangeType, int, string>>();
+            var dependency = new SqlTableDependency<DependedcyName>(db, "Prodecuts", updateOf: null, mapper: null, filter: null,
+                dmlTriggerType: DmlTriggerType.All, includeOldValues: true, executeUserPermissionCheck: false);
+            dependency.OnChanged += (s, e) => { lock (seen) seen.Add(Tuple.Create(e.ChangeType, e.Entity.ProdecutID, e.Entity.ProdecutName)); };
+            dependency.Start(120, 180);
+            try
+            {
+                Sql("insert into Prodecuts (ProdecutID, ProdecutName) values (41, N'قلم')");
+                Sql("update Prodecuts set ProdecutName = N'قلم أزرق' where ProdecutID = 41");
+                Sql("delete from Prodecuts where ProdecutID = 41");
+                WaitFor(() => { lock (seen) return seen.Count >= 3; });
+            }
+            finally
+            {
+                dependency.Stop();
+            }
+
+            Assert.Equal(new[]
+            {
+                Tuple.Create(ChangeType.Insert, 41, "قلم"),
+                Tuple.Create(ChangeType.Update, 41, "قلم أزرق"),
+                Tuple.Create(ChangeType.Delete, 41, "قلم أزرق"),
+            }, seen);
+        }
+
+        [Fact]
+        public void Update_runs_a_dropped_script_once_and_deletes_it()
+        {
+            Directory.CreateDirectory("Updates");
+            string script = Path.Combine("Updates", "sync-" + Guid.NewGuid().ToString("N") + ".sql");
+            System.IO.File.WriteAllText(script, "insert into JournalEntritsDetails (VoucherID, AccountID) values (77, 1101)\r\nGO\r\nupdate JournalEntritsDetails set Description = N'تحديث' where VoucherID = 77\r\n");
+
+            UpdateDatabase.Update();
+            UpdateDatabase.Update();
+
+            Assert.False(System.IO.File.Exists(script));
+            DataTable dt = new DataAccessLayer().ExecteRader("select Description from JournalEntritsDetails where VoucherID = 77");
+            Assert.Equal("تحديث", Assert.Single(dt.AsEnumerable()).Field<string>("Description"));
+        }
+
+        /// <summary>The refresh runs on the watcher's thread; the cache is read only after it has had time to run.</summary>
+        [Fact]
+        public void ASyncData_replaces_a_changed_account_in_the_cache_and_drops_a_deleted_one()
+        {
+            Func<DataRow[]> rows = () => StaticData.AccountsDt.Select("AccountID=910");
+            StaticData.AccountsDt = new DataAccessLayer().ExecteRader("Select *  from Accounts", CommandType.Text);
+            var sync = new DAL.ASyncData(new System.Windows.Forms.Form());
+            try
+            {
+                Sql("insert into Accounts (AccountID, AccountName, AccountType, MainType) values (910, N'حساب', 1, 1)");
+                Thread.Sleep(2500);
+                Sql("update Accounts set AccountName = N'حساب جديد' where AccountID = 910");
+                Thread.Sleep(2500);
+                string[] cached = rows().Select(r => (string)r["AccountName"]).ToArray();
+                Sql("delete from Accounts where AccountID = 910");
+                Thread.Sleep(2500);
+
+                Assert.Equal(new[] { "حساب جديد" }, cached);
+                Assert.Empty(rows());
+            }
+            finally
+            {
+                sync.stop_tbdepend();
+            }
+        }
+
+        [Fact]
+        public void LocalAsyncData_pushes_a_new_invoice_with_its_lines_and_journal_to_the_server()
+        {
+            string serverDb = "SyncServer" + Guid.NewGuid().ToString("N");
+            using (var master = new SqlConnection(server.ConnectionString("master")))
+                DB.Schema.Create(master, serverDb);
+            Settings.Default.ServerConnection_String = server.ConnectionString(serverDb);
+            var remote = new AsyncDataAccessLayer();
+            foreach (string batch in Regex.Split(System.IO.File.ReadAllText(Path.Combine("DB", "ServerSync.sql")), @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
+                if (batch.Trim().Length > 0) remote.Execute_SQL(batch);
+            foreach (var dal in new DataAccessLayer[] { new DataAccessLayer(), remote })
+                dal.Execute_SQL("insert into Prodecuts (ProdecutID, ProdecutName) values (5, N'قلم')");
+            StaticData.ProductDt = new DataAccessLayer().ExecteRader("ProductWithBalance", CommandType.StoredProcedure);
+            var sync = new DAL.LocalAsyncData(new System.Windows.Forms.Form());
+            try
+            {
+                // The header goes in last: its change makes the handler read the whole invoice.
+                Sql("insert into JournalEntritsMain (VoucherID, VoucherDate) values (500, '2026-01-05')");
+                Sql("insert into JournalEntritsDetails (VoucherID, AccountID, Debit) values (500, 1101, 30)");
+                Sql("insert into OrderDetails (OrderId, ProdecutID, Quantity, QtyConverter, StoreID) values (500, 5, 3, 3, 1)");
+                Sql("insert into Orders (OrderId, BillNumber, OrderType, MyDate, UserAdd, VoucherID) values (500, 1, 1, '2026-01-05', 1, 500)");
+                Thread.Sleep(3000);
+            }
+            finally
+            {
+                foreach (var d in new[] { sync.Prodecuts_table_dependency, sync.cust_table_dependency, sync.vn_table_dependency, sync.orders_table_dependency, sync.ordersdet_table_dependency })
+                    d.Stop();
+            }
+
+            Assert.Equal("1", remote.Execute_SQL("select count(*) from Orders where OrderId = 500 and VoucherID = 500"));
+            Assert.Equal("3", remote.Execute_SQL("select sum(QtyConverter) from OrderDetails where OrderId = 500"));
+            Assert.Equal("30", remote.Execute_SQL("select sum(Debit) from JournalEntritsDetails where VoucherID = 500 and exists (select * from JournalEntritsMain where VoucherID = 500)"));
+            Assert.Equal(3.0, Convert.ToDouble(Assert.Single(StaticData.ProductDt.Select("ProdecutID=5"))["Qty"]));
+        }
+    }
+}
