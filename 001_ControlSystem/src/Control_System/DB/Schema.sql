@@ -323,6 +323,30 @@ CREATE TABLE [dbo].[Store_Prodecut] (
     CONSTRAINT [PK_Store_Prodecut] PRIMARY KEY ([StoreID], [ProdecutID])
 )
 GO
+-- The component lines of an offer product (ProdecutType 3), as the product card's offer grid holds them.
+CREATE TABLE [dbo].[Prodecut_Offer] (
+    [Id]                 int           IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    [OfferID]            int           NOT NULL,
+    [ProdecutID]         int           NOT NULL,
+    [UnitType]           nvarchar(10)  NULL,
+    [Unit]               nvarchar(50)  NULL,
+    [UnitFactor]         float         NULL,
+    [UnitOperating]      float         NULL,
+    [Quantity]           float         NOT NULL DEFAULT (0),
+    [XQuantity]          float         NOT NULL DEFAULT (0),
+    [BayPrice]           float         NULL,
+    [TotalBayPrice]      float         NULL,
+    [Price]              float         NULL,
+    [Vat]                float         NULL,
+    [MainVat]            float         NULL,
+    [TotalPrice]         float         NULL,
+    [Profits]            float         NULL,
+    [TotalAfterDiscount] float         NULL,
+    [Discount]           float         NULL,
+    [NetAfterVat]        float         NULL,
+    [Note]               nvarchar(max) NULL
+)
+GO
 CREATE TABLE [dbo].[Firist_Main] (
     [MainID]         bigint         NOT NULL PRIMARY KEY,
     [MyDate]         date           NOT NULL,
@@ -610,7 +634,7 @@ GO
 CREATE TABLE [dbo].[TransChangesTb] (
     [Id]             int            IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [TableNm]        nvarchar(50)   NOT NULL,
-    [Keyval]         nvarchar(50)   NOT NULL,
+    [Keyval]         nvarchar(50)   NULL,
     [TransType]      nvarchar(5)    NOT NULL,
     [AccountID]      int            NULL,
     [Branch_Id]      nvarchar(50)   NULL
@@ -775,7 +799,7 @@ INSERT INTO dbo.Banks_Payment (Id, AccountId, BankPymentName, IsAvtive, IsBankPa
  (1, 1101, N'الصندوق', 1, 0, 1),
  (2, 1102, N'البنك', 1, 1, 1)
 INSERT INTO dbo.Banks_PaymentUsers (Banks_PaymentId, UserId) VALUES (1, 1), (2, 1)
-INSERT INTO dbo.Stores (StoreID, StoreName, Branch_Id) VALUES (1001, N'المخزن الرئيسي', 1)
+INSERT INTO dbo.Stores (StoreID, StoreName, phone, Branch_Id) VALUES (1001, N'المخزن الرئيسي', N'', 1)
 INSERT INTO dbo.StoreUsers (StoreID, UserID) VALUES (1001, 1)
 INSERT INTO dbo.Bill_Setting (Id, BayAccountId, RBayAccountId, BayAccountVatId, BayProfitsTaxId, BayDiscount, BayExtra,
     SalesAccountId, RSalesAccountId, SalesAccountVatId, SalesProfitsTaxId, SalesDiscount, SalesExtra, FirstProduct,

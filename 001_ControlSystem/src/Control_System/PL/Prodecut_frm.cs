@@ -1,6 +1,5 @@
 using Control_System;
 using Control_System.BL;
-using Control_System.DAL;
 using Control_System.Properties;
 using System;
 using System.ComponentModel;
