@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Data.SqlClient;
 using System.Drawing;
 using System.Windows.Forms;
@@ -11,6 +13,40 @@ public class txtSearch : TextBox
     public txtSearch()
 
     {
+    }
+
+    /// <summary>(sender, the picked products); the list is null when the pick was cancelled with Escape.</summary>
+    public delegate void ProductSelected(object sender, List<Control_System.ProductSearch> lst);
+
+    /// <summary>Raised when a product is picked from the list with Enter.</summary>
+    public event ProductSelected AfteSelected;
+
+    /// <summary>Runs the search again, so the list shows products added or changed since it was filled.</summary>
+    public void LoadData()
+    {
+        lb.DataSource = Prodecut_CLS.Search_Prodecuts(this.Text, true);
+        lb.DisplayMember = "ProdecutName";
+    }
+
+    // The list is shown under the box, in the box's parent, once the box has one.
+    protected override void OnParentChanged(EventArgs e)
+    {
+        base.OnParentChanged(e);
+        if (Parent != null && lb.Parent == null)
+            AddListBoxSearch();
+    }
+
+    protected override void OnLeave(EventArgs e)
+    {
+        base.OnLeave(e);
+        HideListLater();
+    }
+
+    // The list is hidden once focus has settled on something other than the box and the list.
+    private void HideListLater()
+    {
+        if (IsHandleCreated)
+            BeginInvoke(new Action(() => { if (!Focused && !lb.Focused) lb.Visible = false; }));
     }
 
     protected override void OnTextChanged(EventArgs e)
@@ -54,11 +90,12 @@ public class txtSearch : TextBox
         lb.Width = this.Width;
         lb.Height = 200;
         lb.Location = new System.Drawing.Point(this.Location.X, this.Bottom + 5);
-        this.Controls.Add(lb);
+        this.Parent.Controls.Add(lb);
         lb.Visible = false;
         lb.BringToFront();
         lb.SelectedIndexChanged += Lb_SelectedIndexChanged;
         lb.KeyDown += Lb_KeyDown;
+        lb.Leave += (s, e) => HideListLater();
     }
 
     private void Lb_KeyDown(object sender, KeyEventArgs e)
@@ -70,6 +107,14 @@ public class txtSearch : TextBox
             lb.Visible = false;
             this.Text = lb.Text;
             this.Focus();
+            DataRowView r = lb.SelectedItem as DataRowView;
+            if (AfteSelected != null)
+                AfteSelected(this, e.KeyCode == Keys.Escape || r == null ? null : new List<Control_System.ProductSearch> { new Control_System.ProductSearch
+                {
+                    Id = Convert.ToInt32(r["ProdecutID"]), ProdcutName = r["ProdecutName"].ToString(), UnitType = "1", Vat = r["Vat"],
+                    FiestUnit = r["FiestUnit"].ToString(), FiestUnitFactor = r["FiestUnitFactor"].ToString(),
+                    FiestUnitOperating = r["FiestUnitOperating"].ToString(), FiestUnitPrice1 = r["FiestUnitPrice1"].ToString()
+                } });
         }
     }
 
@@ -82,5 +127,13 @@ public class txtSearch : TextBox
         }
 
        
+    }
+}
+
+namespace Control_System.UControle
+{
+    /// <summary>The product search box of the invoice screens (always named txtSearch on them).</summary>
+    public class txtProduct : txtSearch
+    {
     }
 }

@@ -9,7 +9,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static Control_System.PL.Journal_frm;
 
 namespace Control_System.PL
 {
@@ -170,7 +169,7 @@ namespace Control_System.PL
         Histories_cls his_cls = new Histories_cls();
         int UserID;
         string VoucherID = "0";
-        int OrderType = 1;
+        protected int OrderType = 1;
         BillSetting_cls BillSetting_cls = new BillSetting_cls();
         Banks_Payment_cls Banks_Payment_cls = new Banks_Payment_cls();
         public bool ISEdit = false;
@@ -223,6 +222,7 @@ namespace Control_System.PL
             {
                 foreach (var item in lst)
                 {
+                    bool merged = false;
                     // The first-unit price from the picker is what the grid's Price cell is
                     // compared against, so a line only merges when its price text matches exactly.
                     string BayPrice = item.FiestUnitPrice1;
@@ -283,6 +283,7 @@ namespace Control_System.PL
                                 ro.Selected = true;
                                 SumDgv();
                                 cleartxt();
+                                merged = true;
                             }
                             else
                             {
@@ -317,10 +318,14 @@ namespace Control_System.PL
                                     DGV1.Rows[ro.Index].Selected = true;
                                     SumDgv();
                                     cleartxt();
+                                    merged = true;
                                 }
                             }
                         }
                     }
+                    // A line that took the item is not added again.
+                    if (merged)
+                        continue;
                     // The first AVG value, scaled by the first unit's operating factor, is
                     // overwritten on line 322, so the value passed on is the date-based average.
                     var AVG = AVG_cls.AVG(item.Id, null) * (ExtentionMethed_cls.ToDouble(item.FiestUnitOperating));
@@ -345,9 +350,6 @@ namespace Control_System.PL
                     // The assignment also overwrites AVG, so both the cost and cost-total
                     // arguments below carry the date-based average.
                     double BayAvg = AVG = AVG_cls.getAvgByDate(item.Id, D1.Value.Date);
-                    // A new row is always appended, even when a matching row was just merged
-                    // above. Each picked item that already exists therefore ends up both merged
-                    // and added again.
                     AddRowDgv(item.Id.ToString(), item.ProdcutName, item.UnitType, item.FiestUnit, item.FiestUnitFactor,
                         item.FiestUnitOperating, "1", "0", AVG.ToString(),
                     BayAvg.ToString(),
@@ -728,6 +730,254 @@ namespace Control_System.PL
                     txtQuantity.Text = "0" + txtQuantity.Text;
                 }
             }
+        }
+
+        /// <summary>
+        /// The grid columns that AddRowDgv fills, in the order of its arguments.
+        /// </summary>
+        static readonly string[] RowColumns = { "ProdecutID", "ProdecutName", "UnitType", "Unit", "UnitFactor", "UnitOperating",
+            "Quantity", "XQuantity", "BayPrice", "TotalBayPrice", "Price", "Vat", "MainVat", "TotalPrice", "StoreID", "StoreName",
+            "TotalAfterDiscount", "Discount", "NetAfterVat", "CostCenterName", "CostCenterId", "Note", "ExpirationDate" };
+
+        /// <summary>
+        /// Appends a line with the cells given in the order of RowColumns (fewer values leave the rest
+        /// empty) and selects it. Profits is the line after discount less its cost.
+        /// </summary>
+        private void AddRowDgv(params object[] Cells)
+        {
+            DataGridViewRow ro = DGV1.Rows[DGV1.Rows.Add()];
+            for (int i = 0; i < Cells.Length; i++)
+                ro.Cells[RowColumns[i]].Value = Cells[i];
+            ro.Cells["Profits"].Value = (ro.Cells["TotalAfterDiscount"].Value.ToDouble() - ro.Cells["TotalBayPrice"].Value.ToDouble()).ToString();
+            DGV1.ClearSelection();
+            ro.Selected = true;
+            DgvSerial();
+        }
+
+        /// <summary>
+        /// Works a line out again from its quantity, price, discount (an amount), VAT (a percentage)
+        /// and unit cost, as the merge above does.
+        /// </summary>
+        private void SumRow(DataGridViewRow ro)
+        {
+            double total = ro.Cells["Quantity"].Value.ToDouble() * ro.Cells["Price"].Value.ToDouble();
+            double afterDiscount = total - ro.Cells["Discount"].Value.ToDouble();
+            double vat = afterDiscount * ro.Cells["MainVat"].Value.ToDouble() / 100;
+            ro.Cells["TotalPrice"].Value = total;
+            ro.Cells["TotalAfterDiscount"].Value = afterDiscount;
+            ro.Cells["Vat"].Value = vat;
+            ro.Cells["NetAfterVat"].Value = afterDiscount + vat;
+            ro.Cells["TotalBayPrice"].Value = ro.Cells["Quantity"].Value.ToDouble() * ro.Cells["BayPrice"].Value.ToDouble();
+            ro.Cells["Profits"].Value = afterDiscount - ro.Cells["TotalBayPrice"].Value.ToDouble();
+        }
+
+        /// <summary>
+        /// The invoice totals: the lines before discount, their discounts plus the invoice discount,
+        /// their VAT plus the VAT on the extra less the VAT on the discount, and the net with the extra;
+        /// what is left after the amount paid; the cost, count and quantity of the lines.
+        /// </summary>
+        public void SumDgv()
+        {
+            double total = 0, discount = 0, vat = 0, cost = 0, qty = 0;
+            foreach (DataGridViewRow ro in DGV1.Rows)
+            {
+                total += ro.Cells["TotalPrice"].Value.ToDouble();
+                discount += ro.Cells["Discount"].Value.ToDouble();
+                vat += ro.Cells["Vat"].Value.ToDouble();
+                cost += ro.Cells["TotalBayPrice"].Value.ToDouble();
+                qty += ro.Cells["Quantity"].Value.ToDouble();
+            }
+            discount += txtDisc.Text.ToDouble();
+            vat += txtExtraVat.Text.ToDouble() - txtDiscountVat.Text.ToDouble();
+            double net = total - discount + txtExtra.Text.ToDouble() + vat;
+            txtTotalInvoice.Text = total.ToCurreny().ToString();
+            txtTotalDescound.Text = discount.ToCurreny().ToString();
+            txtVatValue.Text = vat.ToCurreny().ToString();
+            txtNetInvoice.Text = net.ToCurreny().ToString();
+            txtRestInvoise.Text = (net - txtpaid_Invoice.Text.ToDouble()).ToCurreny().ToString();
+            txtTotalBayPrice.Text = cost.ToCurreny().ToString();
+            lblCount.Text = DGV1.Rows.Count.ToString();
+            lblQTY.Text = qty.ToString();
+        }
+
+        /// <summary>
+        /// Empties the item entry boxes for the next item.
+        /// </summary>
+        private void cleartxt()
+        {
+            txtSearch.Text = "";
+            txtProdecutID.Text = "";
+            combUnit.Items.Clear();
+            txtQuantity.Text = "";
+            txtPrice.Text = "";
+            txtMainVat.Text = "0";
+            txtDiscount.Text = "0";
+            txtProdecutAvg.Text = "0";
+            txtBalence.Text = "";
+            txtAvg.Text = "";
+            txtSearch.Focus();
+        }
+
+        /// <summary>
+        /// Shows the saved invoice OrderId of this window's order type: header, lines and totals. An
+        /// id of another type or of no invoice leaves the window as it is.
+        /// </summary>
+        public virtual void SearchBill(string OrderId)
+        {
+            ShowBill(cls.Details_Orders(OrderId.ToInt(), OrderType), BillSetting_cls.BillPrint(OrderId));
+        }
+
+        /// <summary>
+        /// Fills the window from an Orders row and its OrderDetails rows (with ProdecutName and
+        /// StoreName when the rows have them). A saved invoice is not saved again, so btnSave is off.
+        /// </summary>
+        protected void ShowBill(DataTable order, DataTable lines)
+        {
+            if (order == null || order.Rows.Count == 0)
+                return;
+            DataRow r = order.Rows[0];
+            Func<DataRow, string, object> cell = (d, name) => d.Table.Columns.Contains(name) ? d[name] : null;
+            txtOrderId.Text = r["OrderId"].ToString();
+            txtBillNumber.Text = r["BillNumber"].ToString();
+            D1.Value = Convert.ToDateTime(r["MyDate"]);
+            MyTime.Text = r["MyTime"].ToString();
+            combAccount.SelectedValue = r["AccountId"];
+            txtNote.Text = r["Note"].ToString();
+            combCurrency.SelectedValue = r["CurrencyID"];
+            txtCurrencyRate.Text = r["CurrencyRate"].ToString();
+            combPymentType.SelectedValue = r["Banks_Payment"];
+            combPayKind.Text = r["TypeKind"].ToString();
+            txtDisc.Text = r["Disc"].ToString();
+            txtExtra.Text = r["Extra"].ToString();
+            txtpaid_Invoice.Text = r["PaidInvoice"].ToDouble().ToString();
+            txtProfitsTaxValue.Text = r["ProfitsTax"].ToDouble().ToString();
+            VoucherID = r["VoucherID"].ToString();
+            DGV1.Rows.Clear();
+            foreach (DataRow d in lines.Rows)
+            {
+                DataTable center = d["CostCenterId"] == DBNull.Value ? new DataTable() : costCenter_Cls.Details_CostCenters(d["CostCenterId"].ToString());
+                AddRowDgv(d["ProdecutID"], cell(d, "ProdecutName"), d["UnitType"], d["Unit"], d["UnitFactor"], d["UnitOperating"], d["Quantity"], "0",
+                    d["BayPrice"], d["TotalBayPrice"], d["Price"], d["Vat"], d["MainVat"], d["TotalPrice"], d["StoreID"], cell(d, "StoreName"),
+                    d["TotalAfterDiscount"], d["Discount"], d["NetAfterVat"], center.Rows.Count > 0 ? center.Rows[0]["CostCenterName"] : "",
+                    d["CostCenterId"], d["Note"], d["ExpirationDate"]);
+                txtStoreID.Text = d["StoreID"].ToString();
+                txtStoreName.Text = Convert.ToString(cell(d, "StoreName"));
+            }
+            SumDgv();
+            btnSave.Enabled = false;
+            btnUpdate.Enabled = true;
+            btnDelete.Enabled = true;
+        }
+
+        /// <summary>
+        /// A new invoice: the saved invoices of this type are listed for browsing (the window stands
+        /// after the last of them), the number is the next one, and everything else is emptied.
+        /// </summary>
+        private void btnNew_Click(object sender, EventArgs e)
+        {
+            DataTable orders = cls.SearchAllBy_Orders(OrderType);
+            AllOrders = orders.AsEnumerable().Select(o => new AllOrder { OrderId = o["OrderId"].ToLong() }).OrderBy(o => o.OrderId).ToList();
+            _PageCurrent = AllOrders.Count;
+            txtBillNumber.Text = (orders.AsEnumerable().Select(o => o["BillNumber"].ToLong()).DefaultIfEmpty(0).Max() + 1).ToString();
+            txtOrderId.Text = "";
+            VoucherID = "0";
+            D1.Value = DateTime.Now;
+            MyTime.Text = DateTime.Now.ToShortTimeString();
+            combAccount.SelectedIndex = -1;
+            txtNote.Text = "";
+            txtPathFile.Text = "";
+            txtCurrencyRate.Text = "1";
+            txtDisc.Text = txtExtra.Text = txtDiscountVat.Text = txtExtraVat.Text = txtpaid_Invoice.Text = txtProfitsTaxValue.Text = "0";
+            DGV1.Rows.Clear();
+            cleartxt();
+            SumDgv();
+            btnSave.Enabled = true;
+            btnUpdate.Enabled = false;
+            btnDelete.Enabled = false;
+        }
+
+        private void button5_Click(object sender, EventArgs e)
+        {
+            PageCurrent = 0;
+        }
+
+        private void btn2_Click(object sender, EventArgs e)
+        {
+            PageCurrent = _PageCurrent - 1;
+        }
+
+        private void btn3_Click(object sender, EventArgs e)
+        {
+            PageCurrent = _PageCurrent + 1;
+        }
+
+        private void btnChosee_Click(object sender, EventArgs e)
+        {
+            PageCurrent = AllOrders.Count - 1;
+        }
+
+        /// <summary>
+        /// A unit chosen for the found item brings its factors, its average cost as of the invoice
+        /// date and the item's last purchase price.
+        /// </summary>
+        private void combUnit_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (dt_Prodecut.Rows.Count == 0 || combUnit.SelectedIndex < 0)
+                return;
+            string unit = new[] { "Fiest", "Secound", "Three" }[combUnit.SelectedIndex];
+            txtUnitFactor.Text = dt_Prodecut.Rows[0][unit + "UnitFactor"].ToString();
+            txtUnitOperating.Text = dt_Prodecut.Rows[0][unit + "UnitOperating"].ToString();
+            txtProdecutAvg.Text = (AVG_cls.getAvgByDate(txtProdecutID.Text.ToInt(), D1.Value.Date) * txtUnitFactor.Text.ToDouble()).ToString();
+            txtAvg.Text = "متوسط التكلفة : " + txtProdecutAvg.Text.ToCurreny();
+            txtPrice.Text = Prodecut_CLS.GetLastPurchasePrice(txtProdecutID.Text).ToString();
+        }
+
+        /// <summary>
+        /// Enter in the price adds the found item with the unit, quantity, price, VAT and discount (a
+        /// percentage) entered. The same item in the same unit, store and price gets the quantity
+        /// added to its line instead, without asking when the setting says so.
+        /// </summary>
+        private void txtPrice_KeyDown(object sender, KeyEventArgs e)
+        {
+            if (e.KeyCode != Keys.Enter)
+                return;
+            if (txtProdecutID.Text == "" || combUnit.Text == "" || txtQuantity.Text.ToDouble() <= 0)
+            {
+                txtSearch.Focus();
+                return;
+            }
+            DataGridViewRow ro = DGV1.Rows.Cast<DataGridViewRow>().FirstOrDefault(x => x.Cells["ProdecutID"].Value.ToString() == txtProdecutID.Text
+                && x.Cells["Unit"].Value.ToString() == combUnit.Text && x.Cells["StoreID"].Value.ToString() == txtStoreID.Text
+                && x.Cells["Price"].Value.ToDouble() == txtPrice.Text.ToDouble());
+            if (ro != null && (BillSetting_cls.ShowMessageQty || MessageBox.Show("هذ الصنف سبق وتم اضافتة ضمن الفاتورة  : هل تريد اضافة  " + txtQuantity.Text + "  الي الكمية ",
+                "Message", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes))
+            {
+                ro.Cells["Quantity"].Value = ro.Cells["Quantity"].Value.ToDouble() + txtQuantity.Text.ToDouble();
+            }
+            else
+            {
+                double total = txtQuantity.Text.ToDouble() * txtPrice.Text.ToDouble();
+                AddRowDgv(txtProdecutID.Text, txtSearch.Text, (combUnit.SelectedIndex + 1).ToString(), combUnit.Text, txtUnitFactor.Text, txtUnitOperating.Text,
+                    txtQuantity.Text, "0", txtProdecutAvg.Text, "0", txtPrice.Text, "0", txtMainVat.Text, total, txtStoreID.Text, txtStoreName.Text,
+                    "0", (total * txtDiscount.Text.ToDouble() / 100).ToString());
+                ro = DGV1.Rows[DGV1.Rows.Count - 1];
+            }
+            SumRow(ro);
+            SumDgv();
+            cleartxt();
+        }
+
+        /// <summary>
+        /// An edited line is worked out again; a cost centre typed by name gets its id.
+        /// </summary>
+        private void DGV1_CellEndEdit(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewRow ro = DGV1.Rows[e.RowIndex];
+            if (DGV1.Columns[e.ColumnIndex].Name == "CostCenterName")
+                ro.Cells["CostCenterId"].Value = costCenter_Cls.Search_CostCenters(Convert.ToString(ro.Cells["CostCenterName"].Value)).AsEnumerable()
+                    .Where(c => c["CostCenterName"].ToString() == Convert.ToString(ro.Cells["CostCenterName"].Value)).Select(c => c["CostCenterId"]).FirstOrDefault();
+            SumRow(ro);
+            SumDgv();
         }
     }
 }
