@@ -1,5 +1,4 @@
-using System;
-using System.Windows.Forms;
+using System.Data;
 
 namespace Control_System.PL
 {
@@ -7,56 +6,14 @@ namespace Control_System.PL
     /// Picker of the cash boxes and banks (payment types). The caller opens it with ShowDialog and,
     /// when loaddata is true, reads the "AccountId" and "BankPymentName" cells of DGV1.CurrentRow.
     /// </summary>
-    public partial class PayTypeSearch_frm : Form
+    public class PayTypeSearch_frm : SearchDialog_frm
     {
-        /// <summary>True only when a row was chosen (double-click, or Enter in the search box).</summary>
-        public bool loaddata = false;
         Banks_Payment_cls cls = new Banks_Payment_cls();
 
-        public PayTypeSearch_frm()
-        {
-            InitializeComponent();
-        }
-
-        private void PayTypeSearch_frm_Load(object sender, EventArgs e)
-        {
-            ERB_Setting.SettingForm(this, false);
-            ERB_Setting.SettingDGV(DGV1);
-            DGV1.AutoGenerateColumns = false;
-            txtSearch_TextChanged(null, null);
-        }
+        public PayTypeSearch_frm() : base("طرق الدفع", 460,
+            Column("AccountId", "رقم الحساب", 35F), Column("BankPymentName", "الصندوق / البنك")) { }
 
         /// <summary>The active boxes and banks open to this user whose name contains the text.</summary>
-        private void txtSearch_TextChanged(object sender, EventArgs e)
-        {
-            try
-            {
-                DGV1.DataSource = cls.Search__Banks_Payment(txtSearch.Text);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
-        private void DGV1_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
-        {
-            if (e.RowIndex >= 0) SelectRow();
-        }
-
-        /// <summary>Enter takes the current row, the down arrow moves into the list, Escape closes without a choice.</summary>
-        private void PayTypeSearch_frm_KeyDown(object sender, KeyEventArgs e)
-        {
-            if (e.KeyCode == Keys.Escape) Close();
-            else if (e.KeyCode == Keys.Enter && txtSearch.Focused) SelectRow();
-            else if (e.KeyCode == Keys.Down && txtSearch.Focused) DGV1.Focus();
-        }
-
-        void SelectRow()
-        {
-            if (DGV1.CurrentRow == null) return;
-            loaddata = true;
-            Close();
-        }
+        protected override DataTable Search(string text) { return cls.Search__Banks_Payment(text); }
     }
 }

@@ -1,6 +1,6 @@
 namespace Control_System.PL
 {
-    partial class StoreSearch_frm
+    partial class SearchDialog_frm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -19,8 +19,6 @@ namespace Control_System.PL
         {
             this.txtSearch = new System.Windows.Forms.TextBox();
             this.DGV1 = new System.Windows.Forms.DataGridView();
-            this.StoreID = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.StoreName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             ((System.ComponentModel.ISupportInitialize)(this.DGV1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -36,7 +34,6 @@ namespace Control_System.PL
             this.DGV1.AllowUserToAddRows = false;
             this.DGV1.AllowUserToDeleteRows = false;
             this.DGV1.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
-            this.DGV1.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] { this.StoreID, this.StoreName });
             this.DGV1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.DGV1.MultiSelect = false;
             this.DGV1.Name = "DGV1";
@@ -46,20 +43,7 @@ namespace Control_System.PL
             this.DGV1.TabIndex = 1;
             this.DGV1.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.DGV1_CellDoubleClick);
             // 
-            // StoreID
-            // 
-            this.StoreID.DataPropertyName = "StoreID";
-            this.StoreID.FillWeight = 35F;
-            this.StoreID.HeaderText = "رقم المخزن";
-            this.StoreID.Name = "StoreID";
-            // 
-            // StoreName
-            // 
-            this.StoreName.DataPropertyName = "StoreName";
-            this.StoreName.HeaderText = "اسم المخزن";
-            this.StoreName.Name = "StoreName";
-            // 
-            // StoreSearch_frm
+            // SearchDialog_frm
             // 
             this.ClientSize = new System.Drawing.Size(460, 420);
             this.Controls.Add(this.DGV1);
@@ -67,11 +51,10 @@ namespace Control_System.PL
             this.Font = new System.Drawing.Font("Tahoma", 10F);
             this.MaximizeBox = false;
             this.MinimizeBox = false;
-            this.Name = "StoreSearch_frm";
+            this.Name = "SearchDialog_frm";
             this.ShowInTaskbar = false;
-            this.Text = "المخازن";
-            this.Load += new System.EventHandler(this.StoreSearch_frm_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.StoreSearch_frm_KeyDown);
+            this.Load += new System.EventHandler(this.SearchDialog_frm_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.SearchDialog_frm_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.DGV1)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -79,9 +62,7 @@ namespace Control_System.PL
 
         #endregion
 
-        private System.Windows.Forms.TextBox txtSearch;
+        public System.Windows.Forms.TextBox txtSearch;
         public System.Windows.Forms.DataGridView DGV1;
-        private System.Windows.Forms.DataGridViewTextBoxColumn StoreID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn StoreName;
     }
 }
