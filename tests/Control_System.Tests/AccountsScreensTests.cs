@@ -40,31 +40,6 @@ namespace Control_System.Tests
 
         static void Sql(string sql) { new DataAccessLayer().Execute_SQL(sql); }
 
-        /// <summary>Runs the action; each modal window it opens goes to the next picker (message boxes give their text) and is closed.</summary>
-        static List<string> Answering(Action action, params Action<Form>[] pickers)
-        {
-            var texts = new List<string>();
-            var seen = new HashSet<Form>();
-            int next = 0;
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
-                    if (f == null) return;
-                    seen.Add(f);
-                    if (f.GetType().Name == "MessageBoxForm")
-                        texts.Add((string)f.GetType().GetField("msgbox_text", Any).GetValue(f));
-                    else if (next < pickers.Length)
-                        pickers[next++](f);
-                    f.Close();
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
         /// <summary>A one-sheet .xlsx (inline strings) with the given rows.</summary>
         static string Xlsx(params string[][] rows)
         {
@@ -117,13 +92,13 @@ namespace Control_System.Tests
             var frm = new SupplierExecl_frm();
             frm.Show();
 
-            Answering(() => Call(frm, "btnBrowse_Click"), ChooseFile(file));
+            Modals.Answering(() => Call(frm, "btnBrowse_Click"), ChooseFile(file));
             var sheets = Field<ComboBox>(frm, "cbSheet");
             Assert.Equal(new object[] { "الموردين" }, sheets.Items.Cast<object>());
             sheets.SelectedIndex = 0;
             Call(frm, "btnView_Click");
             Assert.Equal("3", Field<ToolStripStatusLabel>(frm, "txtCount").Text);
-            Assert.Equal(new[] { "تم الحفظ بنجاح" }, Answering(() => Call(frm, "btnSabe_Click")));
+            Assert.Equal(new[] { "تم الحفظ بنجاح" }, Modals.Answering(() => Call(frm, "btnSabe_Click")));
 
             var saved = new DataAccessLayer().ExecteRader("select SupplierID, SupplierName, Phone, Address, AccountId from Suppliers order by SupplierID");
             Assert.Equal(new[] { "مورد قديم", "مورد جديد", "مورد ثالث" }, saved.AsEnumerable().Select(r => r["SupplierName"].ToString()));
@@ -135,7 +110,7 @@ namespace Control_System.Tests
                 accounts.AsEnumerable().Select(r => r[0] + "|" + r[1] + "|" + r[2]));
 
             // Saving the same sheet again adds nothing.
-            Answering(() => Call(frm, "btnSabe_Click"));
+            Modals.Answering(() => Call(frm, "btnSabe_Click"));
             Assert.Equal("3", new DataAccessLayer().Execute_SQL("select count(*) from Suppliers"));
             System.IO.File.Delete(file);
         }
@@ -148,7 +123,7 @@ namespace Control_System.Tests
             frm.Show();
             Field<DataGridView>(frm, "dataGridView1").Rows.Add("مورد", "", "");
             string opened = null;
-            Assert.Empty(Answering(() => Call(frm, "btnSabe_Click"), f => opened = f.Name));
+            Assert.Empty(Modals.Answering(() => Call(frm, "btnSabe_Click"), f => opened = f.Name));
             Assert.Equal("Account_Default_frm", opened);
             Assert.Equal("0", new DataAccessLayer().Execute_SQL("select count(*) from Suppliers"));
         }
@@ -175,13 +150,13 @@ namespace Control_System.Tests
             frm.Show();
             frm.datefrom.Value = from;
             frm.datetto.Value = from.AddDays(30);
-            Answering(() => Call(frm, "button3_Click"), search =>
+            Modals.Answering(() => Call(frm, "button3_Click"), search =>
             {
                 Field<TextBox>(search, "txtSearch").Text = "الكشف";
                 Call(search, "DGV1_CellDoubleClick", new DataGridViewCellEventArgs(0, 0));
             });
             Assert.Equal("1", frm.txtAccountID.Text);
-            Assert.Empty(Answering(() => Call(frm, "btnNew_Click")));
+            Assert.Empty(Modals.Answering(() => Call(frm, "btnNew_Click")));
 
             var rows = (DataTable)frm.DGV1.DataSource;
             Assert.Equal(new[] { "رصيد سابق|400|1000", "فاتورة مشتريات|0|500", "سند صرف|300|0" },
@@ -205,7 +180,7 @@ namespace Control_System.Tests
             Field<ComboBox>(frm, "cbBillStatus").SelectedIndex = 2;
             Field<ComboBox>(frm, "cbDrivers").SelectedValue = 2;
             Field<ComboBox>(frm, "cbShippingCompany").SelectedValue = 1;
-            Assert.Equal(new[] { "تم التعديل بنجاح" }, Answering(() => Call(frm, "btnUpdate_Click")));
+            Assert.Equal(new[] { "تم التعديل بنجاح" }, Modals.Answering(() => Call(frm, "btnUpdate_Click")));
 
             var again = new UpdateBill_frm { orderId = "7" };
             again.Show();

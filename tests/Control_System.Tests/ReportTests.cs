@@ -29,23 +29,6 @@ namespace Control_System.Tests
             new DataAccessLayer().Execute_SQL(sql);
         }
 
-        /// <summary>Runs the action, closing each modal window it opens once shown (after handing it to seen).</summary>
-        static void Closing(Action action, Action<Form> seen = null)
-        {
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
-                    if (f == null) return;
-                    seen?.Invoke(f);
-                    f.Close();
-                };
-                timer.Start();
-                action();
-            }
-        }
-
         class VatProbe : RptVat
         {
             public readonly List<List<string>> Pages = new List<List<string>>();
@@ -86,7 +69,7 @@ namespace Control_System.Tests
             }
             var rpt = new VatProbe();
 
-            Closing(() => rpt.Preview(new DateTime(2024, 1, 1), new DateTime(2024, 1, 31)));
+            Modals.Answering(() => rpt.Preview(new DateTime(2024, 1, 1), new DateTime(2024, 1, 31)));
 
             List<string> page = Assert.Single(rpt.Pages);
             Assert.Equal("1500", Value(page, "المبيعات"));
@@ -119,7 +102,7 @@ namespace Control_System.Tests
                 dt.Rows.Add(i, "item" + i, 100L + i, "c", "u", 1.0, 1.0, 1.0, 5.0, "s", 10.0 * i, 3.0, 5.0, 5.0, new DateTime(2024, 1, 1), "e", (short)(i == 25 ? 4 : 3));
             var rpt = new ProfitProbe();
 
-            Closing(() => rpt.Preview(dt, new DateTime(2024, 1, 1), new DateTime(2024, 1, 31)));
+            Modals.Answering(() => rpt.Preview(dt, new DateTime(2024, 1, 1), new DateTime(2024, 1, 31)));
 
             Assert.Equal(2, rpt.Pages.Count);
             Assert.Contains("item20", rpt.Pages[0]);
@@ -139,7 +122,7 @@ namespace Control_System.Tests
             form.datetto.Value = DateTime.Today.AddDays(1);
             ReportDocument report = null;
 
-            Closing(() => form.GetType().GetMethod("toolStripButton1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }),
+            Modals.Answering(() => form.GetType().GetMethod("toolStripButton1_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty }),
                 f => report = ((Reportes_Form)f).crystalReportViewer1.ReportSource as ReportDocument);
 
             var cr = Assert.IsType<PL.RPT.MovementTransCR>(report);

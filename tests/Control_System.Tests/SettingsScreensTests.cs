@@ -38,34 +38,6 @@ namespace Control_System.Tests
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(o, args);
         }
 
-        /// <summary>
-        /// Runs the action while answering the modal windows it opens: message boxes are closed and their texts
-        /// returned; any other dialog goes to the next of <paramref name="pickers"/> (or is closed).
-        /// </summary>
-        static List<string> Answering(Action action, params Action<Form>[] pickers)
-        {
-            var texts = new List<string>();
-            var seen = new HashSet<Form>();
-            int next = 0;
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && !seen.Contains(x));
-                    if (f == null) return;
-                    seen.Add(f);
-                    if (f.GetType().Name == "MessageBoxForm")
-                        texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                    else if (next < pickers.Length)
-                        pickers[next++](f);
-                    f.Close();
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
         /// <summary>Types into a search dialog and double-clicks its first row.</summary>
         static void Pick(Form dialog, string search)
         {
@@ -82,10 +54,10 @@ namespace Control_System.Tests
         public void Posting_accounts_are_picked_in_the_search_dialogs_saved_to_row_1_and_logged()
         {
             var frm = new BillSetting_frm();
-            Assert.Empty(Answering(frm.Show));
+            Assert.Empty(Modals.Answering(frm.Show));
             Assert.Equal("الرواتب", Field<TextBox>(frm, "txtSalaryName").Text);
 
-            List<string> messages = Answering(() =>
+            List<string> messages = Modals.Answering(() =>
             {
                 Call(frm, "button17_Click", null, EventArgs.Empty);
                 Call(frm, "button16_Click", null, EventArgs.Empty);
@@ -99,7 +71,7 @@ namespace Control_System.Tests
             Assert.Equal(new[] { "في حالة اختيار مجموعة معينة يرجي اختيار المجموعة " }, messages);
 
             Field<RadioButton>(frm, "Rb1").Checked = true;
-            Assert.Equal(new[] { "تم التعديل بنجاح" }, Answering(() => Call(frm, "btnSave_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { "تم التعديل بنجاح" }, Modals.Answering(() => Call(frm, "btnSave_Click", null, EventArgs.Empty)));
             DataRow row = new BillSetting_cls().Details_Bill_Setting().Rows.Cast<DataRow>().Single();
             Assert.Equal("5104", row["SaleryAccount"]);
             Assert.Equal("1102", row["BoxDefult"]);
@@ -114,11 +86,11 @@ namespace Control_System.Tests
         {
             new DataAccessLayer().Execute_SQL("Delete  From Bill_Setting");
             var frm = new BillSetting_frm();
-            Assert.Empty(Answering(frm.Show));
-            Assert.Equal(new[] { "يرجي تحديد حساب الرواتب " }, Answering(() => Call(frm, "btnSave_Click", null, EventArgs.Empty)));
+            Assert.Empty(Modals.Answering(frm.Show));
+            Assert.Equal(new[] { "يرجي تحديد حساب الرواتب " }, Modals.Answering(() => Call(frm, "btnSave_Click", null, EventArgs.Empty)));
 
-            Answering(() => Call(frm, "button17_Click", null, EventArgs.Empty), f => Pick(f, "رواتب"));
-            Assert.Equal(new[] { "تم الحفظ بنجاح" }, Answering(() => Call(frm, "btnSave_Click", null, EventArgs.Empty)));
+            Modals.Answering(() => Call(frm, "button17_Click", null, EventArgs.Empty), f => Pick(f, "رواتب"));
+            Assert.Equal(new[] { "تم الحفظ بنجاح" }, Modals.Answering(() => Call(frm, "btnSave_Click", null, EventArgs.Empty)));
             DataRow row = new BillSetting_cls().Details_Bill_Setting().Rows.Cast<DataRow>().Single();
             Assert.Equal(1, row["Id"]);
             Assert.Equal("5105", row["SaleryAccount"]);
@@ -129,19 +101,19 @@ namespace Control_System.Tests
         public void Invoice_columns_are_saved_per_invoice_type_saved_again_on_close_and_loaded_back()
         {
             var frm = new BillShowAndHideRow_frm();
-            Assert.Empty(Answering(frm.Show));
+            Assert.Empty(Modals.Answering(frm.Show));
             Field<CheckedListBox>(frm, "chBay").SetItemChecked(0, true);
             Field<CheckedListBox>(frm, "chRSales").SetItemChecked(7, true);
-            Assert.Equal(new[] { "تم الحفظ بنجاح" }, Answering(() => Call(frm, "toolStripMenuItem1_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { "تم الحفظ بنجاح" }, Modals.Answering(() => Call(frm, "toolStripMenuItem1_Click", null, EventArgs.Empty)));
 
             // The second save of the same window updates the rows the first one inserted.
             Field<CheckedListBox>(frm, "chBay").SetItemChecked(0, false);
             Field<CheckedListBox>(frm, "chBay").SetItemChecked(2, true);
-            Assert.Equal(new[] { "تم الحفظ بنجاح" }, Answering(() => Call(frm, "button1_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { "تم الحفظ بنجاح" }, Modals.Answering(() => Call(frm, "button1_Click", null, EventArgs.Empty)));
             Assert.True(frm.IsDisposed);
 
             var again = new BillShowAndHideRow_frm();
-            Assert.Empty(Answering(again.Show));
+            Assert.Empty(Modals.Answering(again.Show));
             Assert.Equal(new[] { 2 }, Checked(Field<CheckedListBox>(again, "chBay")));
             Assert.Empty(Checked(Field<CheckedListBox>(again, "chRBay")));
             Assert.Equal(new[] { 7 }, Checked(Field<CheckedListBox>(again, "chRSales")));
@@ -162,7 +134,7 @@ namespace Control_System.Tests
         public void Own_password_is_changed_and_the_next_login_needs_the_new_one()
         {
             ChangePassword_frm frm = PasswordForm("123");
-            Assert.Equal(new[] { "تم تعديل كلمة المرور بنجاح" }, Answering(frm.button2.PerformClick));
+            Assert.Equal(new[] { "تم تعديل كلمة المرور بنجاح" }, Modals.Answering(frm.button2.PerformClick));
 
             Assert.False(new LoginUser_Form().CheckLogin("admin", "123"));
             Assert.True(new LoginUser_Form().CheckLogin("admin", "456"));
@@ -172,7 +144,7 @@ namespace Control_System.Tests
         public void A_wrong_old_password_is_refused_and_leaves_the_user_row_unchanged()
         {
             ChangePassword_frm frm = PasswordForm("999");
-            Assert.Equal(new[] { "اسم المستخدم او كلمة المرور غير صحيحة  " }, Answering(frm.button2.PerformClick));
+            Assert.Equal(new[] { "اسم المستخدم او كلمة المرور غير صحيحة  " }, Modals.Answering(frm.button2.PerformClick));
 
             Assert.Equal("123", new BL.Users_CLS().Details_Users(1).Rows[0]["Password"]);
         }
@@ -187,7 +159,7 @@ namespace Control_System.Tests
             main.Show();
             Assert.Equal("admin", Field<Label>(user, "lbUserName").Text);
 
-            Assert.Empty(Answering(() =>
+            Assert.Empty(Modals.Answering(() =>
             {
                 Call(settings, "Opne_Click", Field<Control>(settings, "GreenButton2"), EventArgs.Empty);
                 Call(user, "Opne_Click", Field<Control>(user, "GreenButton71"), EventArgs.Empty);

@@ -44,29 +44,10 @@ namespace Control_System.Tests
             o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
 
-        /// <summary>Runs the action, closing the message boxes it shows; returns their texts.</summary>
-        static List<string> Answering(Action action)
-        {
-            var texts = new List<string>();
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible && x.GetType().Name == "MessageBoxForm");
-                    if (f == null) return;
-                    texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                    f.Close();
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
-        }
-
         static Prodecut_frm NewCard(string name, string barcode)
         {
             var frm = new Prodecut_frm();
-            Assert.Empty(Answering(frm.Show));
+            Assert.Empty(Modals.Answering(frm.Show));
             Field<TextBox>(frm, "txtProdecutName").Text = name;
             Field<ComboBox>(frm, "combFiestUnit").Text = "كرتونة";
             Field<TextBox>(frm, "txtFiestUnitBarcode").Text = barcode;
@@ -82,7 +63,7 @@ namespace Control_System.Tests
             Field<TextBox>(frm, "txtFiestUnitPrice1").Text = "48";
             Field<TextBox>(frm, "txtRequestLimit").Text = "24";
             Field<ComboBox>(frm, "combGroup").SelectedValue = 1;
-            Assert.Equal(new[] { "تم الحفظ بنجاح" }, Answering(() => Call(frm, "btnSave_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { "تم الحفظ بنجاح" }, Modals.Answering(() => Call(frm, "btnSave_Click", null, EventArgs.Empty)));
             Assert.Equal("2", Field<TextBox>(frm, "txtProdecutID").Text);
 
             frm.LoadProdecut(1);
@@ -91,7 +72,7 @@ namespace Control_System.Tests
             Assert.Equal("1", Field<ComboBox>(frm, "combGroup").SelectedValue.ToString());
             Assert.False(Field<Button>(frm, "btnSave").Enabled);
             Field<TextBox>(frm, "txtFiestUnitPrice1").Text = "50";
-            Assert.Equal(new[] { "تم التعديل بنجاح" }, Answering(() => Call(frm, "btnUpdate_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { "تم التعديل بنجاح" }, Modals.Answering(() => Call(frm, "btnUpdate_Click", null, EventArgs.Empty)));
 
             DataRow row = new Prodecut_cls().Details_Prodecuts(1).Rows[0];
             Assert.Equal(50.0, row["FiestUnitPrice1"]);
@@ -107,11 +88,11 @@ namespace Control_System.Tests
             Prodecut_frm first = NewCard("صنف 1", "111");
             Prodecut_frm second = NewCard("صنف 2", "111");
             Assert.Equal("1", Field<TextBox>(second, "txtProdecutID").Text);
-            Answering(() => Call(first, "btnSave_Click", null, EventArgs.Empty));
+            Modals.Answering(() => Call(first, "btnSave_Click", null, EventArgs.Empty));
 
-            Assert.Equal(new[] { "هذا الباركود مستخدم لصنف اخر" }, Answering(() => Call(second, "btnSave_Click", null, EventArgs.Empty)));
+            Assert.Equal(new[] { "هذا الباركود مستخدم لصنف اخر" }, Modals.Answering(() => Call(second, "btnSave_Click", null, EventArgs.Empty)));
             Field<TextBox>(second, "txtFiestUnitBarcode").Text = "222";
-            Answering(() => Call(second, "btnSave_Click", null, EventArgs.Empty));
+            Modals.Answering(() => Call(second, "btnSave_Click", null, EventArgs.Empty));
             Assert.Equal("صنف 2", new Prodecut_cls().Details_Prodecuts(2).Rows[0]["ProdecutName"]);
             Assert.Equal("3", Field<TextBox>(second, "txtProdecutID").Text);
         }
@@ -120,13 +101,13 @@ namespace Control_System.Tests
         public void Reorder_list_counts_the_balance_of_the_chosen_store_and_opens_the_card()
         {
             db.Execute_SQL("insert into Stores(StoreID,StoreName,phone,Branch_Id) values (1002,N'مخزن الفرع','',1)");
-            Answering(() => Call(NewCard("عصير", "1"), "btnSave_Click", null, EventArgs.Empty));
+            Modals.Answering(() => Call(NewCard("عصير", "1"), "btnSave_Click", null, EventArgs.Empty));
             db.Execute_SQL("update Prodecuts set RequestLimit=24");
             db.Execute_SQL("insert into Orders(OrderId,BillNumber,OrderType,MyDate,UserAdd) values (1,1,1,'2024-01-01',1)");
             db.Execute_SQL("insert into OrderDetails(OrderId,ProdecutID,Quantity,QtyConverter,StoreID) values (1,1,30,30,1001)");
 
             var frm = new Prodecuts_Minim_Store_frm();
-            Assert.Empty(Answering(frm.Show));
+            Assert.Empty(Modals.Answering(frm.Show));
             Assert.Equal("0", frm.ShowNotifcation());
             var store = Field<ComboBox>(frm, "combStore");
             store.SelectedValue = 1001;
@@ -138,20 +119,12 @@ namespace Control_System.Tests
             Assert.Equal(0.0, frm.DGV1.Rows[0].Cells["Balence"].Value);
 
             Prodecut_frm card = null;
-            using (var timer = new Timer { Interval = 100 })
+            Modals.Answering(() => Call(frm, "ipMenuItem_Click", null, EventArgs.Empty), f =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    card = Application.OpenForms.OfType<Prodecut_frm>().FirstOrDefault(x => x.Modal && x.Visible);
-                    if (card == null) return;
-                    timer.Stop();
-                    Field<TextBox>(card, "txtProdecutName").Tag = Field<TextBox>(card, "txtProdecutName").Text;
-                    Field<TextBox>(card, "txtProdecutName").Text = "";
-                    card.Close();
-                };
-                timer.Start();
-                Call(frm, "ipMenuItem_Click", null, EventArgs.Empty);
-            }
+                card = (Prodecut_frm)f;
+                Field<TextBox>(card, "txtProdecutName").Tag = Field<TextBox>(card, "txtProdecutName").Text;
+                Field<TextBox>(card, "txtProdecutName").Text = "";
+            });
             Assert.Equal("عصير", Field<TextBox>(card, "txtProdecutName").Tag);
             Assert.Equal("1", Field<TextBox>(card, "txtProdecutID").Text);
         }
@@ -160,7 +133,7 @@ namespace Control_System.Tests
         public void Label_page_carries_a_code128_barcode_that_reads_back()
         {
             var frm = new BarcodePrint_frm();
-            Assert.Empty(Answering(frm.Show));
+            Assert.Empty(Modals.Answering(frm.Show));
             frm.txtBarcodeID.Text = "6281001";
             frm.txtBarcodePrice.Text = "50";
             frm.txtProductName.Text = "عصير";

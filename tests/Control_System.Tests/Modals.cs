@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+
+namespace Control_System.Tests
+{
+    /// <summary>Answers the modal windows that a test's action opens.</summary>
+    static class Modals
+    {
+        /// <summary>
+        /// Runs the action while answering the modal windows it opens: the first time a window is on top, a message box
+        /// gives its text and any other dialog goes to the next of <paramref name="pickers"/>; then it is closed on every
+        /// tick until it is really gone (a Close sent before its modal loop runs is lost). Returns the texts of the
+        /// message boxes, each counted once it has closed.
+        /// </summary>
+        public static List<string> Answering(Action action, params Action<Form>[] pickers)
+        {
+            var texts = new List<string>();
+            var answered = new List<KeyValuePair<Form, string>>();
+            int next = 0;
+            Action count = () =>
+            {
+                foreach (var a in answered.Where(a => a.Key.IsDisposed || !a.Key.Visible).ToList())
+                {
+                    answered.Remove(a);
+                    if (a.Value != null) texts.Add(a.Value);
+                }
+            };
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    count();
+                    Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Modal && x.Visible);
+                    if (f == null) return;
+                    if (!answered.Any(a => a.Key == f))
+                    {
+                        string text = null;
+                        if (f.GetType().Name == "MessageBoxForm")
+                            text = (string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+                        else if (next < pickers.Length)
+                            pickers[next++](f);
+                        answered.Add(new KeyValuePair<Form, string>(f, text));
+                    }
+                    f.Close();
+                };
+                timer.Start();
+                action();
+            }
+            count();
+            return texts;
+        }
+    }
+}
