@@ -17,10 +17,8 @@ class loadaccount_CLS : DataAccessLayer
 
         AutoCompleteStringCollection autoC = new AutoCompleteStringCollection();
 
-        DataTable dt = new DataTable();
+        DataTable dt = new Store_cls().Search_Stores("");
 
-        // The table is created empty and never filled, so this loop never runs and the text box
-        // always ends up with no suggestions.
         foreach (DataRow item in dt.Rows)
         {
             autoC.Add(item[0].ToString());

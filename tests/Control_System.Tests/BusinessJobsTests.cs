@@ -242,18 +242,30 @@ public class BusinessJobsTests : IClassFixture<SqlServerFixture>, IDisposable
         var cls = new Histories_cls();
         cls.Add(HistoryType.SaveNew, "فاتورة", "7", "", FormType.bill);
         Info.UserId = 2;
-        cls.Add(HistoryType.Delete, "فاتورة", "8", "", FormType.bill);
+        cls.Add(HistoryType.Delete, "فاتورة", "8", "حذف الفاتورة", FormType.bill);
 
         DateTime today = DateTime.Today, tomorrow = today.AddDays(1);
         Assert.Equal(2, cls.Search(today, tomorrow, null, null).Rows.Count);
         DataRow mine = One(cls.Search(today, tomorrow, 2, (int)FormType.bill));
         Assert.Equal("محاسب", mine["EmpName"]);
         Assert.Equal(8L, mine["TransactionId"]);
+        Assert.Equal("حذف الفاتورة", mine["Details"]);
         Assert.Empty(cls.Search(today, tomorrow, null, 2).Rows);
         Assert.Empty(cls.Search(today.AddDays(-2), today.AddDays(-1), null, null).Rows);
 
         cls.Delete_Histories(mine["Id"].ToString());
         Assert.Equal(1L, One(cls.Search(today, tomorrow, null, null))["UserId"]);
+    }
+
+    [Fact]
+    public void Store_box_suggests_the_number_and_name_of_every_store()
+    {
+        Sql("insert into Stores(StoreID,StoreName,phone,Branch_Id) values (1002,N'الفرع',N'',1),(1003,N'المعرض',N'',1)");
+        var txt = new TextBox();
+
+        loadaccount_CLS.StoreLoadtxt(txt);
+
+        Assert.Equal(new[] { "1001", "المخزن الرئيسي", "1002", "الفرع", "1003", "المعرض" }, txt.AutoCompleteCustomSource.Cast<string>());
     }
 
     [Fact]

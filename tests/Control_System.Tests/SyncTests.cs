@@ -123,13 +123,14 @@ namespace Control_System.Tests
             foreach (var dal in new DataAccessLayer[] { new DataAccessLayer(), remote })
                 dal.Execute_SQL("insert into Prodecuts (ProdecutID, ProdecutName) values (5, N'قلم')");
             StaticData.ProductDt = new DataAccessLayer().ExecteRader("ProductWithBalance", CommandType.StoredProcedure);
+            StaticData.BranchesDt = new DataAccessLayer().ExecteRader("Select top 1 *  from Branches", CommandType.Text);
             var sync = new DAL.LocalAsyncData(new System.Windows.Forms.Form());
             try
             {
                 // The header goes in last: its change makes the handler read the whole invoice.
                 Sql("insert into JournalEntritsMain (VoucherID, VoucherDate) values (500, '2026-01-05')");
                 Sql("insert into JournalEntritsDetails (VoucherID, AccountID, Debit) values (500, 1101, 30)");
-                Sql("insert into OrderDetails (OrderId, ProdecutID, Quantity, QtyConverter, StoreID) values (500, 5, 3, 3, 1)");
+                Sql("insert into OrderDetails (OrderId, ProdecutID, Quantity, QtyConverter, StoreID) values (500, 5, 3, 3, 1), (500, 5, 2, 2, 1)");
                 Sql("insert into Orders (OrderId, BillNumber, OrderType, MyDate, UserAdd, VoucherID) values (500, 1, 1, '2026-01-05', 1, 500)");
                 Thread.Sleep(3000);
             }
@@ -140,9 +141,10 @@ namespace Control_System.Tests
             }
 
             Assert.Equal("1", remote.Execute_SQL("select count(*) from Orders where OrderId = 500 and VoucherID = 500"));
-            Assert.Equal("3", remote.Execute_SQL("select sum(QtyConverter) from OrderDetails where OrderId = 500"));
+            Assert.Equal("5", remote.Execute_SQL("select sum(QtyConverter) from OrderDetails where OrderId = 500"));
+            Assert.Equal("0", remote.Execute_SQL("select count(*) from OrderDetails where OrderId = 500 and (Branch_Id is null or Branch_Id <> 1)"));
             Assert.Equal("30", remote.Execute_SQL("select sum(Debit) from JournalEntritsDetails where VoucherID = 500 and exists (select * from JournalEntritsMain where VoucherID = 500)"));
-            Assert.Equal(3.0, Convert.ToDouble(Assert.Single(StaticData.ProductDt.Select("ProdecutID=5"))["Qty"]));
+            Assert.Equal(5.0, Convert.ToDouble(Assert.Single(StaticData.ProductDt.Select("ProdecutID=5"))["Qty"]));
         }
     }
 }

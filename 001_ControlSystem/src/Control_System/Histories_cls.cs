@@ -18,8 +18,7 @@ namespace Control_System
         }
 
         /// <summary>
-        /// Records who did what, when and on which machine; the Details argument is not written,
-        /// the current time is stored there instead.
+        /// Records who did what, when and on which machine.
         /// </summary>
         public void Add(HistoryType HistoryType, string FormText, string TransactionId, string Details , FormType Type)
         {
@@ -31,7 +30,7 @@ namespace Control_System
                 Parameter("@Id" , SqlDbType.BigInt ,MaxID_Histories ()),
                  Parameter("@UserId" , SqlDbType.BigInt , Info.UserId),
                   Parameter("@HistoryType" , SqlDbType.Int, (int)HistoryType),
-                   Parameter("@Details" , SqlDbType.NVarChar, DateTime.Now.ToShortTimeString ()),
+                   Parameter("@Details" , SqlDbType.NVarChar, Details),
                     Parameter("@Date" , SqlDbType.DateTime2 , DateTime.Now ),
                      Parameter("@FormText" , SqlDbType.NVarChar, FormText),
                         Parameter("@TransactionId" , SqlDbType.BigInt, TransactionId),

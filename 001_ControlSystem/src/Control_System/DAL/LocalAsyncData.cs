@@ -208,13 +208,14 @@ namespace Control_System.DAL
                                         {
                                             // Branch_Id is added to the order, order detail and
                                             // journal header tables, and set from the first cached
-                                            // branch or left null when none is cached. Only the
-                                            // first row of each table gets the value. The journal
-                                            // detail table is sent as it is.
+                                            // branch or left null when none is cached, on the header
+                                            // rows and every detail row. The journal detail table is
+                                            // sent as it is.
                                             dttmporder.Columns.Add("Branch_Id");
                                             dttmporderdet.Columns.Add("Branch_Id");
                                             dttmpjournalmain.Columns.Add("Branch_Id");
-                                            dttmporder.Rows[0]["Branch_Id"] =  dttmporderdet.Rows[0]["Branch_Id"] = dttmpjournalmain.Rows[0]["Branch_Id"] = StaticData.BranchesDt.Rows.Count != 0 ? StaticData.BranchesDt.Rows[0]["Id"] : null;
+                                            dttmporder.Rows[0]["Branch_Id"] = dttmpjournalmain.Rows[0]["Branch_Id"] = StaticData.BranchesDt.Rows.Count != 0 ? StaticData.BranchesDt.Rows[0]["Id"] : DBNull.Value;
+                                            foreach (DataRow row in dttmporderdet.Rows) row["Branch_Id"] = dttmporder.Rows[0]["Branch_Id"];
                                             await Task.Run(() => ordersAsync.Insert_Orders(dttmporder, dttmporderdet, dttmpjournalmain, dttmpjournaldet));
                                         }
                                     }

@@ -1,7 +1,7 @@
 -- Server side of the sync (run on the server database, Settings.ServerConnection_String, after Schema.sql).
 -- BL/OrdersAsync.Insert_Orders, called by DAL/LocalAsyncData, sends an invoice to insertorder as four table-valued
 -- parameters holding what Order_cls.Details_Orders / Details_Orders_det / journal_main / journal_det read locally:
--- each table's columns without Branch_Id, then Branch_Id as text (set on the first row); the journal lines as they are.
+-- each table's columns without Branch_Id, then Branch_Id as text (on the header rows and every order line); the journal lines as they are.
 -- A re-sent invoice replaces the copy held here.
 
 CREATE TYPE [dbo].[OrdersSync] AS TABLE (

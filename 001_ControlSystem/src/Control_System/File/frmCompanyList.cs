@@ -139,6 +139,7 @@ namespace Control_System.File
             else
             {
                 Application.Exit();
+                Environment.Exit(0);
             }
 
         }
