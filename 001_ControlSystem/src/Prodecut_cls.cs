@@ -1,4 +1,5 @@
 using System.Data;
+using Control_System;
 
 /// <summary>
 /// Data access for the Prodecuts table: product searches for the invoice screens and the product
@@ -69,13 +70,18 @@ class Prodecut_cls : DataAccessLayer
 
     /// <summary>
     /// The price of the product on its latest purchase invoice (OrderType 1), or 0 when it was
-    /// never bought.
+    /// never bought. Given a unit's factor (how many smallest units it holds), the price is for that
+    /// unit: the line's price per smallest unit (over the line's own factor) times UnitFactor.
     /// </summary>
-    public object GetLastPurchasePrice(object ProdecutID)
+    public object GetLastPurchasePrice(object ProdecutID, object UnitFactor = null)
     {
-        return Execute_SQL(@"select top 1 dbo.OrderDetails.Price from dbo.OrderDetails INNER JOIN dbo.Orders ON dbo.OrderDetails.OrderId = dbo.Orders.OrderId
+        DataTable dt = ExecteRader(@"select top 1 dbo.OrderDetails.Price, dbo.OrderDetails.UnitFactor from dbo.OrderDetails INNER JOIN dbo.Orders ON dbo.OrderDetails.OrderId = dbo.Orders.OrderId
  where dbo.OrderDetails.ProdecutID=@ProdecutID and dbo.Orders.OrderType=1 order by dbo.Orders.MyDate desc, dbo.Orders.OrderId desc", CommandType.Text,
-            Parameter("@ProdecutID", SqlDbType.Int, ProdecutID)) ?? "0";
+            Parameter("@ProdecutID", SqlDbType.Int, ProdecutID));
+        if (dt.Rows.Count == 0) return "0";
+        if (UnitFactor == null) return dt.Rows[0]["Price"].ToString();
+        double factor = dt.Rows[0]["UnitFactor"].ToDouble();
+        return (dt.Rows[0]["Price"].ToDouble() / (factor > 0 ? factor : 1) * UnitFactor.ToDouble()).ToString();
     }
 
     /// <summary>
@@ -188,6 +194,24 @@ class Prodecut_cls : DataAccessLayer
     static string Number(string value)
     {
         return value == null || value.Trim() == "" ? null : value.Trim();
+    }
+
+    /// <summary>
+    /// Removes the product card (its offer lines are removed with Delete_Prodecut_Offer).
+    /// </summary>
+    public void Delete_Prodecuts(string ProdecutID)
+    {
+        Execute_SQL("Delete  From Prodecuts where ProdecutID=@ProdecutID", CommandType.Text,
+            Parameter("@ProdecutID", SqlDbType.Int, ProdecutID));
+    }
+
+    /// <summary>
+    /// One row for each invoice line of the product, and none when no invoice uses it.
+    /// </summary>
+    public DataTable Details_Prodecut_Orders(string ProdecutID)
+    {
+        return ExecteRader("Select ProdecutID  from OrderDetails where ProdecutID=@ProdecutID", CommandType.Text,
+            Parameter("@ProdecutID", SqlDbType.Int, ProdecutID));
     }
 
     /// <summary>

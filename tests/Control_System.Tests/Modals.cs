@@ -17,6 +17,12 @@ namespace Control_System.Tests
         /// </summary>
         public static List<string> Answering(Action action, params Action<Form>[] pickers)
         {
+            return Answering(DialogResult.None, action, pickers);
+        }
+
+        /// <summary>As above, but each message box is answered with <paramref name="answer"/> (None: closed).</summary>
+        public static List<string> Answering(DialogResult answer, Action action, params Action<Form>[] pickers)
+        {
             var texts = new List<string>();
             var answered = new List<KeyValuePair<Form, string>>();
             int next = 0;
@@ -44,7 +50,8 @@ namespace Control_System.Tests
                             pickers[next++](f);
                         answered.Add(new KeyValuePair<Form, string>(f, text));
                     }
-                    f.Close();
+                    if (answer != DialogResult.None && f.GetType().Name == "MessageBoxForm") f.DialogResult = answer;
+                    else f.Close();
                 };
                 timer.Start();
                 action();

@@ -113,6 +113,44 @@ namespace Control_System.Tests
         }
 
         [Fact]
+        public void New_after_a_supplier_was_chosen_leaves_the_supplier_empty()
+        {
+            dal.Execute_SQL("INSERT INTO Accounts (AccountID, AccountName, TypeAdd) VALUES (210101, N'مورد أ', N'Supplier'), (210102, N'مورد ب', N'Supplier')");
+            StaticData.AccountsDt = dal.ExecteRader("Select * from Accounts");
+            var bill = new BillBay_frm();
+            bill.Show();
+            var account = Field<ComboBox>(bill, "combAccount");
+            for (DateTime until = DateTime.Now.AddSeconds(20); account.DataSource == null && DateTime.Now < until;)
+                Application.DoEvents();
+            account.SelectedIndex = 1;
+            Assert.Equal("مورد ب", account.Text);
+
+            typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Field<Green.GreenButton>(bill, "btnNew"), new object[] { EventArgs.Empty });
+
+            Assert.Equal(-1, account.SelectedIndex);
+            Assert.Equal("", account.Text);
+        }
+
+        [Fact]
+        public void The_last_purchase_price_is_given_for_the_chosen_unit()
+        {
+            dal.Execute_SQL(@"INSERT INTO Prodecuts (ProdecutID, ProdecutName, FiestUnit, FiestUnitOperating, FiestUnitFactor, SecoundUnit, SecoundUnitOperating, SecoundUnitFactor, Vat)
+ VALUES (2, N'عصير', N'كرتونة', N'1', N'6', N'علبة', N'6', N'1', 15)");
+            dal.Execute_SQL("INSERT INTO Orders (OrderId, BillNumber, OrderType, MyDate, UserAdd) VALUES (20, 5, 1, '2024-06-01', 1), (21, 6, 1, '2024-06-02', 1)");
+            dal.Execute_SQL(@"INSERT INTO OrderDetails (OrderId, ProdecutID, UnitType, Unit, UnitFactor, Quantity, Price, StoreID) VALUES
+ (20, 2, N'1', N'كرتونة', 6, 2, 50, 1001), (21, 2, N'2', N'علبة', 1, 6, 9, 1001)");
+            var bill = new BillBay_frm();
+            Field<TextBox>(bill, "txtSearch").Text = "عصير";
+            Call(bill, "Search_KeyDown");
+            var unit = Field<ComboBox>(bill, "combUnit");
+
+            unit.SelectedIndex = 0;
+            Assert.Equal(54, Number(bill, "txtPrice"));
+            unit.SelectedIndex = 1;
+            Assert.Equal(9, Number(bill, "txtPrice"));
+        }
+
+        [Fact]
         public void A_picked_item_already_on_the_invoice_in_that_store_and_price_adds_to_its_line()
         {
             dal.Execute_SQL("UPDATE SettingInvoice SET ShowMessageQty = 1");

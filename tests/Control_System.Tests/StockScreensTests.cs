@@ -83,6 +83,29 @@ namespace Control_System.Tests
         }
 
         [Fact]
+        public void Delete_keeps_the_product_on_No_removes_it_on_Yes_and_refuses_one_an_invoice_uses()
+        {
+            Modals.Answering(() => Call(NewCard("صنف 1", "111"), "btnSave_Click", null, EventArgs.Empty));
+            Modals.Answering(() => Call(NewCard("صنف 2", "222"), "btnSave_Click", null, EventArgs.Empty));
+            Prodecut_frm frm = NewCard("", "");
+            frm.LoadProdecut(1);
+            Button delete = Field<Button>(frm, "btnDelete");
+
+            Assert.Equal(new[] { "سوف يتم حذف المحدد ! : هل تريد الاستمرار" }, Modals.Answering(delete.PerformClick));
+            Assert.Equal(1, new Prodecut_cls().Details_Prodecuts(1).Rows.Count);
+            Modals.Answering(DialogResult.Yes, delete.PerformClick);
+            Assert.Empty(new Prodecut_cls().Details_Prodecuts(1).Rows);
+            Assert.Equal("3", Field<TextBox>(frm, "txtProdecutID").Text);
+            Call(frm, "button6_Click", null, EventArgs.Empty);
+            Assert.Equal("2", Field<TextBox>(frm, "txtProdecutID").Text);
+            Assert.Equal(new[] { "هذا اضغر سند " }, Modals.Answering(() => Call(frm, "button6_Click", null, EventArgs.Empty)));
+
+            db.Execute_SQL("insert into OrderDetails(OrderId,ProdecutID,Quantity,QtyConverter,StoreID) values (1,2,1,1,1001)");
+            Assert.Equal(new[] { "لا يمكن حذف هذا الصنف لانه مستخدم في الفواتير" }, Modals.Answering(DialogResult.Yes, delete.PerformClick));
+            Assert.Equal(1, new Prodecut_cls().Details_Prodecuts(2).Rows.Count);
+        }
+
+        [Fact]
         public void A_number_taken_while_the_card_was_open_is_replaced_by_the_next_and_barcodes_stay_unique()
         {
             Prodecut_frm first = NewCard("صنف 1", "111");

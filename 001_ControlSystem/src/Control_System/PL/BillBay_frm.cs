@@ -883,6 +883,8 @@ namespace Control_System.PL
             VoucherID = "0";
             D1.Value = DateTime.Now;
             MyTime.Text = DateTime.Now.ToShortTimeString();
+            // A bound list under Mono falls back to its first row on the first -1, so it is set twice.
+            combAccount.SelectedIndex = -1;
             combAccount.SelectedIndex = -1;
             txtNote.Text = "";
             txtPathFile.Text = "";
@@ -929,7 +931,7 @@ namespace Control_System.PL
             txtUnitOperating.Text = dt_Prodecut.Rows[0][unit + "UnitOperating"].ToString();
             txtProdecutAvg.Text = (AVG_cls.getAvgByDate(txtProdecutID.Text.ToInt(), D1.Value.Date) * txtUnitFactor.Text.ToDouble()).ToString();
             txtAvg.Text = "متوسط التكلفة : " + txtProdecutAvg.Text.ToCurreny();
-            txtPrice.Text = Prodecut_CLS.GetLastPurchasePrice(txtProdecutID.Text).ToString();
+            txtPrice.Text = Prodecut_CLS.GetLastPurchasePrice(txtProdecutID.Text, txtUnitFactor.Text).ToString();
         }
 
         /// <summary>

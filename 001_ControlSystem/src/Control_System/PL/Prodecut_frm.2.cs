@@ -131,6 +131,27 @@ namespace Control_System.PL
             }
         }
 
+        /// <summary>Deletes the shown product and its offer lines, unless an invoice uses it.</summary>
+        private void btnDelete_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                if (cls.Details_Prodecut_Orders(txtProdecutID.Text).Rows.Count > 0)
+                {
+                    MessageBox.Show("لا يمكن حذف هذا الصنف لانه مستخدم في الفواتير", "Message", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    return;
+                }
+                if (!Mass.Delete()) return;
+                cls.Delete_Prodecut_Offer(txtProdecutID.Text);
+                cls.Delete_Prodecuts(txtProdecutID.Text);
+                btnNew_Click(null, null);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
         /// <summary>F5: pick a product (services and offers included) and open it on the card.</summary>
         private void btnGetData_Click(object sender, EventArgs e)
         {
