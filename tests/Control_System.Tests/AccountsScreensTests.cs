@@ -171,7 +171,13 @@ namespace Control_System.Tests
             Sql("insert into Drivers(DriverId ,DriverName ) values (1,N'سائق أول'),(2,N'سائق ثان')");
             Sql("insert into ShippingCompany(ShippingCompanyId ,ShippingCompanyName ) values (1,N'شركة الشحن')");
             Sql("insert into Orders(OrderId ,BillNumber ,OrderType ,MyDate ,UserAdd ,DriverId ) values (7,70,3,'2024-03-01',1,1)");
+            // FillTempData is async void: its last steps wait for this thread's message loop, so they are pumped to the
+            // end here (xunit would otherwise wait for them after the test, with no loop running: a hang).
+            var pending = new DataTable();
+            StaticData.BranchesInfo = pending;
             StaticData.FillTempData();
+            for (DateTime until = DateTime.Now.AddSeconds(20); StaticData.BranchesInfo == pending && DateTime.Now < until;)
+                Application.DoEvents();
 
             var frm = new UpdateBill_frm { orderId = "7" };
             frm.Show();

@@ -11,8 +11,8 @@ namespace Control_System.Tests
     {
         /// <summary>
         /// Runs the action while answering the modal windows it opens: the first time a window is on top, a message box
-        /// gives its text and any other dialog goes to the next of <paramref name="pickers"/>; then it is closed on every
-        /// tick until it is really gone (a Close sent before its modal loop runs is lost). Returns the texts of the
+        /// gives its text and any other dialog goes to the next of <paramref name="pickers"/>; from the next tick on it is
+        /// closed on every tick until it is really gone, so a Close that is lost is sent again. Returns the texts of the
         /// message boxes, each counted once it has closed.
         /// </summary>
         public static List<string> Answering(Action action, params Action<Form>[] pickers)
@@ -49,6 +49,7 @@ namespace Control_System.Tests
                         else if (next < pickers.Length)
                             pickers[next++](f);
                         answered.Add(new KeyValuePair<Form, string>(f, text));
+                        return;
                     }
                     if (answer != DialogResult.None && f.GetType().Name == "MessageBoxForm") f.DialogResult = answer;
                     else f.Close();
