@@ -146,7 +146,7 @@ namespace Green
             base.OnLostFocus(e);
             // Closes on focus loss only when the add button is hidden and focus has not moved into
             // the pop-up. It also stays open if the cursor is over the add-button area.
-            if (!ContainsFocus && !frm.ContainsFocus && !frm.txtSearch.ContainsFocus && !frm.Listbox.ContainsFocus && !RecAdd.Contains(PointToClient(Cursor.Position)) && ShowButton == false)
+            if (!ContainsFocus && !frm.ContainsFocus && !RecAdd.Contains(PointToClient(Cursor.Position)) && ShowButton == false)
             {
                 DropDownStatus = false;
             }
