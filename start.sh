@@ -9,7 +9,7 @@ if [ -n "$need" ]; then apt-get update && DEBIAN_FRONTEND=noninteractive apt-get
 dotnet build Control_System.slnx
 mkdir -p ~/.control_system
 pgrep -x cupsd >/dev/null || cupsd
-lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd
+lpadmin -p PDF -v cups-pdf:/ -E -P /usr/share/ppd/cups-pdf/CUPS-PDF_noopt.ppd -o Label-default=2
 lpadmin -d PDF
 (dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll --port 1433 --data ~/.control_system > ~/.control_system/sqlserver.log 2>&1 &)
 (dotnet stubs/RestService/bin/Debug/net10.0/RestService.dll --port 8090 --connection "Data Source=127.0.0.1,1433;Initial Catalog=Company1;User ID=sa;Password=x" > ~/.control_system/rest.log 2>&1 &)
