@@ -389,7 +389,7 @@ public class BusinessJobsTests : IClassFixture<SqlServerFixture>, IDisposable
     public void Account_statement_keeps_to_period_and_types()
     {
         Voucher(1, "2023-12-31", "قبض");
-        Entry(1, 1101, 100, 0);
+        Entry(1, 1101, 50, 0, 2);
         Voucher(2, "2024-01-10", "قبض");
         Entry(2, 1101, 50, 0, 2);
         Voucher(3, "2024-01-11", "صرف");
@@ -403,7 +403,7 @@ public class BusinessJobsTests : IClassFixture<SqlServerFixture>, IDisposable
         Assert.Equal(new[] { 0, 30.0 }, Col<double>(lines, "Credit"));
         Assert.Equal(100.0, V(cls.Search_Date_Balacy(Jan1, "1101", null), "balence"));
         Assert.Equal(new[] { 3L }, Col<long>(cls.Search_Date_AccountTrans_byVoucherNum(2, Jan31, "'صرف'", "1101", null), "VoucherID"));
-        Assert.Equal(120.0, V(cls.Search_Date_Balacy_byVouherNum(Jan31, 3, "1101", null), "balence"));
+        Assert.Equal(170.0, V(cls.Search_Date_Balacy_byVouherNum(Jan31, 3, "1101", null), "balence"));
     }
 
     [Fact]

@@ -147,7 +147,7 @@ dbo.JournalEntritsDetails.AccountId=@AccountId And VoucherType in (" + voucherTy
         public DataTable Search_Date_Balacy(DateTime VoucherDate, string AccountId, int? UserId, string vmnum=null)
         {
             string SQL;
-            SQL = @"SELECT  ISNULL(SUM(Debit),0 ) as  Debit , ISNULL(SUM(Credit),0 )  as Credit , ISNULL(SUM(Debit)-SUM(Credit),0 ) as balence
+            SQL = @"SELECT  ISNULL(SUM(Debit * CurrencyRate),0 ) as  Debit , ISNULL(SUM(Credit * CurrencyRate),0 )  as Credit , ISNULL(SUM(Debit * CurrencyRate)-SUM(Credit * CurrencyRate),0 ) as balence
 FROM            dbo.JournalEntritsMain INNER JOIN
                          dbo.JournalEntritsDetails ON dbo.JournalEntritsMain.VoucherID = dbo.JournalEntritsDetails.VoucherID
                Where dbo.JournalEntritsMain.VoucherDate < @VoucherDate and  dbo.JournalEntritsDetails.AccountId=@AccountId AND (@UserId IS NULL OR  dbo.JournalEntritsMain.UserId = @UserId)";
@@ -162,7 +162,7 @@ FROM            dbo.JournalEntritsMain INNER JOIN
         public DataTable Search_Date_Balacy_byVouherNum(DateTime VoucherDate, int vouchernum, string AccountId, int? UserId)
         {
             string SQL;
-            SQL = @"SELECT  ISNULL(SUM(Debit),0 ) as  Debit , ISNULL(SUM(Credit),0 )  as Credit , ISNULL(SUM(Debit)-SUM(Credit),0 ) as balence
+            SQL = @"SELECT  ISNULL(SUM(Debit * CurrencyRate),0 ) as  Debit , ISNULL(SUM(Credit * CurrencyRate),0 )  as Credit , ISNULL(SUM(Debit * CurrencyRate)-SUM(Credit * CurrencyRate),0 ) as balence
 FROM            dbo.JournalEntritsMain INNER JOIN
                          dbo.JournalEntritsDetails ON dbo.JournalEntritsMain.VoucherID = dbo.JournalEntritsDetails.VoucherID
                Where dbo.JournalEntritsMain.VoucherID <= @VoucherID  and JournalEntritsMain.VoucherDate<=@VoucherDate and  dbo.JournalEntritsDetails.AccountId=@AccountId AND (@UserId IS NULL OR  dbo.JournalEntritsMain.UserId = @UserId )";
