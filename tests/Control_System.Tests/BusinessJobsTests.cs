@@ -474,6 +474,7 @@ public class BusinessJobsTests : IClassFixture<SqlServerFixture>, IDisposable
         Order(5, 12, "2024-01-08");
         Sql("update Orders set TotalProfits=25, CurrencyRate=2 where OrderId=5");
         Sql("update OrderDetails set Discount=4 where OrderId=3");
+        Sql("update Orders set Extra=10, Disc=3, CurrencyRate=2 where OrderId in (1,3)");
         var cls = new IncomStatment_cls();
 
         DataRow sales = cls.IncomStatment(Jan1, Jan31).Rows[0];
@@ -484,6 +485,8 @@ public class BusinessJobsTests : IClassFixture<SqlServerFixture>, IDisposable
         Assert.Equal(30.0, D(returns["TotalPrice"]));
         Assert.Equal(4.0, D(returns["Discount"]));
         Assert.Equal(50.0, V(cls.Incom_Maintenance_Profits(Jan1, Jan31), "Profits"));
+        Assert.Equal(20.0, V(cls.Extra_Dic_Cridet(Jan1, Jan31), "Extra"));
+        Assert.Equal(6.0, V(cls.Extra_Dic_Debit(Jan1, Jan31), "Disc"));
     }
 
     [Fact]
@@ -499,6 +502,7 @@ public class BusinessJobsTests : IClassFixture<SqlServerFixture>, IDisposable
         Voucher(2, "2024-01-06", branch: 2);
         Entry(2, 4101, 0, 1000);
         Entry(2, 1106, 1000, 0);
+        Voucher(3, "2024-01-02", branch: 2);
         var cls = new IncomStatment_cls();
 
         Assert.Equal(400.0, cls.GetTotalAccount(4, Jan1, Jan31));
@@ -507,7 +511,7 @@ public class BusinessJobsTests : IClassFixture<SqlServerFixture>, IDisposable
         Assert.Equal(480.0, cls.GetTotalAccountt(11, Jan1, Jan31));
         Assert.Equal(400.0, cls.GetTotalAccounttTreasuary(11, Jan1, Jan31));
         Assert.Equal(80.0, cls.GetTotalAccounttBanks(11, Jan1, Jan31));
-        Assert.Equal(new DateTime(2024, 1, 6), cls.FirstDate(2));
+        Assert.Equal(new DateTime(2024, 1, 2), cls.FirstDate(2));
     }
 
     [Fact]

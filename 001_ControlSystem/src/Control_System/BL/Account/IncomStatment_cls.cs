@@ -22,15 +22,13 @@ namespace Control_System.BL.Account
         }
 
         /// <summary>
-        /// Reads the date of a journal voucher for the branch, or for all branches when none is
+        /// Reads the earliest journal voucher date for the branch, or for all branches when none is
         /// set.
         /// </summary>
         public DateTime FirstDate(int? branchid = null)
         {
             var bId =  branchid ?? StaticData.Branch_Id;
-            // TOP 1 has no ORDER BY, so which row comes back is up to SQL Server, not necessarily
-            // the earliest.
-            var Dt= ExecteRader(@"SELECT TOP 1  VoucherDate FROM JournalEntritsMain where (Branch_Id=@Branch_Id or @Branch_Id is null)",
+            var Dt= ExecteRader(@"SELECT TOP 1  VoucherDate FROM JournalEntritsMain where (Branch_Id=@Branch_Id or @Branch_Id is null) order by VoucherDate",
                         CommandType.Text,
             Parameter("@Branch_Id", SqlDbType.Int, bId));
             // With no journal vouchers at all, the current date and time is returned.
@@ -179,9 +177,9 @@ namespace Control_System.BL.Account
 
         public DataTable Extra_Dic_Cridet(DateTime MyDate, DateTime MyDate2)
         {
-            // Header-level Extra and Disc are summed without CurrencyRate, unlike the line sums,
+            // Header-level Extra and Disc, converted by the order's CurrencyRate like the line sums,
             // for order types 1 and 4.
-            return ExecteRader(@"SELECT     ISNULL(SUM(Extra),0) as Extra ,  ISNULL(SUM(Disc),0) as Disc FROM  Orders
+            return ExecteRader(@"SELECT     ISNULL(SUM(Extra * CurrencyRate),0) as Extra ,  ISNULL(SUM(Disc * CurrencyRate),0) as Disc FROM  Orders
 						 where dbo.Orders.MyDate>= @MyDate And dbo.Orders.MyDate<= @MyDate2 and (dbo.Orders.OrderType=@OrderType OR dbo.Orders.OrderType=@RSales)",
                         CommandType.Text,
             Parameter("@MyDate", SqlDbType.Date, MyDate),
@@ -192,7 +190,7 @@ namespace Control_System.BL.Account
         public DataTable Extra_Dic_Debit(DateTime MyDate, DateTime MyDate2)
         {
             // Same header sums, for order types 3 and 2.
-            return ExecteRader(@"SELECT     ISNULL(SUM(Extra),0) as Extra ,  ISNULL(SUM(Disc),0) as Disc FROM  Orders
+            return ExecteRader(@"SELECT     ISNULL(SUM(Extra * CurrencyRate),0) as Extra ,  ISNULL(SUM(Disc * CurrencyRate),0) as Disc FROM  Orders
 						 where dbo.Orders.MyDate>= @MyDate And dbo.Orders.MyDate<= @MyDate2 and (dbo.Orders.OrderType=@OrderType  OR dbo.Orders.OrderType=@RBay)",
                         CommandType.Text,
             Parameter("@MyDate", SqlDbType.Date, MyDate),
