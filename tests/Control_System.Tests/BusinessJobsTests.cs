@@ -246,6 +246,7 @@ public class BusinessJobsTests : IClassFixture<SqlServerFixture>, IDisposable
 
         DateTime today = DateTime.Today, tomorrow = today.AddDays(1);
         Assert.Equal(2, cls.Search(today, tomorrow, null, null).Rows.Count);
+        Assert.Equal(2, cls.Search(today, today, null, null).Rows.Count);
         DataRow mine = One(cls.Search(today, tomorrow, 2, (int)FormType.bill));
         Assert.Equal("محاسب", mine["EmpName"]);
         Assert.Equal(8L, mine["TransactionId"]);

@@ -40,14 +40,13 @@ namespace Control_System
         }
 
         /// <summary>
-        /// Both dates are passed as SqlDbType.Date, so each is taken at midnight; rows later than
-        /// midnight on MyDate2 fall outside the range. Example: 1 to 3 March excludes 3 March
-        /// 10:00.
+        /// Both dates are passed as SqlDbType.Date, so each is taken as a whole day; rows at any
+        /// time on MyDate2 are inside the range. Example: 1 to 3 March includes 3 March 10:00.
         /// </summary>
         public DataTable Search(DateTime  MyDate ,DateTime  MyDate2 , int? UserId , int? Type)
         {
             string sql = @"SELECT  dbo.Histories.*, dbo.Users.EmpName FROM   dbo.Histories INNER JOIN dbo.Users ON dbo.Histories.UserId = dbo.Users.ID
-WHERE  (dbo.Histories.Date >=@Date) AND (dbo.Histories.Date <=@Date2) 
+WHERE  (dbo.Histories.Date >=@Date) AND (dbo.Histories.Date < DATEADD(DAY, 1, @Date2)) 
 AND (@UserId IS NULL OR   dbo.Histories.UserId =@UserId) AND (@Type IS NULL OR   dbo.Histories.Type =@Type)";
 
             // The join drops history rows whose user no longer exists in Users.
