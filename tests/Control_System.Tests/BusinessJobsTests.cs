@@ -452,7 +452,7 @@ public class BusinessJobsTests : IClassFixture<SqlServerFixture>, IDisposable
         credit.Insert_CreditReceipts("2001", Jan1, "12", "1", "1", "70", "");
         Assert.Equal(new[] { 2001 }, Col<int>(credit.Search__CreditReceipts(), "CreditId"));
         Assert.Empty(credit.Details_CreditReceipts("11").Rows);
-        Assert.Single(credit.Filter__CreditReceipts("1001").Rows);
+        Assert.Empty(credit.Filter__CreditReceipts("1001").Rows);
         Assert.Empty(debit.Filter__DebitReceipts("1001").Rows);
         Assert.Empty(debit.Search__DebitReceipts().Rows);
         credit.Delete_CreditReceipts("11");

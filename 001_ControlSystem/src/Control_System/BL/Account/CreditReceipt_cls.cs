@@ -81,10 +81,12 @@ namespace Control_System.BL.Account
         public DataTable Filter__CreditReceipts(string CreditId)
         {
 
-            // Unlike the other lookups, this one has no branch filter.
-            return ExecteRader("select* from CreditReceipts where CreditId=@CreditId;", 
+            // Matches one CreditId inside the current branch, or in any branch when Branch_Id is
+            // null.
+            return ExecteRader("select* from CreditReceipts where CreditId=@CreditId and (Branch_Id=@branchid or @branchid is null);", 
                 CommandType.Text,
-                Parameter("@CreditId", SqlDbType.NVarChar, CreditId));
+                Parameter("@CreditId", SqlDbType.NVarChar, CreditId),
+            Parameter("@branchid", SqlDbType.Int, StaticData.Branch_Id));
         }
     }
 }
