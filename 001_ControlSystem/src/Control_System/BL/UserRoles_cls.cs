@@ -12,7 +12,7 @@ namespace Control_System.BL
             Insert_Forms("a1", "الحسابات", "0");
             Insert_Forms("aa_01", "الحسابات الختامية", "a1");
             Insert_Forms("aa_02", "القيود اليومية", "a1");
-            Insert_Forms("aa_03", "القيود اليومية", "a1");
+            Insert_Forms("aa_03", "سند قبض", "a1");
             Insert_Forms("aa_04", "سند صرف", "a1");
             Insert_Forms("aa_05", " اليومية العامة", "a1");
             Insert_Forms("aa_06", "ميزان مراجعة", "a1");
