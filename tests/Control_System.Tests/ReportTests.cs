@@ -107,6 +107,8 @@ namespace Control_System.Tests
             Assert.Equal(2, rpt.Pages.Count);
             Assert.Contains("item20", rpt.Pages[0]);
             Assert.DoesNotContain("item21", rpt.Pages[0]);
+            // Page 1 totals its own twenty sales: 10 + 20 + ... + 200.
+            Assert.Contains(rpt.Pages[0], t => t.Contains("اجمالي الربح: 2100 ") && t.Contains("عدد المبيعات: 20 ") && t.EndsWith("عدد م.المبيعات: 0"));
             Assert.Equal(new[] { "item21", "item22", "item23", "item24", "item25" }, rpt.Pages[1].Where(t => t.StartsWith("item")));
             // Profit of the rows left for page 2, the return (row 25) taken off: 210 + 220 + 230 + 240 - 250.
             Assert.Contains(rpt.Pages[1], t => t.Contains("اجمالي الربح: 650 ") && t.Contains("عدد المبيعات: 4 ") && t.EndsWith("عدد م.المبيعات: 1"));

@@ -20,12 +20,13 @@ namespace Control_System.RPT.Reports
             CurrentRow = new RectangleF(0, 0, Width, 0);
             HeightRow = 10;
             AddNewRow(Width - 10);
-            e.Graphics.DrawString(SettingCompany.CompanyName, Font, new SolidBrush(Color.Red), CurrentRow,
-                       new StringFormat
+            using (var brush = new SolidBrush(Color.Red))
+            using (var format = new StringFormat
                        {
                            Alignment = StringAlignment.Far,
                            LineAlignment = StringAlignment.Center,
-                       });
+                       })
+                e.Graphics.DrawString(SettingCompany.CompanyName, Font, brush, CurrentRow, format);
             AddNewRow(Width);
             DrawString(e.Graphics, "تقرير ارباح المبيعات", 12, CurrentRow, Color.Red,
                 StringAlignment.Center, StringAlignment.Center);
@@ -45,13 +46,12 @@ namespace Control_System.RPT.Reports
             var L = (from x in dt.AsEnumerable() select new { ProdecutID = x.Field<int>("ProdecutID"), Product = x.Field<string>("ProdecutName"), BillNumber = x.Field<long>("BillNumber"), AccountName = x.Field<string>("AccountName"), Unit = x.Field<string>("Unit"), Qty = x.Field<double>("Quantity"), UnitFactor = x.Field<double>("UnitFactor"), QtyConverter = x.Field<double>("QtyConverter"), Price = x.Field<double>("Price"), StoreName = x.Field<string>("StoreName"), Profits = x.Field<double>("Profits"), TotalBayPrice = x.Field<double>("TotalBayPrice"), TotalPrice = x.Field<double>("TotalPrice"), NetAfterVat = x.Field<double>("NetAfterVat"), Date = x.Field<DateTime>("MyDate"), EmpName = x.Field<string>("EmpName"), OrderType = x.Field<short>("OrderType") }).Skip(Skip).ToList();
             short ordertypesales = 3;
             short ordertypeReturnSales = 4;
-            // These counts and SumProfits cover every row left after Skip, not only the rows drawn
-            // on this page.
-            int SalseCount = L.Where(x => x.OrderType == ordertypesales).Count();
-            int ReturnSalseCount = L.Where(x => x.OrderType == ordertypeReturnSales).Count();
+            // These counts and SumProfits cover the rows drawn on this page only.
+            int SalseCount = L.Take(CountRows - 1).Where(x => x.OrderType == ordertypesales).Count();
+            int ReturnSalseCount = L.Take(CountRows - 1).Where(x => x.OrderType == ordertypeReturnSales).Count();
             // Return rows (type 4) subtract their profit. For example, a sale with profit 50 and a
             // return with profit 20 give a total of 30.
-            double SumProfits = L.Sum(x => x.OrderType == ordertypeReturnSales ? -x.Profits : x.Profits);
+            double SumProfits = L.Take(CountRows - 1).Sum(x => x.OrderType == ordertypeReturnSales ? -x.Profits : x.Profits);
             var p = new Pen(Color.Black, .3F);
             int Count = 1;
             // Stays false unless the row limit below is reached with rows still left over.
@@ -127,8 +127,7 @@ namespace Control_System.RPT.Reports
                 }
             }
             p.Dispose();
-            // The totals line prints below the last drawn row on every page, not only on the final
-            // page.
+            // The totals line prints below the last drawn row on every page, with that page's totals.
             AddNewRow(Width - 10);
             DrawString(e.Graphics, string.Format(@" اجمالي الربح: {0}    عدد المبيعات: {1}   عدد م.المبيعات: {2}", SumProfits, SalseCount, ReturnSalseCount), 12, CurrentRow, Color.Red,
              StringAlignment.Far, StringAlignment.Center);
@@ -155,75 +154,24 @@ namespace Control_System.RPT.Reports
             e.Graphics.DrawRectangle(p, rec.Skip(9).First());
             p.Dispose();
 
-            e.Graphics.DrawString("المستخدم", Font, new SolidBrush(Color.Red), rec.First(),
-               new StringFormat
+            using (var brush = new SolidBrush(Color.Red))
+            using (var format = new StringFormat
                {
                    Alignment = StringAlignment.Center,
                    LineAlignment = StringAlignment.Center,
-               });
-
-            e.Graphics.DrawString("العميل", Font, new SolidBrush(Color.Red), rec.Skip(1).First(),
-              new StringFormat
-              {
-                  Alignment = StringAlignment.Center,
-                  LineAlignment = StringAlignment.Center,
-              });
-
-            e.Graphics.DrawString("المخزن", Font, new SolidBrush(Color.Red), rec.Skip(2).First(),
-              new StringFormat
-              {
-                  Alignment = StringAlignment.Center,
-                  LineAlignment = StringAlignment.Center,
-              });
-
-            e.Graphics.DrawString("الربح", Font, new SolidBrush(Color.Red), rec.Skip(3).First(),
-              new StringFormat
-              {
-                  Alignment = StringAlignment.Center,
-                  LineAlignment = StringAlignment.Center,
-              });
-
-            e.Graphics.DrawString(" التكلفة", Font, new SolidBrush(Color.Red), rec.Skip(4).First(),
-              new StringFormat
-              {
-                  Alignment = StringAlignment.Center,
-                  LineAlignment = StringAlignment.Center,
-              });
-
-            e.Graphics.DrawString("المبيعات", Font, new SolidBrush(Color.Red), rec.Skip(5).First(),
-               new StringFormat
-               {
-                   Alignment = StringAlignment.Center,
-                   LineAlignment = StringAlignment.Center,
-               });
-
-            e.Graphics.DrawString("الكمية", Font, new SolidBrush(Color.Red), rec.Skip(6).First(),
-              new StringFormat
-              {
-                  Alignment = StringAlignment.Center,
-                  LineAlignment = StringAlignment.Center,
-              });
-
-            e.Graphics.DrawString("الوحدة", Font, new SolidBrush(Color.Red), rec.Skip(7).First(),
-               new StringFormat
-               {
-                   Alignment = StringAlignment.Center,
-                   LineAlignment = StringAlignment.Center,
-               });
-
-            e.Graphics.DrawString("الصنف", Font, new SolidBrush(Color.Red), rec.Skip(8).First(),
-              new StringFormat
-              {
-                  Alignment = StringAlignment.Center,
-                  LineAlignment = StringAlignment.Center,
-              });
-
-            e.Graphics.DrawString("التاريخ", Font, new SolidBrush(Color.Red), rec.Skip(9).First(),
-               new StringFormat
-               {
-                   Alignment = StringAlignment.Center,
-                   LineAlignment = StringAlignment.Center,
-               });
+               })
+            {
+                e.Graphics.DrawString("المستخدم", Font, brush, rec.First(), format);
+                e.Graphics.DrawString("العميل", Font, brush, rec.Skip(1).First(), format);
+                e.Graphics.DrawString("المخزن", Font, brush, rec.Skip(2).First(), format);
+                e.Graphics.DrawString("الربح", Font, brush, rec.Skip(3).First(), format);
+                e.Graphics.DrawString(" التكلفة", Font, brush, rec.Skip(4).First(), format);
+                e.Graphics.DrawString("المبيعات", Font, brush, rec.Skip(5).First(), format);
+                e.Graphics.DrawString("الكمية", Font, brush, rec.Skip(6).First(), format);
+                e.Graphics.DrawString("الوحدة", Font, brush, rec.Skip(7).First(), format);
+                e.Graphics.DrawString("الصنف", Font, brush, rec.Skip(8).First(), format);
+                e.Graphics.DrawString("التاريخ", Font, brush, rec.Skip(9).First(), format);
+            }
         }
 
         /// <summary>
