@@ -24,8 +24,10 @@ namespace Control_System.RPT.Reports
             CurrentRow = new RectangleF(0, 0, Width, 0);
             HeightRow = 10;
             AddNewRow(Width - 10);
-            e.Graphics.DrawString(SettingCompany.CompanyName, Font, new SolidBrush(Color.Red),
-                CurrentRow, new StringFormat() { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Center });
+            using (var brush = new SolidBrush(Color.Red))
+            using (var format = new StringFormat() { Alignment = StringAlignment.Far, LineAlignment = StringAlignment.Center })
+                e.Graphics.DrawString(SettingCompany.CompanyName, Font, brush,
+                    CurrentRow, format);
 
             AddNewRow(Width);
             DrawString(e.Graphics, "تقرير الاصناف الراكدة",
@@ -119,10 +121,14 @@ namespace Control_System.RPT.Reports
           
 
             frm.Dispose();
-            e.Graphics.DrawString("التاريخ", Font, new SolidBrush(Color.Red), rec.First(), new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
-            e.Graphics.DrawString("الكمية", Font, new SolidBrush(Color.Red), rec.Skip(1).First(), new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
-            e.Graphics.DrawString("اسم الصنف", Font, new SolidBrush(Color.Red), rec.Skip(2).First(), new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
-            e.Graphics.DrawString("رقم الصنف", Font, new SolidBrush(Color.Red), rec.Skip(3).First(), new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center });
+            using (var brush = new SolidBrush(Color.Red))
+            using (var format = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
+            {
+                e.Graphics.DrawString("التاريخ", Font, brush, rec.First(), format);
+                e.Graphics.DrawString("الكمية", Font, brush, rec.Skip(1).First(), format);
+                e.Graphics.DrawString("اسم الصنف", Font, brush, rec.Skip(2).First(), format);
+                e.Graphics.DrawString("رقم الصنف", Font, brush, rec.Skip(3).First(), format);
+            }
        
 
         }
