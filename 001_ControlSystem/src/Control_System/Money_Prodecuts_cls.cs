@@ -87,7 +87,7 @@ namespace Control_System
         {
             string strSQL = "SELECT dbo.Accounts.AccountName, dbo.Prodecuts.ProdecutName, dbo.OrderDetails.ProdecutID, dbo.OrderDetails.UnitType, dbo.OrderDetails.Unit, dbo.OrderDetails.Quantity, dbo.OrderDetails.QtyConverter, \r\n" +
                 "                         dbo.OrderDetails.NetAfterVat, dbo.OrderDetails.TotalAfterDiscount,dbo.OrderDetails.TotalBayPrice, dbo.OrderDetails.Profits, dbo.Stores.StoreName, dbo.Users.EmpName, dbo.Prodecuts.CategoryID, dbo.Orders.AccountId, dbo.Orders.DelegateId, \r\n" +
-                "                         dbo.Orders.OrderType, dbo.Orders.MyDate, dbo.Orders.BillNumber,(Profits/TotalAfterDiscount*100) as ProfitRate\r\n" +
+                "                         dbo.Orders.OrderType, dbo.Orders.MyDate, dbo.Orders.BillNumber,(Profits/NULLIF(TotalAfterDiscount,0)*100) as ProfitRate\r\n" +
                 "FROM            dbo.Orders INNER JOIN\r\n" +
                 "                         dbo.OrderDetails ON dbo.Orders.OrderId = dbo.OrderDetails.OrderId INNER JOIN\r\n" +
                 "                         dbo.Accounts ON dbo.Orders.AccountId = dbo.Accounts.AccountID INNER JOIN\r\n" +
@@ -130,7 +130,7 @@ namespace Control_System
                               "case when dbo.Orders.OrderType=3 then  SUM(dbo.OrderDetails.TotalBayPrice) else  SUM(dbo.OrderDetails.TotalBayPrice)*-1 end\r\n" +
                               "                         AS TotalBayPrice,case when  dbo.Orders.OrderType=3 then Sum(dbo.OrderDetails.TotalAfterDiscount)\r\n" +
                               "\t\t\t\t\t\t else Sum(dbo.OrderDetails.TotalAfterDiscount) *-1 end\r\n" +
-                              "TotalAfterDiscount,case when  dbo.Orders.OrderType=3 then SUM(dbo.OrderDetails.Profits) else SUM(dbo.OrderDetails.Profits)*-1 end AS Profits, (SUM(dbo.OrderDetails.Profits)/SUM(dbo.OrderDetails.TotalAfterDiscount)*100) as ProfitRate\r\n" +
+                              "TotalAfterDiscount,case when  dbo.Orders.OrderType=3 then SUM(dbo.OrderDetails.Profits) else SUM(dbo.OrderDetails.Profits)*-1 end AS Profits, (SUM(dbo.OrderDetails.Profits)/NULLIF(SUM(dbo.OrderDetails.TotalAfterDiscount),0)*100) as ProfitRate\r\n" +
 
                               "FROM            dbo.Orders INNER JOIN\r\n" +
                               "                         dbo.OrderDetails ON dbo.Orders.OrderId = dbo.OrderDetails.OrderId INNER JOIN\r\n" +
@@ -189,7 +189,7 @@ namespace Control_System
                               "                         dbo.Prodecuts ON dbo.OrderDetails.ProdecutID = dbo.Prodecuts.ProdecutID INNER JOIN\r\n" +
                               "                         dbo.Users ON dbo.Orders.UserAdd = dbo.Users.ID INNER JOIN\r\n" +
                               "                         dbo.Stores ON dbo.OrderDetails.StoreID = dbo.Stores.StoreID\r\n\r\n\r\n" +
-                              "\t\t Where\t dbo.Orders. MyDate >=@MyDate AND   dbo.Orders. MyDate<=@MyDate2\t\t\t  \r\n" +
+                              "\t\t Where\t (@MyDate IS NULL OR dbo.Orders. MyDate >=@MyDate) AND   (@MyDate2 IS NULL OR dbo.Orders. MyDate<=@MyDate2)\t\t\t  \r\n" +
                               "\tAND  (@StoreID IS NULL OR  dbo.OrderDetails.StoreID = @StoreID)\r\n" +
                               "\tAND  (@CategoryID IS NULL OR  dbo.Prodecuts.CategoryID = @CategoryID)\r\n" +
                               "\tAND  (@ProdecutID IS NULL OR  dbo.Prodecuts.ProdecutID = @ProdecutID)\r\n" +
