@@ -231,13 +231,13 @@ namespace Control_System
             else
             if (sql.ToLower().StartsWith("update"))
             {
-                tbname = sql.Split(' ')[1];
+                tbname = sql.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[1];
 
             }
             else
             if (sql.ToLower().StartsWith("delete"))
             {
-                tbname = sql.Split(' ')[3];
+                tbname = sql.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)[2];
 
             }
             return tbname;
