@@ -122,17 +122,17 @@ namespace Green
         private void Listbox_SelectedIndexChanged(object sender, EventArgs e)
         {
             string Id = "0";
-            // When an item is selected, or nothing is selected (-1), only the shown text is
-            // updated. SelectedIndexChanged is raised only from the else branch.
-            if (frm.Listbox.SelectedItem != null || frm.Listbox.SelectedIndex == -1)
+            // When nothing is selected (-1), only the shown text is updated. A selected item
+            // becomes the shown text and raises SelectedIndexChanged with its value.
+            if (frm.Listbox.SelectedItem == null || frm.Listbox.SelectedIndex == -1)
             {
                 Text = frm.Listbox.Text;
                 Invalidate();
             }
             else
             {
-                Text = frm.txtSearch.Text;
-                if (frm.Listbox.SelectedIndex != 0)
+                Text = frm.Listbox.Text;
+                if (frm.Listbox.SelectedValue != null)
                 {
                     Id = frm.Listbox.SelectedValue.ToString();
                 }
@@ -154,30 +154,27 @@ namespace Green
 
         private void TxtSearch_TextChanged(object sender, EventArgs e)
         {
-            // The list is rebound to RowsData, so its display and value members are forced to
-            // RowsData's own property names. This also changes what the DisplayMember and
-            // ValueMember properties return afterwards.
-            frm.Listbox.DisplayMember = "Name";
-            frm.Listbox.ValueMember = "Id";
             // Matching is a case-insensitive substring test. An empty or whitespace-only search
-            // restores the full RowsDatas list. With no matches, the list is bound to an empty
+            // restores the whole bound source. With no matches, the list is bound to an empty
             // list.
             if (!string.IsNullOrWhiteSpace(frm.txtSearch.Text) && RowsDatas != null)
             {
-                // Copies keep the original Index, so a filtered row still carries its position in
-                // the bound source.
-                var list = RowsDatas.Where(x => x.Name.ToLower().Contains(frm.txtSearch.Text.ToLower())).Select(x => new RowsData
-                {
-                    Id = x.Id,
-                    Name = x.Name,
-                    Index = x.Index
-                }).ToList();
+                // The list is bound to the source's own matching items, found by each row's Index,
+                // so its display and value members, SelectedItem and SelectedValue stay the
+                // caller's. A DataTable's matching rows go into an empty copy of the table, whose
+                // columns the list can still read.
+                var items = (System.Collections.IList)ListBindingHelper.GetList(DataSource);
+                var view = items as System.Data.DataView;
+                var list = view != null ? (System.Collections.IList)view.Table.Clone().DefaultView : (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(ListBindingHelper.GetListItemType(items)));
+                foreach (var x in RowsDatas.Where(x => x.Name.ToLower().Contains(frm.txtSearch.Text.ToLower())))
+                    if (view != null) ((System.Data.DataView)list).Table.ImportRow(view[x.Index].Row);
+                    else list.Add(items[x.Index]);
                 if (list.Count > 0)
                     frm.Listbox.DataSource = list;
                 else frm.Listbox.DataSource = list;
 
             }
-            else frm.Listbox.DataSource = RowsDatas;
+            else frm.Listbox.DataSource = DataSource;
             // Typing in the search box also becomes the control's Text.
             Text = frm.txtSearch.Text;
         }
@@ -291,11 +288,11 @@ namespace Green
             #region IsActive
             if (ContainsFocus || DropDownStatus)
             {
-                e.Graphics.FillPath(new SolidBrush(BackgorundColorIsActive), ShapePath(GetPath(), Radius));
-                e.Graphics.DrawPath(new Pen(BorderColorIsActive, BorderWidth), ShapePath(GetPathBorder(), Radius));
-                e.Graphics.DrawString(Text, Font, new SolidBrush(TextColorIsActive), GetPath(), StringFormat);
-                if (IconIsShow) e.Graphics.DrawString(ExtenssionMethod.UnicodeToChar(CharSet), new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize), new SolidBrush(IconColorIsActive), new RectangleF(PaddingIcon.Left, PaddingIcon.Top, Width - PaddingIcon.Right, Height - PaddingIcon.Bottom), StringFormatIcon);
-                e.Graphics.DrawString(charArrow.UnicodeToChar(), new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize), new SolidBrush(TextColorIsActive), new RectangleF(5, 3, Width, Height), StringFormatArrow);
+                using (var b = new SolidBrush(BackgorundColorIsActive)) using (var path = ShapePath(GetPath(), Radius)) e.Graphics.FillPath(b, path);
+                using (var p = new Pen(BorderColorIsActive, BorderWidth)) using (var path = ShapePath(GetPathBorder(), Radius)) e.Graphics.DrawPath(p, path);
+                using (var b = new SolidBrush(TextColorIsActive)) e.Graphics.DrawString(Text, Font, b, GetPath(), StringFormat);
+                if (IconIsShow) using (var f = new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize)) using (var b = new SolidBrush(IconColorIsActive)) e.Graphics.DrawString(ExtenssionMethod.UnicodeToChar(CharSet), f, b, new RectangleF(PaddingIcon.Left, PaddingIcon.Top, Width - PaddingIcon.Right, Height - PaddingIcon.Bottom), StringFormatIcon);
+                using (var f = new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize)) using (var b = new SolidBrush(TextColorIsActive)) e.Graphics.DrawString(charArrow.UnicodeToChar(), f, b, new RectangleF(5, 3, Width, Height), StringFormatArrow);
             }
             else
             #endregion
@@ -305,10 +302,11 @@ namespace Green
 
 
                 #region IsDeafult
-                e.Graphics.FillPath(new SolidBrush(BackgroundColor), ShapePath(GetPath(), Radius));
-                e.Graphics.DrawPath(new Pen(BorderColor, BorderWidth), ShapePath(GetPathBorder(), Radius));
-                float w = e.Graphics.MeasureString(charArrow.UnicodeToChar(), new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize)).Width + 12;
-                e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), GetPath(), StringFormat);
+                using (var b = new SolidBrush(BackgroundColor)) using (var path = ShapePath(GetPath(), Radius)) e.Graphics.FillPath(b, path);
+                using (var p = new Pen(BorderColor, BorderWidth)) using (var path = ShapePath(GetPathBorder(), Radius)) e.Graphics.DrawPath(p, path);
+                float w;
+                using (var f = new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize)) w = e.Graphics.MeasureString(charArrow.UnicodeToChar(), f).Width + 12;
+                using (var b = new SolidBrush(ForeColor)) e.Graphics.DrawString(Text, Font, b, GetPath(), StringFormat);
                 RecAdd = new Rectangle(5, 3, 20, Height);
 
 
@@ -318,14 +316,14 @@ namespace Green
                 // full height. They are only updated when the control paints in the default state.
                 RecAdd = new Rectangle(20, 3, 30, Height);
 
-                if (IconIsShow) e.Graphics.DrawString(ExtenssionMethod.UnicodeToChar(CharSet), new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize), new SolidBrush(IconColor), new RectangleF(PaddingIcon.Left, PaddingIcon.Top, Width - PaddingIcon.Right, Height - PaddingIcon.Bottom), StringFormatIcon);
-                if (ShowButton == true) e.Graphics.DrawString("f067".UnicodeToChar(), new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize), new SolidBrush(ArrowColor), RecAdd, StringFormatIcon);
-                e.Graphics.DrawString(charArrow.UnicodeToChar(), new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize), new SolidBrush(ArrowColor), new RectangleF(5, 3, Width, Height), StringFormatArrow);
+                if (IconIsShow) using (var f = new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize)) using (var b = new SolidBrush(IconColor)) e.Graphics.DrawString(ExtenssionMethod.UnicodeToChar(CharSet), f, b, new RectangleF(PaddingIcon.Left, PaddingIcon.Top, Width - PaddingIcon.Right, Height - PaddingIcon.Bottom), StringFormatIcon);
+                if (ShowButton == true) using (var f = new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize)) using (var b = new SolidBrush(ArrowColor)) e.Graphics.DrawString("f067".UnicodeToChar(), f, b, RecAdd, StringFormatIcon);
+                using (var f = new System.Drawing.Font(IconStyle.GetFontAwesome(), IconSize)) using (var b = new SolidBrush(ArrowColor)) e.Graphics.DrawString(charArrow.UnicodeToChar(), f, b, new RectangleF(5, 3, Width, Height), StringFormatArrow);
                 #endregion
                 #endregion
             }
             if (ContainsFocus) ControlPaint.DrawFocusRectangle(e.Graphics, DisplayRectangle);
-
+            StringFormatArrow.Dispose();
         }
 
         void DrawArrow(PaintEventArgs e)
@@ -484,31 +482,38 @@ namespace Green
             }
         }
 
+        object _DataSource;
         public object DataSource
         {
             get
             {
-                return frm.Listbox.DataSource;
+                // The caller's source, also while the list shows only the items a search matched.
+                return _DataSource;
             }
             set
             {
                 // Search rows are built from the new source before the list is bound to it.
+                _DataSource = value;
                 loadDataForSearch(value);
                 frm.Listbox.DataSource = value;
             }
         }
         void loadDataForSearch(object value)
         {
-            // A null source or an unset member leaves the previous RowsDatas unchanged. A non-null
-            // source must implement IList, or the cast throws.
+            // A null source or an unset member leaves no search rows. A non-null source must be an
+            // IList or an IListSource such as a DataTable (whose rows are read through its view),
+            // or the cast throws.
+            RowsDatas = null;
             if (value != null && !string.IsNullOrWhiteSpace(DisplayMember) && !string.IsNullOrWhiteSpace(ValueMember))
             {
                 var ListIds = new List<string>();
                 var ListNames = new List<string>();
-                var items = (System.Collections.IList)value;
+                var items = (System.Collections.IList)ListBindingHelper.GetList(value);
                 foreach (var item in items)
                 {
-                    foreach (PropertyInfo prop in item.GetType().GetProperties())
+                    // Members are read the way the list reads them, so a DataRowView gives its
+                    // columns.
+                    foreach (PropertyDescriptor prop in TypeDescriptor.GetProperties(item))
                     {
                         #region ValueMemeber
 
@@ -516,7 +521,7 @@ namespace Green
                         {
                             // Each item's value-member property must be non-null, since ToString
                             // is called on it directly.
-                            string val = prop.GetValue(item, null).ToString();
+                            string val = prop.GetValue(item).ToString();
                             ListIds.Add(val);
                         }
                         #endregion
@@ -526,9 +531,9 @@ namespace Green
                         {
                             // A null display value is stored as an empty string, so every item
                             // still adds one name.
-                            if (prop.GetValue(item, null) != null)
+                            if (prop.GetValue(item) != null)
                             {
-                                string val = prop.GetValue(item, null).ToString();
+                                string val = prop.GetValue(item).ToString();
                                 ListNames.Add(val);
                             }
                             else
