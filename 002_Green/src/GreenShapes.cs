@@ -77,7 +77,7 @@ namespace Green
             {
                 // The host is requested through the designer services. Outside a designer Site is
                 // null, so ContainerControl has to be assigned by hand.
-                IDesignerHost host = Site.GetService(typeof(ContainerControl)) as IDesignerHost;// сервис хост обязательно IdesignerHost
+                IDesignerHost host = Site.GetService(typeof(IDesignerHost)) as IDesignerHost;// сервис хост обязательно IdesignerHost
                 if (host != null)
                 {
                     // Only a root component that is a Control has a surface and mouse events this
@@ -184,17 +184,17 @@ namespace Green
                         e.Graphics.RotateTransform(RotateAngle);
                         e.Graphics.TranslateTransform((float)-Rectangle.Width / 2 - Rectangle.X, (float)-Rectangle.Height / 2 - Rectangle.Y);
 
-                        e.Graphics.FillPath(new SolidBrush(BackgroundColor), ShapePath(Rectangle, Radius));
-                        e.Graphics.DrawPath(new Pen(BorderColor, BorderWidth), ShapePath(Rectangle, Radius));
+                        using (var b = new SolidBrush(BackgroundColor)) using (var path = ShapePath(Rectangle, Radius)) e.Graphics.FillPath(b, path);
+                        using (var p = new Pen(BorderColor, BorderWidth)) using (var path = ShapePath(Rectangle, Radius)) e.Graphics.DrawPath(p, path);
 
 
-                        // Padding Left and Top shift the text box's origin, while Right and Bottom
-                        // only shrink its size. Padding 5 on all sides with Rectangle
-                        // (10,10,50,50) gives (15,15,45,45).
-                        Rectangle tr = new Rectangle(PaddingText.Left + Rectangle.X, PaddingText.Top + Rectangle.Y, Rectangle.Width - PaddingText.Right, Rectangle.Height - PaddingText.Bottom);
+                        // Padding Left and Top shift the text box's origin, and all four sides
+                        // shrink its size. Padding 5 on all sides with Rectangle (10,10,50,50)
+                        // gives (15,15,40,40).
+                        Rectangle tr = new Rectangle(PaddingText.Left + Rectangle.X, PaddingText.Top + Rectangle.Y, Rectangle.Width - PaddingText.Horizontal, Rectangle.Height - PaddingText.Vertical);
                         // The text is drawn after the transform is set, so it rotates with the
                         // shape.
-                        e.Graphics.DrawString(Text, Font, new SolidBrush(ForeColor), tr, StringFormat);
+                        using (var b = new SolidBrush(ForeColor)) e.Graphics.DrawString(Text, Font, b, tr, StringFormat);
                         // This clears the rotation so later painting on the host control is not
                         // drawn turned.
                         e.Graphics.ResetTransform();
@@ -432,7 +432,8 @@ namespace Green
         public GraphicsPath ShapePath(RectangleF r, int curve)
         {
             // автоматическая подстройка радиуса закругления углов в соответствии с размером фигуры   
-            curve = curve >= (int)r.Height ? (int)r.Height : curve;
+            // A curve of 0 or less, or a flat rectangle, gives 1x1 arcs: practically square corners.
+            curve = Math.Max(1, curve >= (int)r.Height ? (int)r.Height : curve);
             GraphicsPath path = new GraphicsPath(FillMode.Winding);
             switch (Shape)
             {
@@ -468,9 +469,9 @@ namespace Green
                     path.AddRectangle(r);
                     break;
                 case BaseContaner.GreenShape.Polygon:
-                    // The polygon uses the stored rectangle field rather than the r argument. Its
-                    // top-left point is the centre, and Side sets the number of vertices.
-                    path.AddPolygon(GetOctagonPoints(new PointF(rectangle.X, rectangle.Y), Side, rectangle.Width));
+                    // The polygon uses the stored rectangle field rather than the r argument. It is
+                    // centred in the rectangle, and Side sets the number of vertices.
+                    path.AddPolygon(GetOctagonPoints(new PointF(rectangle.X + rectangle.Width / 2f, rectangle.Y + rectangle.Height / 2f), Side, rectangle.Width / 2f));
                     break;
                 default:
                     break;
@@ -491,10 +492,11 @@ namespace Green
             double thetaIncrement = 6.283185307179586 / side;
             for (int i = 0; i < side; i++)
             {
-                // The x distance comes from the rectangle's width and the y distance from its
-                // height. A non-square rectangle therefore gives a stretched polygon.
-                points[i] = new PointF(center.X + (float)(rectangle.Width * Math.Cos(theta)),
-                    center.Y + (float)(rectangle.Height * Math.Sin(theta)));
+                // The x distance comes from half the rectangle's width and the y distance from half
+                // its height, so the vertices touch its edges. A non-square rectangle therefore
+                // gives a stretched polygon.
+                points[i] = new PointF(center.X + (float)(rectangle.Width / 2f * Math.Cos(theta)),
+                    center.Y + (float)(rectangle.Height / 2f * Math.Sin(theta)));
                 theta += thetaIncrement;
             }
             return points;
