@@ -253,7 +253,10 @@ namespace Green
             if (Shape != BaseContaner.GreenShape.Polygon)
             {
                 // The control's Region is clipped to its shape on every paint, except for Polygon.
-                this.Region = new Region(ShapePath(new Rectangle(0, 0, this.Width, this.Height), Radius));
+                // The region it replaces is released.
+                var oldRegion = this.Region;
+                using (var path = ShapePath(new Rectangle(0, 0, this.Width, this.Height), Radius)) this.Region = new Region(path);
+                oldRegion?.Dispose();
             }
             var index = 0;
             var item = RowsDatas.Where(d => d.Index == SelectedIndex).FirstOrDefault();
@@ -277,16 +280,17 @@ namespace Green
                 if (recs != null)
                 {
                     var rct = recs[index];
-                    if (DrawShadow) drawShadow(e.Graphics, BorderColorItem, getRectPath(rct), DepthShadow);
-                    e.Graphics.FillPath(new SolidBrush(BackColorItem), ShapePath(rct, RadiusItem, StyleItems));
+                    if (DrawShadow) using (var path = getRectPath(rct)) drawShadow(e.Graphics, BorderColorItem, path, DepthShadow);
+                    using (var b = new SolidBrush(BackColorItem)) using (var path = ShapePath(rct, RadiusItem, StyleItems)) e.Graphics.FillPath(b, path);
                     e.Graphics.DrawImage(row.Image, ExtenssionMethod.ToRectangle(ImageAlignment, new Rectangle(rct.X + ImagePadding.Left, rct.Y + ImagePadding.Top, rct.Width - ImagePadding.Right, rct.Height - ImagePadding.Bottom), SizeImage));
                     var rctText = ExtenssionMethod.ToRectangle(TextAlignment, new Rectangle(rct.X + PaddingText.Left, rct.Y + PaddingText.Top, rct.Width - PaddingText.Right, rct.Height - PaddingText.Bottom), SizeText);
-                    e.Graphics.DrawPath(new Pen(BorderColorItem, BorderWidthItem), ShapePath(rct, RadiusItem, StyleItems));
-                    e.Graphics.FillPath(new SolidBrush(BackColorText), ShapePath(rctText, RadiusText, StyleText));
-                    e.Graphics.DrawPath(new Pen(BorderColorText, BorderWidthText), ShapePath(rctText, RadiusText, StyleText));
-                    e.Graphics.DrawString(row.Name,
+                    using (var p = new Pen(BorderColorItem, BorderWidthItem)) using (var path = ShapePath(rct, RadiusItem, StyleItems)) e.Graphics.DrawPath(p, path);
+                    using (var b = new SolidBrush(BackColorText)) using (var path = ShapePath(rctText, RadiusText, StyleText)) e.Graphics.FillPath(b, path);
+                    using (var p = new Pen(BorderColorText, BorderWidthText)) using (var path = ShapePath(rctText, RadiusText, StyleText)) e.Graphics.DrawPath(p, path);
+                    using (var b = new SolidBrush(ForeColor))
+                        e.Graphics.DrawString(row.Name,
                                  Font,
-                                 new SolidBrush(ForeColor),
+                                 b,
                                  rctText, StringFormat);
                 }
                 index++;
@@ -302,16 +306,17 @@ namespace Green
                         item.Index = 0;
                     }
                     var rct = recs[item.Index];
-                    if (DrawShadow) drawShadow(e.Graphics, BorderColorItemIsActive, getRectPath(rct), DepthShadow);
-                    e.Graphics.FillPath(new SolidBrush(backColorItemIsActive), ShapePath(rct, RadiusItem, StyleItems));
+                    if (DrawShadow) using (var path = getRectPath(rct)) drawShadow(e.Graphics, BorderColorItemIsActive, path, DepthShadow);
+                    using (var b = new SolidBrush(backColorItemIsActive)) using (var path = ShapePath(rct, RadiusItem, StyleItems)) e.Graphics.FillPath(b, path);
                     e.Graphics.DrawImage(item.Image, ExtenssionMethod.ToRectangle(ImageAlignment, new Rectangle(rct.X + ImagePadding.Left, rct.Y + ImagePadding.Top, rct.Width - ImagePadding.Right, rct.Height - ImagePadding.Bottom), SizeImage));
                     var rctText = ExtenssionMethod.ToRectangle(TextAlignment, new Rectangle(rct.X + PaddingText.Left, rct.Y + PaddingText.Top, rct.Width - PaddingText.Right, rct.Height - PaddingText.Bottom), SizeText);
-                    e.Graphics.DrawPath(new Pen(BorderColorItemIsActive, BorderWidthItem), ShapePath(rct, RadiusItem, StyleItems));
-                    e.Graphics.FillPath(new SolidBrush(TextBackColorIsActive), ShapePath(rctText, RadiusText, StyleText));
-                    e.Graphics.DrawPath(new Pen(TextBorderColorIsActive, BorderWidthText), ShapePath(rctText, RadiusText, StyleText));
-                    e.Graphics.DrawString(item?.Name,
+                    using (var p = new Pen(BorderColorItemIsActive, BorderWidthItem)) using (var path = ShapePath(rct, RadiusItem, StyleItems)) e.Graphics.DrawPath(p, path);
+                    using (var b = new SolidBrush(TextBackColorIsActive)) using (var path = ShapePath(rctText, RadiusText, StyleText)) e.Graphics.FillPath(b, path);
+                    using (var p = new Pen(TextBorderColorIsActive, BorderWidthText)) using (var path = ShapePath(rctText, RadiusText, StyleText)) e.Graphics.DrawPath(p, path);
+                    using (var b = new SolidBrush(TextColorIsActive))
+                        e.Graphics.DrawString(item?.Name,
                                      Font,
-                                     new SolidBrush(TextColorIsActive),
+                                     b,
                                      rctText, StringFormat);
                 }
             }
@@ -430,6 +435,7 @@ namespace Green
         }
         protected override void OnKeyDown(KeyEventArgs e)
         {
+            base.OnKeyDown(e);
             try
             {
                 if (recs == null || recs.Count == 0) return;
@@ -475,7 +481,7 @@ namespace Green
                     try
                     {
                         if ((ActiveRec.Top - itemSize.Height + MarginItem.Bottom + MarginItem.Top) < 0
-                            || ActiveRec.X - marginItem.Right - marginItem.Left < this.ClientRectangle.Left)
+                            && ActiveRec.X - marginItem.Right - marginItem.Left < this.ClientRectangle.Left)
                         {
                             VerticalScroll.Value -= itemSize.Height + MarginItem.Bottom;
                         }
