@@ -43,16 +43,21 @@ namespace Green
         private int first = 0;
         private void CreateRecangle()
         {
-            
+            // One line of HeightItem across the panel per group, and one per child of an open
+            // group, stacked from the top in the order OnPaint labels them.
+            recs = new List<Rectangle>();
             foreach (GroupMember g in Items)
             {
                 this.Controls.Add(g.GreenButtton);
+                int lines = g.Childern.Count > 0 && g.IsOpen ? g.Childern.Count + 1 : 1;
+                for (int l = 0; l < lines; l++)
+                    recs.Add(new Rectangle(0, recs.Count * (HeightItem + marginBottom), ClientSize.Width, HeightItem));
             }
         }
 
         /// <summary>
-        /// Every area under the cursor toggles the group at the same index, so the areas are
-        /// assumed to match the groups one to one.
+        /// A click on a group's own line toggles that group. Its area index runs ahead of the group
+        /// index by the child lines of the open groups above it; a child line toggles nothing.
         /// </summary>
         protected override void OnMouseClick(MouseEventArgs e)
         {
@@ -60,9 +65,11 @@ namespace Green
             // Nothing is hit-tested until the areas exist.
             if (recs == null)
                 return;
-            for (int i = 0; i < recs.Count; i++)
+            for (int i = 0, h = 0; i < Items.Count && h < recs.Count; i++)
             {
-                if (recs[i].Contains(PointToClient(Cursor.Position)))
+                bool hit = recs[h].Contains(PointToClient(Cursor.Position));
+                h += Items[i].Childern.Count > 0 && Items[i].IsOpen ? Items[i].Childern.Count + 1 : 1;
+                if (hit)
                 {
                     Items[i].IsOpen = !Items[i].IsOpen;
                 }
@@ -86,15 +93,12 @@ namespace Green
             e.Graphics.FillRectangles(Brushes.Green, recs.ToArray());
             // Index of the next area; it moves ahead of the group index as child lines are drawn.
             int h = 0;
+            using (var brush = new SolidBrush(ForeColor))
+            using (var format = new StringFormat() { Alignment = StringAlignment.Near, LineAlignment = StringAlignment.Center })
             for (int i = 0; i < Items.Count; i++)
             {
 
-                e.Graphics.DrawString(Items[i].Name, Font, new SolidBrush(ForeColor), recs[h],
-                            new StringFormat()
-                            {
-                                Alignment = StringAlignment.Near,
-                                LineAlignment = StringAlignment.Center,
-                            });
+                e.Graphics.DrawString(Items[i].Name, Font, brush, recs[h], format);
 
 
                 // Worked example: groups A (two children, open) and B use areas 0 to 2 for A and
@@ -104,12 +108,7 @@ namespace Green
                     for (int h1 = 0; h1 < Items[i].Childern.Count; h1++)
                     {
                         h++;
-                        e.Graphics.DrawString(Items[i].Childern[h1].Name, Font, new SolidBrush(ForeColor), recs[h],
-                              new StringFormat()
-                              {
-                                  Alignment = StringAlignment.Near,
-                                  LineAlignment = StringAlignment.Center,
-                              });
+                        e.Graphics.DrawString(Items[i].Childern[h1].Name, Font, brush, recs[h], format);
                     }
                     h++;
                 }
