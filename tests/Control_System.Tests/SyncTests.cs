@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
+using System.Windows.Forms;
 using Control_System.Helper;
 using Control_System.Properties;
 using TableDependency.SqlClient;
@@ -39,6 +40,31 @@ namespace Control_System.Tests
         static void WaitFor(Func<bool> done)
         {
             for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(100);
+        }
+
+        /// <summary>Runs the UI thread's messages (the handlers' work passed to the main form) for the given time.</summary>
+        static void Pump(int milliseconds)
+        {
+            for (DateTime until = DateTime.Now.AddMilliseconds(milliseconds); DateTime.Now < until; Thread.Sleep(20))
+                Application.DoEvents();
+        }
+
+        /// <summary>Records where the cache and the list of the forms' product search boxes are changed: a form's name, or what ran off the UI thread.</summary>
+        static List<string> Watch(Form main, params Form[] bills)
+        {
+            var seen = new List<string>();
+            Thread ui = Thread.CurrentThread;
+            Action<string> add = what => { lock (seen) seen.Add(Thread.CurrentThread == ui ? what : what + " off the UI thread"); };
+            foreach (Form bill in bills)
+            {
+                bill.Owner = main;
+                var search = bill.Controls.Find("txtSearch", true)[0];
+                var list = (ListBox)typeof(txtSearch).GetField("lb", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(search);
+                list.DataSourceChanged += (s, e) => add(bill.Name);
+            }
+            StaticData.ProductDt.RowChanged += (s, e) => { if (Thread.CurrentThread != ui) add("cache"); };
+            StaticData.ProductDt.RowDeleted += (s, e) => { if (Thread.CurrentThread != ui) add("cache"); };
+            return seen;
         }
 
         [Fact]
@@ -108,6 +134,37 @@ namespace Control_System.Tests
             {
                 sync.stop_tbdepend();
             }
+        }
+
+        /// <summary>
+        /// An order with one product in two stores, while a sales and a purchase invoice are open: the work is done on the
+        /// main form's thread, both forms reload their product lists and the cache keeps the product's balance in each store.
+        /// </summary>
+        [Fact]
+        public void ASyncData_refreshes_the_product_cache_and_every_open_invoice_form_on_the_UI_thread_after_an_order()
+        {
+            Sql("insert into Prodecuts (ProdecutID, ProdecutName) values (6, N'دفتر')");
+            StaticData.ProductDt = new DataAccessLayer().ExecteRader("ProductWithBalance", CommandType.StoredProcedure);
+            var main = new Form();
+            main.Show();
+            var bills = new Form[] { new PL.BillSales_frm(), new PL.BillBay_frm() };
+            List<string> seen = Watch(main, bills);
+            var sync = new DAL.ASyncData(main);
+            try
+            {
+                Sql("insert into OrderDetails (OrderId, ProdecutID, Quantity, QtyConverter, StoreID) values (600, 6, 4, 4, 1), (600, 6, 1, 1, 2)");
+                Sql("insert into Orders (OrderId, BillNumber, OrderType, MyDate, UserAdd) values (600, 1, 1, '2026-01-05', 1)");
+                Pump(3000);
+            }
+            finally
+            {
+                sync.stop_tbdepend();
+                foreach (Form f in bills) f.Dispose();
+                main.Dispose();
+            }
+
+            lock (seen) Assert.Equal(new[] { "BillSales_frm", "BillBay_frm" }, seen);
+            Assert.Equal(new[] { "4", "1" }, new[] { StaticData.ItemBalance("6", "1"), StaticData.ItemBalance("6", "2") });
         }
 
         [Fact]

@@ -52,7 +52,8 @@ namespace Control_System.DAL
         {
             MainParentFrm = mdiparent;
            
-            start_Order_table_dependency();
+            if (!start_Order_table_dependency())
+                MessageBox.Show("لم تتم المزامنة برجاء اعادة التشفيل او التاكد من الاتصال بالخادم");
         }
         /// <summary>
         /// Completes synchronously; the dependency is started inside the constructor.
@@ -63,7 +64,7 @@ namespace Control_System.DAL
         }
         /// <summary>
         /// Returns false if the connection or subscription fails; the exception is discarded, and
-        /// the constructor ignores the result.
+        /// the constructor tells the user that changes will not be synced.
         /// </summary>
         private bool start_Order_table_dependency()
         {
@@ -89,13 +90,19 @@ namespace Control_System.DAL
         {
         }
         /// <summary>
-        /// Runs on the library's background thread, not the UI thread. Every exception is
+        /// Raised on the library's background thread; the work is passed to MainParentFrm's UI
+        /// thread, where the cached tables are read and the owned forms live. Every exception is
         /// swallowed, so a failed refresh leaves the cache as it was.
         /// </summary>
         private void orderdet_table_dependency_Changed(object sender, RecordChangedEventArgs<DependedcyName> e)
         {
             try
             {
+                if (MainParentFrm.InvokeRequired)
+                {
+                    MainParentFrm.BeginInvoke(new Action(() => orderdet_table_dependency_Changed(sender, e)));
+                    return;
+                }
                 var TableDependency = sender as SqlTableDependency<DependedcyName>;
                 var changedEntity = e.Entity;
                 DataAccessLayer _cls_Back = new DataAccessLayer();
@@ -124,8 +131,9 @@ namespace Control_System.DAL
                         #region orders
 
                         // An order change can alter the balances of every product on it, so each
-                        // product row is replaced with a fresh ProductWithBalance row. If the
-                        // procedure returns no row, the product simply drops out of the cache.
+                        // product's rows (one per store) are replaced with fresh ProductWithBalance
+                        // rows. If the procedure returns no row, the product simply drops out of the
+                        // cache.
                         case "orders":
                             orderdel = e.Entity.Keyval;
                            
@@ -133,23 +141,18 @@ namespace Control_System.DAL
                             foreach (DataRow item in dt_Details.Rows)
                             {
                                 productid = item["ProdecutID"];
-                                // SingleOrDefault throws if two cached rows share a ProdecutID;
-                                // the outer catch then stops the refresh for the rest of the
-                                // order.
-                                Row = StaticData.ProductDt.AsEnumerable().Where(i => i.Field<int>("ProdecutID") == productid.ToInt()).SingleOrDefault();
-                                if (Row != null)
-                                    StaticData.ProductDt.Rows.Remove(Row);
                                 dt_prod = _cls_Back.ExecteRader("ProductWithBalance", CommandType.StoredProcedure, _cls_Back.Parameter("@productid", SqlDbType.Int, productid));
-                                if (dt_prod.Rows.Count != 0)
+                                foreach (DataRow old in StaticData.ProductDt.Select("ProdecutID=" + productid.ToInt()))
+                                    StaticData.ProductDt.Rows.Remove(old);
+                                foreach (DataRow fresh in dt_prod.Rows)
                                 {
-                                    StaticData.ProductDt.ImportRow(dt_prod.Rows[0]);
+                                    StaticData.ProductDt.ImportRow(fresh);
                                 }
                             }
 
                             #region change color of quantity product
-                            // BillChangeStores_frm search boxes are always reloaded; sales and
-                            // purchase forms are handled after it, and purchase forms are reloaded
-                            // only when no sales form is open.
+                            // The search boxes of every open BillChangeStores_frm, sales and
+                            // purchase form are reloaded.
                             if (this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillChangeStores_frm").Count() != 0)
                             {
                                 foreach (BillChangeStores_frm itmChange in this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillChangeStores_frm"))
@@ -168,7 +171,7 @@ namespace Control_System.DAL
                                     Search.LoadData();
                                 }
                             }
-                            else if (this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillBay_frm").Count() != 0)
+                            if (this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillBay_frm").Count() != 0)
                             {
                                 foreach (BillBay_frm itmBay in this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillBay_frm"))
                                 {
@@ -232,7 +235,7 @@ namespace Control_System.DAL
                                         });
                                     }
                                 }
-                                else if (this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillBay_frm").Count() != 0)
+                                if (this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillBay_frm").Count() != 0)
                                 {
                                     foreach (BillBay_frm itmbay in this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillBay_frm"))
                                     {
@@ -311,13 +314,12 @@ namespace Control_System.DAL
 
                                 orderdel = e.Entity.Keyval;
                                 productid = orderdel;
-                                Row = StaticData.ProductDt.AsEnumerable().Where(i => i.Field<int>("ProdecutID") == productid.ToInt()).SingleOrDefault();
-                                if (Row != null)
-                                    StaticData.ProductDt.Rows.Remove(Row);
                                 dt_prod = _cls_Back.ExecteRader("ProductWithBalance", CommandType.StoredProcedure, _cls_Back.Parameter("@productid", SqlDbType.Int, e.Entity.Keyval.ToInt()));
-                                if (dt_prod.Rows.Count != 0)
+                                foreach (DataRow old in StaticData.ProductDt.Select("ProdecutID=" + productid.ToInt()))
+                                    StaticData.ProductDt.Rows.Remove(old);
+                                foreach (DataRow fresh in dt_prod.Rows)
                                 {
-                                    StaticData.ProductDt.ImportRow(dt_prod.Rows[0]);
+                                    StaticData.ProductDt.ImportRow(fresh);
                                 }
                                 if (this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillSales_frm").Count() != 0)
                                 {
@@ -329,7 +331,7 @@ namespace Control_System.DAL
                                     }
 
                                 }
-                                else if (this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillBay_frm").Count() != 0)
+                                if (this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillBay_frm").Count() != 0)
                                 {
                                     foreach (var itm in this.MainParentFrm.OwnedForms.Where(i => i.Name == "BillBay_frm"))
                                     {
