@@ -167,6 +167,10 @@ namespace Control_System.Tests
             Assert.Equal(new[] { "4", "1" }, new[] { StaticData.ItemBalance("6", "1"), StaticData.ItemBalance("6", "2") });
         }
 
+        /// <summary>
+        /// The work is done on the main form's thread; the cache keeps the product's balance in each store, also after the
+        /// product is edited; an invoice that cannot reach the server is told to the user.
+        /// </summary>
         [Fact]
         public void LocalAsyncData_pushes_a_new_invoice_with_its_lines_and_journal_to_the_server()
         {
@@ -181,27 +185,50 @@ namespace Control_System.Tests
                 dal.Execute_SQL("insert into Prodecuts (ProdecutID, ProdecutName) values (5, N'قلم')");
             StaticData.ProductDt = new DataAccessLayer().ExecteRader("ProductWithBalance", CommandType.StoredProcedure);
             StaticData.BranchesDt = new DataAccessLayer().ExecteRader("Select top 1 *  from Branches", CommandType.Text);
-            var sync = new DAL.LocalAsyncData(new System.Windows.Forms.Form());
+            var main = new Form();
+            main.Show();
+            var bill = new PL.BillSales_frm();
+            List<string> seen = Watch(main, bill);
+            var sync = new DAL.LocalAsyncData(main);
+            Func<string[]> balances = () => new[] { StaticData.ItemBalance("5", "1"), StaticData.ItemBalance("5", "2") };
+            string[] afterInvoice;
+            List<string> messages;
             try
             {
                 // The header goes in last: its change makes the handler read the whole invoice.
                 Sql("insert into JournalEntritsMain (VoucherID, VoucherDate) values (500, '2026-01-05')");
                 Sql("insert into JournalEntritsDetails (VoucherID, AccountID, Debit) values (500, 1101, 30)");
-                Sql("insert into OrderDetails (OrderId, ProdecutID, Quantity, QtyConverter, StoreID) values (500, 5, 3, 3, 1), (500, 5, 2, 2, 1)");
+                Sql("insert into OrderDetails (OrderId, ProdecutID, Quantity, QtyConverter, StoreID) values (500, 5, 3, 3, 1), (500, 5, 2, 2, 1), (500, 5, 4, 4, 2)");
                 Sql("insert into Orders (OrderId, BillNumber, OrderType, MyDate, UserAdd, VoucherID) values (500, 1, 1, '2026-01-05', 1, 500)");
-                Thread.Sleep(3000);
+                Pump(3000);
+                afterInvoice = balances();
+                Sql("update Prodecuts set ProdecutName = N'قلم أزرق' where ProdecutID = 5");
+                Pump(2500);
+                // A server database without the sync procedure refuses the next invoice.
+                Settings.Default.ServerConnection_String = db;
+                messages = Modals.Answering(() =>
+                {
+                    Sql("insert into Orders (OrderId, BillNumber, OrderType, MyDate, UserAdd, VoucherID) values (501, 2, 1, '2026-01-05', 1, 500)");
+                    Pump(3000);
+                });
             }
             finally
             {
                 foreach (var d in new[] { sync.Prodecuts_table_dependency, sync.cust_table_dependency, sync.vn_table_dependency, sync.orders_table_dependency, sync.ordersdet_table_dependency })
                     d.Stop();
+                bill.Dispose();
+                main.Dispose();
             }
 
             Assert.Equal("1", remote.Execute_SQL("select count(*) from Orders where OrderId = 500 and VoucherID = 500"));
-            Assert.Equal("5", remote.Execute_SQL("select sum(QtyConverter) from OrderDetails where OrderId = 500"));
+            Assert.Equal("9", remote.Execute_SQL("select sum(QtyConverter) from OrderDetails where OrderId = 500"));
             Assert.Equal("0", remote.Execute_SQL("select count(*) from OrderDetails where OrderId = 500 and (Branch_Id is null or Branch_Id <> 1)"));
             Assert.Equal("30", remote.Execute_SQL("select sum(Debit) from JournalEntritsDetails where VoucherID = 500 and exists (select * from JournalEntritsMain where VoucherID = 500)"));
-            Assert.Equal(5.0, Convert.ToDouble(Assert.Single(StaticData.ProductDt.Select("ProdecutID=5"))["Qty"]));
+            lock (seen) Assert.Equal(new[] { "BillSales_frm" }, seen.Distinct());
+            Assert.Equal(new[] { "5", "4" }, afterInvoice);
+            Assert.Equal(2, StaticData.ProductDt.Select("ProdecutID=5").Length);
+            Assert.Equal(new[] { "5", "4" }, balances());
+            Assert.Equal(new[] { "لم تتم المزامنة برجاء اعادة التشفيل او التاكد من الاتصال بالخادم" }, messages);
         }
     }
 }

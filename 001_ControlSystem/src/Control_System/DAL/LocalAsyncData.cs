@@ -103,14 +103,20 @@ namespace Control_System.DAL
             }
         }
        /// <summary>
-       /// This is async void, so nothing awaits it and a thrown exception would surface on the UI
-       /// context. The outer catch absorbs every failure, so a failed change is dropped without
-       /// notice.
+       /// Raised on the watcher's worker thread; the work is passed to MainParentFrm's UI thread,
+       /// where the cached tables are read and the owned forms live. This is async void, so nothing
+       /// awaits it and a thrown exception would surface on the UI context. The outer catch absorbs
+       /// every failure and tells the user that the change was not synced.
        /// </summary>
        async void orderdet_table_dependency_Changed(object sender, TableDependency.SqlClient.Base.EventArgs.RecordChangedEventArgs<DependedcyName> e)
         {
             try
             {
+                if (MainParentFrm.InvokeRequired)
+                {
+                    MainParentFrm.BeginInvoke(new Action(() => orderdet_table_dependency_Changed(sender, e)));
+                    return;
+                }
                 var targettb = sender as TableDependency.SqlClient.SqlTableDependency<DependedcyName>;
                 var changedEntity = e.Entity;
                 DataAccessLayer dataAccessLayer = new DataAccessLayer();
@@ -122,7 +128,6 @@ namespace Control_System.DAL
                 DataTable dttmporderdet = new DataTable();
                 DataTable dttmpjournalmain = new DataTable();
                 DataTable dttmpjournaldet = new DataTable();
-                DataRow rowdel = null;
                 object keyord = 0, key = 0, journalnum=0;
                 StringWriter writer = new StringWriter();
                 // Product changes refresh the cached product table, which the sales screens read.
@@ -149,9 +154,11 @@ namespace Control_System.DAL
                             }
                             break;
                         case TableDependency.SqlClient.Base.Enums.ChangeType.Update:
+                            // The product's cached rows (one per store) are replaced by the fresh ones.
                             dt = await Task.Run(() => asyncdataAccessLayer.ExecteRader("ProductWithBalance", CommandType.StoredProcedure,
                                 asyncdataAccessLayer.Parameter("@productid", SqlDbType.Int, e.Entity.ProdecutID)));
-                            StaticData.ProductDt.ImportRow(dt.Rows[0]);
+                            foreach (DataRow old in StaticData.ProductDt.Select("ProdecutID=" + e.Entity.ProdecutID)) StaticData.ProductDt.Rows.Remove(old);
+                            foreach (DataRow row in dt.Rows) StaticData.ProductDt.ImportRow(row);
                             if (MainParentFrm.OwnedForms.Where(i => i.Name == "BillSales_frm").Count() != 0)
                             {
                                 foreach (BillSales_frm frm in MainParentFrm.OwnedForms.Where(i => i.Name == "BillSales_frm"))
@@ -162,11 +169,9 @@ namespace Control_System.DAL
                             }
                             break;
                         case TableDependency.SqlClient.Base.Enums.ChangeType.Delete:
-                            // SingleOrDefault yields null when the product is not cached, and
-                            // throws when more than one cached row has the same ID.
+                            // Every cached row of the product goes, one per store.
                             key = e.Entity.ProdecutID;
-                            rowdel = StaticData.ProductDt.AsEnumerable().Where(i => i.Field<int>("ProdecutID") == key.ToInt()).SingleOrDefault();
-                            StaticData.ProductDt.Rows.Remove(rowdel);
+                            foreach (DataRow old in StaticData.ProductDt.Select("ProdecutID=" + key.ToInt())) StaticData.ProductDt.Rows.Remove(old);
                             break;
                     }
                   
@@ -196,16 +201,16 @@ namespace Control_System.DAL
                                     else
                                     {
                                         keyord = e.Entity.Keyval;
-                                        // VoucherID on the first order row links the order to its
-                                        // journal entry. Both journal tables are loaded by that
-                                        // number.
-                                        journalnum = dttmporder.Rows[0]["VoucherID"];
-                                        dttmpjournalmain = orderscls.journal_main(journalnum.ToLong());
-                                        dttmpjournaldet = orderscls.journal_det(journalnum.ToLong());
 
 
                                         if (dttmporder.Rows.Count != 0)
                                         {
+                                            // VoucherID on the first order row links the order to its
+                                            // journal entry. Both journal tables are loaded by that
+                                            // number.
+                                            journalnum = dttmporder.Rows[0]["VoucherID"];
+                                            dttmpjournalmain = orderscls.journal_main(journalnum.ToLong());
+                                            dttmpjournaldet = orderscls.journal_det(journalnum.ToLong());
                                             // Branch_Id is added to the order, order detail and
                                             // journal header tables, and set from the first cached
                                             // branch or left null when none is cached, on the header
@@ -229,14 +234,13 @@ namespace Control_System.DAL
                             where Prodecuts.ProdecutID ={item["ProdecutID"].ToInt()}
 						 group by Prodecuts.ProdecutID, Prodecuts.ProdecutName, Prodecuts.FiestUnit, Prodecuts.FiestUnitOperating, Prodecuts.FiestUnitFactor, Prodecuts.FiestUnitBarcode, Prodecuts.FiestUnitPrice1, Prodecuts.FiestUnitPrice2, 
                          Prodecuts.FiestUnitPrice3, Prodecuts.Vat, Prodecuts.VatType,ProdecutType,StoreID ";
-                                        rowdel = StaticData.ProductDt.AsEnumerable().Where(i => i.Field<int>("ProdecutID") == item["ProdecutID"].ToInt()).SingleOrDefault();
-                                        StaticData.ProductDt.Rows.Remove(rowdel);
                                         // The query groups by store, so a product held in several
-                                        // stores returns several rows. Only the first is imported.
-                                        // For example, 5 units in store 1 and 3 in store 2 leave
-                                        // one cached row, either 5 or 3.
+                                        // stores returns several rows, and all of them replace the
+                                        // product's cached rows. For example, 5 units in store 1 and
+                                        // 3 in store 2 leave two cached rows, 5 and 3.
                                         dt = await Task.Run(() => asyncdataAccessLayer.ExecteRader(P, CommandType.Text, new SqlParameter[] { }));
-                                        StaticData.ProductDt.ImportRow(dt.Rows[0]);
+                                        foreach (DataRow old in StaticData.ProductDt.Select("ProdecutID=" + item["ProdecutID"].ToInt())) StaticData.ProductDt.Rows.Remove(old);
+                                        foreach (DataRow row in dt.Rows) StaticData.ProductDt.ImportRow(row);
                                     }
                                     if (MainParentFrm.OwnedForms.Where(i => i.Name == "BillSales_frm").Count() != 0)
                                     {
@@ -272,7 +276,7 @@ namespace Control_System.DAL
             }
             catch (Exception ex)
             {
-                
+                MessageBox.Show("لم تتم المزامنة برجاء اعادة التشفيل او التاكد من الاتصال بالخادم");
             }
         }
         #endregion
