@@ -84,9 +84,9 @@ namespace Control_System.PL.Execl
             dataGridView1.Rows.Clear();
             foreach (DataRow row in sheet.Rows)
             {
-                // Columns are taken by position: the first three must be name, phone and address,
-                // in the grid's column order.
-                dataGridView1.Rows.Add(row[0].ToString(), row[1].ToString(), row[2].ToString());
+                // Columns are taken by position: the first three are name, phone and address,
+                // in the grid's column order; those a sheet lacks are left empty.
+                dataGridView1.Rows.Add(row[0].ToString(), sheet.Columns.Count > 1 ? row[1].ToString() : "", sheet.Columns.Count > 2 ? row[2].ToString() : "");
             }
             txtCount.Text = dataGridView1.Rows.Count.ToString();
         }
