@@ -80,6 +80,46 @@ namespace Control_System.Tests
             Assert.Equal("1", row["SecoundUnitFactor"]);
             Assert.Equal(1, row["CategoryID"]);
             Assert.Equal(24.0, row["RequestLimit"]);
+
+            // A default store that has been deleted leaves the store empty, and the card still loads its product.
+            db.Execute_SQL("update SettingInvoice set UseStoreDefult=1, StoreDefualtId=1009");
+            typeof(BillSetting_cls).GetField("setting", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            try
+            {
+                var card = new Prodecut_frm(1);
+                Modals.Answering(() =>
+                {
+                    card.Show();
+                    for (int i = 0; i < 50 && Field<TextBox>(card, "txtProdecutName").Text == ""; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                });
+                Assert.Equal("عصير برتقال", Field<TextBox>(card, "txtProdecutName").Text);
+                Assert.Equal("", Field<ComboBox>(card, "combStore").Text);
+            }
+            finally
+            {
+                typeof(BillSetting_cls).GetField("setting", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+            }
+        }
+
+        [Fact]
+        public void Offer_line_added_again_raises_its_quantity_and_the_offer_price()
+        {
+            Prodecut_frm item = NewCard("عصير", "111");
+            Field<TextBox>(item, "txtFiestUnitPrice1").Text = "10";
+            Modals.Answering(() => Call(item, "btnSave_Click", null, EventArgs.Empty));
+            Prodecut_frm offer = NewCard("عرض", "999");
+            Field<TextBox>(offer, "txtMainVat").Text = "0";
+            for (int i = 0; i < 2; i++)
+            {
+                Field<TextBox>(offer, "txtSearch").Text = "111";
+                Call(offer, "Search_KeyDown");
+                Field<TextBox>(offer, "txtDiscount").Text = "0";
+                Modals.Answering(DialogResult.Yes, offer.AddItem_DGV);
+            }
+
+            Assert.Equal(1, Field<DataGridView>(offer, "DGV1").Rows.Count);
+            Assert.Equal("20", Field<TextBox>(offer, "txtSum").Text);
+            Assert.Equal("20", Field<TextBox>(offer, "txtFiestUnitPrice1").Text);
         }
 
         [Fact]

@@ -275,9 +275,10 @@ namespace Control_System.PL
             if (BillSetting_cls.UseStoreDefult)
             {
                 Store_cls store_Cls = new Store_cls();
-                // ConfigureAwait(true) resumes on the UI thread, which combStore needs. Rows[0]
-                // assumes the default store id from settings still exists.
-                combStore.Text = (await Task.Run(() => store_Cls.Details_Stores(int.Parse(BillSetting_cls.StoreDefualtId))).ConfigureAwait(continueOnCapturedContext: true)).Rows[0]["StoreName"].ToString();
+                // ConfigureAwait(true) resumes on the UI thread, which combStore needs. A default
+                // store that no longer exists leaves the store empty, as with no default.
+                DataTable store = await Task.Run(() => store_Cls.Details_Stores(int.Parse(BillSetting_cls.StoreDefualtId))).ConfigureAwait(continueOnCapturedContext: true);
+                combStore.Text = store.Rows.Count > 0 ? store.Rows[0]["StoreName"].ToString() : null;
             }
             else
             {
@@ -369,8 +370,7 @@ namespace Control_System.PL
         {
             try
             {
-                // If nothing is found and the dialog is cancelled, Rows[0] below throws and the
-                // empty catch leaves the fields unchanged.
+                // If nothing is found and the dialog is cancelled, the fields are left unchanged.
                 dt_Prodecut = cls.SearchBill_Prodecuts(txtSearch.Text, false);
                 if (dt_Prodecut.Rows.Count == 0)
                 {
@@ -385,6 +385,7 @@ namespace Control_System.PL
                         Search_KeyDown();
                         return;
                     }
+                    return;
                 }
 
                 // This keeps what was typed or scanned before the box is overwritten with the
@@ -453,14 +454,15 @@ namespace Control_System.PL
                     txtSearch.Focus();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
         private void txtQuantity_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return && (txtQuantity.Text.Trim() != "" || txtQuantity.Text != "0"))
+            if (e.KeyCode == Keys.Return && (txtQuantity.Text.Trim() != "" && txtQuantity.Text != "0"))
             {
                 txtPrice.Focus();
             }
@@ -468,7 +470,7 @@ namespace Control_System.PL
 
         private void txtPrice_KeyDown(object sender, KeyEventArgs e)
         {
-            if (e.KeyCode == Keys.Return && (txtPrice.Text.Trim() != "" || txtPrice.Text != "0"))
+            if (e.KeyCode == Keys.Return && (txtPrice.Text.Trim() != "" && txtPrice.Text != "0"))
             {
                 txtMainVat.Focus();
             }
@@ -607,6 +609,7 @@ namespace Control_System.PL
                         DGV1.Rows[num].Cells["TotalBayPrice"].Value = Convert.ToDouble(DGV1.Rows[num].Cells["Quantity"].Value) * Convert.ToDouble(DGV1.Rows[num].Cells["BayPrice"].Value);
                         DGV1.Rows[num].Cells["Profits"].Value = (double.Parse(DGV1.Rows[num].Cells["TotalAfterDiscount"].Value.ToString()) - double.Parse(DGV1.Rows[num].Cells["TotalBayPrice"].Value.ToString())).ToString();
                         DGV1.Rows[num].Selected = true;
+                        SumDgv();
                     }
                 }
             }
