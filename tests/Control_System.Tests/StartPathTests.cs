@@ -99,8 +99,41 @@ namespace Control_System.Tests
                 var box = (Green.GreenListBox)typeof(frmCompanyList).GetField("greenListBox1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
 
                 Assert.Equal(new[] { "A" }, ((List<FileXml>)box.DataSource).Select(c => c.CompanyName));
-                // The survivors are written to Companys.xml in the working directory, as the load code says.
-                Assert.Equal(new[] { "A" }, ReadCompanies(Path.Combine(dir, "Companys.xml")).Select(c => c.CompanyName));
+                // The survivors are written back to the list file.
+                Assert.Equal(new[] { "A" }, ReadCompanies(Properties.Settings.Default.PathDatabase).Select(c => c.CompanyName));
+
+                // When every connection fails the list is empty, and open does nothing.
+                using (var w = new StreamWriter(Properties.Settings.Default.PathDatabase))
+                    new XmlSerializer(typeof(List<FileXml>)).Serialize(w, companies.Skip(1).ToList());
+                var empty = new frmCompanyList();
+                typeof(frmCompanyList).GetMethod("frmCompanyList_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(empty, new object[] { null, null });
+                typeof(frmCompanyList).GetMethod("GreenButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(empty, new object[] { null, null });
+            }
+            finally
+            {
+                Environment.CurrentDirectory = cwd;
+            }
+        }
+
+        [Fact]
+        public void UpdateKeepsAScriptWhoseStatementFailsAndStartsWhenItsFolderCannotBeMade()
+        {
+            server.NewCompany();
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = TempDir();
+            try
+            {
+                Directory.CreateDirectory("Updates");
+                string script = Path.Combine("Updates", "1.sql");
+                System.IO.File.WriteAllText(script, "update NoSuchTable set x = 1\r\nGO\r\n");
+                Exception error = Assert.ThrowsAny<Exception>(() => Helper.UpdateDatabase.Update());
+                Assert.Contains("1.sql", error.Message);
+                Assert.True(System.IO.File.Exists(script));
+
+                // A file named Updates stops the folder being made: there is then no script to run.
+                Directory.Delete("Updates", true);
+                System.IO.File.WriteAllText("Updates", "");
+                Helper.UpdateDatabase.Update();
             }
             finally
             {

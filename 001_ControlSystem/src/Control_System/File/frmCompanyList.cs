@@ -23,9 +23,9 @@ namespace Control_System.File
             {
                 btnPathCompany.Visible = false;
                 var x = new XmlSerializer(typeof(List<FileXml>));
-                var rdc = new StreamReader(Properties.Settings.Default.PathDatabase);
-                var data = x.Deserialize(rdc) as List<FileXml>;
-                rdc.Close();
+                List<FileXml> data;
+                using (var rdc = new StreamReader(Properties.Settings.Default.PathDatabase))
+                    data = x.Deserialize(rdc) as List<FileXml>;
                 List<FileXml> ListValueRemove  = new List<FileXml>();
                 // Loop over a copy, because removing from data while enumerating it would throw.
                 ListValueRemove = data.ToList();
@@ -61,8 +61,8 @@ namespace Control_System.File
                 }
 
                 var xs = new XmlSerializer(typeof(List<FileXml>));
-                // Writes the surviving companies to Companys.xml in the current working directory.
-                var wrt = new StreamWriter("Companys.xml");
+                // Writes the surviving companies back to the list file.
+                var wrt = new StreamWriter(Properties.Settings.Default.PathDatabase);
                 xs.Serialize(wrt, data);
                 wrt.Close();
             }
@@ -87,7 +87,7 @@ namespace Control_System.File
 
         private void GreenButton1_Click(object sender, EventArgs e)
         {
-            if (greenListBox1.DataSource != null)
+            if (greenListBox1.SelectedValue != null)
             {
                 string textserach = greenListBox1.SelectedValue.ToString();
                 var dataSource = greenListBox1.DataSource as List<FileXml>;

@@ -45,6 +45,8 @@ namespace Control_System.Helper
         public static void Check()
         {
             CheckFolderUpdates();
+            // A folder that could not be made holds no scripts to run.
+            if (!Directory.Exists(Folder)) return;
 
             string connString = Settings.Default.Connection_String;
             DirectoryInfo d = new DirectoryInfo(Folder);
@@ -74,6 +76,8 @@ namespace Control_System.Helper
                                 }
                                 catch (Exception ex)
                                 {
+                                    // The script is kept, and runs again from its first statement at the next start.
+                                    throw new Exception(nfile.Name + " : " + ex.Message, ex);
                                 }
                             }
                         }
