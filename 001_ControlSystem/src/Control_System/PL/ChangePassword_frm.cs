@@ -351,6 +351,7 @@ namespace Control_System.PL
                             // typed username.
                             string str1 = Properties.Settings.Default.UserID.ToString();
                             _with1.Update_Password(str1, txtNewPassword.Text);
+                            Properties.Settings.Default.UserChangePassword = txtNewPassword.Text;
                             MessageBox.Show("تم تعديل كلمة المرور بنجاح", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
 
