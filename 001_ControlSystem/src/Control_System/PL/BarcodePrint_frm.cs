@@ -154,10 +154,13 @@ namespace Control_System.PL
 
         private void DrawString(Graphics g, string s, Font f, RectangleF r, Color c)
         {
-            StringFormat format = new StringFormat();
-            format.Alignment = StringAlignment.Far;
-            format.LineAlignment = StringAlignment.Center;
-            g.DrawString(s, f, new SolidBrush(c), r, format);
+            using (StringFormat format = new StringFormat())
+            using (SolidBrush brush = new SolidBrush(c))
+            {
+                format.Alignment = StringAlignment.Far;
+                format.LineAlignment = StringAlignment.Center;
+                g.DrawString(s, f, brush, r, format);
+            }
         }
 
         /// <summary>
@@ -172,13 +175,15 @@ namespace Control_System.PL
             int imageWidth = pictureBox1.Image.Width / 2;
             float x = baseXpoint - imageWidth;
 
-            Bitmap img = new Bitmap(CentimeterToPixel(BarcodeWidth), 150);
-            pictureBox1.DrawToBitmap(img, new Rectangle(x.ToInt() + 2, 63, CentimeterToPixel(BarcodeWidth), 150));
+            using (Bitmap img = new Bitmap(CentimeterToPixel(BarcodeWidth), 150))
+            {
+                pictureBox1.DrawToBitmap(img, new Rectangle(x.ToInt() + 2, 63, CentimeterToPixel(BarcodeWidth), 150));
 
-            // The drawn height is reduced by half of yy, so a barcode band placed lower prints
-            // shorter.
-            g.DrawImage(img, new Rectangle((int)r.Width / 2 - img.Width / 2,
-                yy + ((int)r.Height / 2 - img.Height / 2), img.Width, img.Height - yy / 2));
+                // The drawn height is reduced by half of yy, so a barcode band placed lower prints
+                // shorter.
+                g.DrawImage(img, new Rectangle((int)r.Width / 2 - img.Width / 2,
+                    yy + ((int)r.Height / 2 - img.Height / 2), img.Width, img.Height - yy / 2));
+            }
         }
 
         private int CentimeterToPixel(double Centimeter)
@@ -194,10 +199,13 @@ namespace Control_System.PL
         private void DrawString(Graphics g, string s, Font f, RectangleF r, Color c,
             StringAlignment Sl_Alignment, StringAlignment Sl_LineAlignment)
         {
-            StringFormat format = new StringFormat();
-            format.Alignment = Sl_Alignment;
-            format.LineAlignment = Sl_LineAlignment;
-            g.DrawString(s, f, new SolidBrush(c), r, format);
+            using (StringFormat format = new StringFormat())
+            using (SolidBrush brush = new SolidBrush(c))
+            {
+                format.Alignment = Sl_Alignment;
+                format.LineAlignment = Sl_LineAlignment;
+                g.DrawString(s, f, brush, r, format);
+            }
         }
 
         public void btnView_Click(object sender, EventArgs e)
@@ -214,8 +222,7 @@ namespace Control_System.PL
 
         private void pdoc_PrintPage(object sender, PrintPageEventArgs e)
         {
-            // Any drawing error is swallowed, so the page still prints with whatever was drawn
-            // before it.
+            // A drawing error is shown, and the page prints with whatever was drawn before it.
             try
             {
                 RectangleF rec1 = new RectangleF();
@@ -225,26 +232,26 @@ namespace Control_System.PL
                 Font f = new Font("Arial", float.Parse(BarodeFontSize.ToString()));
 
                 // Margins and sizes are converted at the form's screen DPI, not the printer's.
-                int originX = GetPixel(SpaceLeft, this.CreateGraphics());
-                int originY = GetPixel(SpaceTop, this.CreateGraphics());
+                int originX = CentimeterToPixel(SpaceLeft);
+                int originY = CentimeterToPixel(SpaceTop);
 
-                int originRight = GetPixel(SpaceRight, this.CreateGraphics());
-                int originDowen = GetPixel(SpaceDowen, this.CreateGraphics());
+                int originRight = CentimeterToPixel(SpaceRight);
+                int originDowen = CentimeterToPixel(SpaceDowen);
 
-                int spaceW = GetPixel(SpaceWidth, this.CreateGraphics());
-                int spaceH = GetPixel(SpaceHeight, this.CreateGraphics());
+                int spaceW = CentimeterToPixel(SpaceWidth);
+                int spaceH = CentimeterToPixel(SpaceHeight);
 
-                int w = GetPixel(BarcodeWidth, this.CreateGraphics());
-                int h = GetPixel(BarcodeHeight, this.CreateGraphics());
+                int w = CentimeterToPixel(BarcodeWidth);
+                int h = CentimeterToPixel(BarcodeHeight);
 
                 // Usable width is the label width minus the left and right margins. With the
                 // defaults at 96 DPI that is 151 - 0 = 151 pixels.
                 int widthLabel = w - (originX + originRight);
                 // Every text row is 0.3 cm tall, 11 pixels at 96 DPI, and the first row starts
                 // that far down.
-                int heightLabel = GetPixel(0.3, this.CreateGraphics());
+                int heightLabel = CentimeterToPixel(0.3);
 
-                int Y1 = GetPixel(0.3, this.CreateGraphics());
+                int Y1 = CentimeterToPixel(0.3);
 
                 string BarcodePrice = txtBarcodePrice.Text;
 
@@ -313,10 +320,11 @@ namespace Control_System.PL
 
                     Y += heightLabel + spaceH;
                 }
+                f.Dispose();
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
