@@ -34,6 +34,8 @@ namespace Control_System.PL
         private MultiColumnCmb combProdect;
         private MultiColumnCmb combCategory;
         Store_Prodecut_cls cls = new Store_Prodecut_cls();
+        /// <summary>The store the listed products were counted in, blank for all stores.</summary>
+        string StoreName = "";
         private IContainer components = null;
 
         public Prodecuts_Minim_Store_frm()
@@ -166,6 +168,7 @@ namespace Control_System.PL
                 if (combProdect.SelectedItem != null) { ProdecutID = int.Parse(combProdect.SelectedItem.Value.ToString()); }
 
                 var dt = cls.ProductRequestLimit(StoreID, CategoryID, ProdecutID);
+                StoreName = StoreID.HasValue ? combStore.Text : "";
                 // The grid is filled row by row. Its DataSource is cleared first because
                 // Rows.Clear throws on a data-bound grid.
                 DGV1.DataSource = null;
@@ -225,14 +228,16 @@ namespace Control_System.PL
 
                 rpt.Database.Tables["Prodecuts"].SetDataSource(dtNew);
 
-                // Parameter 0 carries the store name as typed or selected, which may be blank.
-                // Parameter 1 carries the number of listed products.
-                rpt.SetParameterValue(0, combStore.Text);
+                // Parameter 0 carries the name of the store the list was counted in, blank for all
+                // stores. Parameter 1 carries the number of listed products.
+                rpt.SetParameterValue(0, StoreName);
                 rpt.SetParameterValue(1, DGV1.Rows.Count.ToString());
 
                 report.crystalReportViewer1.ReportSource = rpt;
                 report.crystalReportViewer1.Refresh();
                 report.ShowDialog();
+                report.Dispose();
+                rpt.Dispose();
             }
             catch (Exception ex)
             {
