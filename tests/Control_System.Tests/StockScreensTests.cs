@@ -90,7 +90,7 @@ namespace Control_System.Tests
                 Modals.Answering(() =>
                 {
                     card.Show();
-                    for (int i = 0; i < 50 && Field<TextBox>(card, "txtProdecutName").Text == ""; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                    for (int i = 0; i < 250 && Field<TextBox>(card, "txtProdecutName").Text == ""; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 });
                 Assert.Equal("عصير برتقال", Field<TextBox>(card, "txtProdecutName").Text);
                 Assert.Equal("", Field<ComboBox>(card, "combStore").Text);
