@@ -100,6 +100,8 @@ namespace Control_System.Tests
         [Fact]
         public void Invoice_columns_are_saved_per_invoice_type_saved_again_on_close_and_loaded_back()
         {
+            // Only the purchase invoice has stored columns yet: the other three are inserted by the first save.
+            new BillShowHideProperty_cls().Insert_BillShowAndHideRow(1, false, false, false, false, false, false, false, false);
             var frm = new BillShowAndHideRow_frm();
             Assert.Empty(Modals.Answering(frm.Show));
             Field<CheckedListBox>(frm, "chBay").SetItemChecked(0, true);

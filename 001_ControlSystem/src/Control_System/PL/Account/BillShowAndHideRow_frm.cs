@@ -8,10 +8,10 @@ namespace Control_System.PL.Account
     {
         BillShowHideProperty_cls cls = new BillShowHideProperty_cls();
         /// <summary>
-        /// One flag covers all four bill ids. It turns true if any of them has a stored row, and
-        /// then every save goes through Update for all four, none through Insert.
+        /// One flag per bill id (1 to 4). It turns true when that bill has a stored row, and then
+        /// its save goes through Update, otherwise through Insert.
         /// </summary>
-        Boolean IsEdit = false;
+        Boolean[] IsEdit = new Boolean[5];
         public BillShowAndHideRow_frm()
         {
             InitializeComponent();
@@ -26,23 +26,24 @@ namespace Control_System.PL.Account
         {
             try
             {
-                if (!IsEdit)
-                {
+                if (!IsEdit[1])
                     cls.Insert_BillShowAndHideRow(1, chBay.GetItemChecked(0), chBay.GetItemChecked(1), chBay.GetItemChecked(2), chBay.GetItemChecked(3), chBay.GetItemChecked(4), chBay.GetItemChecked(5), chBay.GetItemChecked(6), chBay.GetItemChecked(7));
-                    cls.Insert_BillShowAndHideRow(2, chRBay.GetItemChecked(0), chRBay.GetItemChecked(1), chRBay.GetItemChecked(2), chRBay.GetItemChecked(3), chRBay.GetItemChecked(4), chRBay.GetItemChecked(5), chRBay.GetItemChecked(6), chRBay.GetItemChecked(7));
-                    cls.Insert_BillShowAndHideRow(3, chSales.GetItemChecked(0), chSales.GetItemChecked(1), chSales.GetItemChecked(2), chSales.GetItemChecked(3), chSales.GetItemChecked(4), chSales.GetItemChecked(5), chSales.GetItemChecked(6), chSales.GetItemChecked(7));
-                    cls.Insert_BillShowAndHideRow(4, chRSales.GetItemChecked(0), chRSales.GetItemChecked(1), chRSales.GetItemChecked(2), chRSales.GetItemChecked(3), chRSales.GetItemChecked(4), chRSales.GetItemChecked(5), chRSales.GetItemChecked(6), chRSales.GetItemChecked(7));
-                    // The rows exist now, so a second save in the same session updates them.
-                    IsEdit = true;
-                }
                 else
-                {
                     cls.Update_BillShowAndHideRow(1, chBay.GetItemChecked(0), chBay.GetItemChecked(1), chBay.GetItemChecked(2), chBay.GetItemChecked(3), chBay.GetItemChecked(4), chBay.GetItemChecked(5), chBay.GetItemChecked(6), chBay.GetItemChecked(7));
+                if (!IsEdit[2])
+                    cls.Insert_BillShowAndHideRow(2, chRBay.GetItemChecked(0), chRBay.GetItemChecked(1), chRBay.GetItemChecked(2), chRBay.GetItemChecked(3), chRBay.GetItemChecked(4), chRBay.GetItemChecked(5), chRBay.GetItemChecked(6), chRBay.GetItemChecked(7));
+                else
                     cls.Update_BillShowAndHideRow(2, chRBay.GetItemChecked(0), chRBay.GetItemChecked(1), chRBay.GetItemChecked(2), chRBay.GetItemChecked(3), chRBay.GetItemChecked(4), chRBay.GetItemChecked(5), chRBay.GetItemChecked(6),chRBay.GetItemChecked(7));
+                if (!IsEdit[3])
+                    cls.Insert_BillShowAndHideRow(3, chSales.GetItemChecked(0), chSales.GetItemChecked(1), chSales.GetItemChecked(2), chSales.GetItemChecked(3), chSales.GetItemChecked(4), chSales.GetItemChecked(5), chSales.GetItemChecked(6), chSales.GetItemChecked(7));
+                else
                     cls.Update_BillShowAndHideRow(3, chSales.GetItemChecked(0), chSales.GetItemChecked(1), chSales.GetItemChecked(2), chSales.GetItemChecked(3), chSales.GetItemChecked(4), chSales.GetItemChecked(5), chSales.GetItemChecked(6), chSales.GetItemChecked(7));
+                if (!IsEdit[4])
+                    cls.Insert_BillShowAndHideRow(4, chRSales.GetItemChecked(0), chRSales.GetItemChecked(1), chRSales.GetItemChecked(2), chRSales.GetItemChecked(3), chRSales.GetItemChecked(4), chRSales.GetItemChecked(5), chRSales.GetItemChecked(6), chRSales.GetItemChecked(7));
+                else
                     cls.Update_BillShowAndHideRow(4, chRSales.GetItemChecked(0), chRSales.GetItemChecked(1), chRSales.GetItemChecked(2), chRSales.GetItemChecked(3), chRSales.GetItemChecked(4), chRSales.GetItemChecked(5), chRSales.GetItemChecked(6), chRSales.GetItemChecked(7));
-
-                }
+                // The rows exist now, so a second save in the same session updates them.
+                IsEdit = new Boolean[] { false, true, true, true, true };
                 // Reached only when all four calls succeed. If one throws, the bills before it
                 // stay written and those after it are skipped.
                 Mass.Saved();
@@ -55,7 +56,7 @@ namespace Control_System.PL.Account
 
         /// <summary>
         /// Loads each bill id separately. A null or empty result leaves that list at its designer
-        /// default, all unchecked, and does not touch IsEdit.
+        /// default, all unchecked, and leaves its IsEdit flag false.
         /// </summary>
         private void BillShowAndHideRow_frm_Load(object sender, EventArgs e)
         {
@@ -77,7 +78,7 @@ namespace Control_System.PL.Account
                     chBay.SetItemChecked(5, Convert.ToBoolean(dt.Rows[0][6]));
                     chBay.SetItemChecked(6, Convert.ToBoolean(dt.Rows[0][7]));
                     chBay.SetItemChecked(7, Convert.ToBoolean(dt.Rows[0][8]));
-                    IsEdit = true;
+                    IsEdit[1] = true;
                 }
                 int BillId2 = 2;
                 DataTable dt2 = cls.Details_BillShowAndHideRow(BillId2);
@@ -91,7 +92,7 @@ namespace Control_System.PL.Account
                     chRBay.SetItemChecked(5, Convert.ToBoolean(dt2.Rows[0][6]));
                     chRBay.SetItemChecked(6, Convert.ToBoolean(dt2.Rows[0][7]));
                     chRBay.SetItemChecked(7, Convert.ToBoolean(dt2.Rows[0][8]));
-                    IsEdit = true;
+                    IsEdit[2] = true;
                 }
                 int BillId3 = 3;
                 DataTable dt3 = cls.Details_BillShowAndHideRow(BillId3);
@@ -105,7 +106,7 @@ namespace Control_System.PL.Account
                     chSales.SetItemChecked(5, Convert.ToBoolean(dt3.Rows[0][6]));
                     chSales.SetItemChecked(6, Convert.ToBoolean(dt3.Rows[0][7]));
                     chSales.SetItemChecked(7, Convert.ToBoolean(dt3.Rows[0][8]));
-                    IsEdit = true;
+                    IsEdit[3] = true;
                 }
                 int BillId4 = 4;
                 DataTable dt4 = cls.Details_BillShowAndHideRow(BillId4);
@@ -119,7 +120,7 @@ namespace Control_System.PL.Account
                     chRSales.SetItemChecked(5, Convert.ToBoolean(dt4.Rows[0][6]));
                     chRSales.SetItemChecked(6, Convert.ToBoolean(dt4.Rows[0][7]));
                     chRSales.SetItemChecked(7, Convert.ToBoolean(dt4.Rows[0][8]));
-                    IsEdit = true;
+                    IsEdit[4] = true;
                 }
                 
             }
