@@ -53,6 +53,8 @@ namespace Control_System.Tests
         [Fact]
         public void Posting_accounts_are_picked_in_the_search_dialogs_saved_to_row_1_and_logged()
         {
+            // The purchase VAT account was deleted since it was set: the accounts after it still load and are saved back.
+            new DataAccessLayer().Execute_SQL("Update Bill_Setting Set BayAccountVatId = N'9999'");
             var frm = new BillSetting_frm();
             Assert.Empty(Modals.Answering(frm.Show));
             Assert.Equal("الرواتب", Field<TextBox>(frm, "txtSalaryName").Text);
@@ -76,6 +78,8 @@ namespace Control_System.Tests
             Assert.Equal("5104", row["SaleryAccount"]);
             Assert.Equal("1102", row["BoxDefult"]);
             Assert.Equal("5101", row["BayAccountId"]);
+            Assert.Equal("9999", row["BayAccountVatId"]);
+            Assert.Equal("4101", row["SalesAccountId"]);
             DataRow history = new Histories_cls().ExecteRader("select * from Histories").Rows.Cast<DataRow>().Single();
             Assert.Equal((long)FormType.bill, Convert.ToInt64(history["Type"]));
             Assert.Equal(1L, history["TransactionId"]);

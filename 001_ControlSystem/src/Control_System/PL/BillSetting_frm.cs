@@ -30,77 +30,77 @@ namespace Control_System.PL {
           // Every account column follows the same rule. An empty value means no account was
           // chosen, and both boxes stay blank. Otherwise the id goes into the hidden, read-only Id
           // box, which is the value btnSave_Click writes back. The visible box gets the name found
-          // by that id. If the lookup returns no row, Rows[0] throws, the single catch at the end
-          // shows the message, and every setting after this one stays unloaded.
+          // by that id. If the lookup returns no row (the account was deleted), the name stays blank
+          // and the id is kept, so the settings after it still load and a save keeps them.
           if (detail.Rows[0]["BayAccountId"].ToString() != "") {
             txtBayAccountId.Text = detail.Rows[0]["BayAccountId"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtBayAccountId.Text);
-            txtBayAccountName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtBayAccountName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["RBayAccountId"].ToString() != "") {
             txtRBayAccountId.Text = detail.Rows[0]["RBayAccountId"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtRBayAccountId.Text);
-            txtRBayAccountName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtRBayAccountName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["BayAccountVatId"].ToString() != "") {
             txtBayAccountVat.Text = detail.Rows[0]["BayAccountVatId"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtBayAccountVat.Text);
-            txtBayAccountVatName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtBayAccountVatName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["BayProfitsTaxId"].ToString() != "") {
             txtBayProfitsTaxId.Text = detail.Rows[0]["BayProfitsTaxId"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtBayProfitsTaxId.Text);
-            txtBayProfitsTaxName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtBayProfitsTaxName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["SalesAccountId"].ToString() != "") {
             txtSalesAccountId.Text = detail.Rows[0]["SalesAccountId"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtSalesAccountId.Text);
-            txtSalesAccountName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtSalesAccountName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["RSalesAccountId"].ToString() != "") {
             txtRSalesAccountId.Text = detail.Rows[0]["RSalesAccountId"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtRSalesAccountId.Text);
-            txtRSalesAccountName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtRSalesAccountName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["SalesAccountVatId"].ToString() != "") {
             txtSalesAccountVatId.Text = detail.Rows[0]["SalesAccountVatId"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtSalesAccountVatId.Text);
-            txtSalesAccountVatName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtSalesAccountVatName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["SalesProfitsTaxId"].ToString() != "") {
             txtSalesProfitsTaxId.Text = detail.Rows[0]["SalesProfitsTaxId"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtSalesProfitsTaxId.Text);
-            txtSalesProfitsTaxName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtSalesProfitsTaxName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["BayDiscount"].ToString() != "") {
             txtBayDiscountId.Text = detail.Rows[0]["BayDiscount"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtBayDiscountId.Text);
-            txtBayDiscountName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtBayDiscountName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["BayExtra"].ToString() != "") {
             txtBayExtra.Text = detail.Rows[0]["BayExtra"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtBayExtra.Text);
-            txtBayExtraName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtBayExtraName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["SalesDiscount"].ToString() != "") {
             txtSalesDiscount.Text = detail.Rows[0]["SalesDiscount"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtSalesDiscount.Text);
-            txtSalesDiscountName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtSalesDiscountName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["SalesExtra"].ToString() != "") {
             txtSalesExtra.Text = detail.Rows[0]["SalesExtra"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtSalesExtra.Text);
-            txtSalesExtraName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtSalesExtraName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["FirstProduct"].ToString() != "") {
             txtAccountFirstProductId.Text = detail.Rows[0]["FirstProduct"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtAccountFirstProductId.Text);
-            txtAccountFirstProduct.Text = dt.Rows[0]["AccountName"].ToString();
+            txtAccountFirstProduct.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (detail.Rows[0]["ShareCapital"].ToString() != "") {
             txtAccountShareCapitalId.Text = detail.Rows[0]["ShareCapital"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtAccountShareCapitalId.Text);
-            txtAccountShareCapital.Text = dt.Rows[0]["AccountName"].ToString();
+            txtAccountShareCapital.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
 
           // "1" means every item shows on the repair invoice. Any other non-empty value means a
@@ -138,7 +138,7 @@ namespace Control_System.PL {
           if (detail.Rows[0]["SaleryAccount"].ToString() != "") {
             txtSalaryId.Text = detail.Rows[0]["SaleryAccount"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtSalaryId.Text);
-            txtSalaryName.Text = dt.Rows[0]["AccountName"].ToString();
+            txtSalaryName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (!string.IsNullOrEmpty(detail.Rows[0]["BoxDefult"].ToString())) {
             // The default box id is kept in a hidden label. At load its name comes from the
@@ -146,7 +146,7 @@ namespace Control_System.PL {
             // BankPymentName column.
             lblBoxId.Text = detail.Rows[0]["BoxDefult"].ToString();
             DataTable dt = account_Cls.Details_Accounts(lblBoxId.Text);
-            lblBoxName.Text = dt.Rows[0]["AccountName"].ToString();
+            lblBoxName.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
 
           if (!string.IsNullOrEmpty(detail.Rows[0]["PrintLablBarcode"].ToString())) {
@@ -158,22 +158,22 @@ namespace Control_System.PL {
           if (!string.IsNullOrEmpty(detail.Rows[0]["BayTaxDeductionCalculation"].ToString())) {
             txtBayTaxDeductionCalculationId.Text = detail.Rows[0]["BayTaxDeductionCalculation"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtBayTaxDeductionCalculationId.Text);
-            txtBayTaxDeductionCalculation.Text = dt.Rows[0]["AccountName"].ToString();
+            txtBayTaxDeductionCalculation.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (!string.IsNullOrEmpty(detail.Rows[0]["BayTaxAdditionAccount"].ToString())) {
             txtBayTaxAdditionAccountId.Text = detail.Rows[0]["BayTaxAdditionAccount"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtBayTaxAdditionAccountId.Text);
-            txtBayTaxAdditionAccount.Text = dt.Rows[0]["AccountName"].ToString();
+            txtBayTaxAdditionAccount.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (!string.IsNullOrEmpty(detail.Rows[0]["SalesTaxAdditionAccount"].ToString())) {
             txtSalesTaxAdditionAccountId.Text = detail.Rows[0]["SalesTaxAdditionAccount"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtSalesTaxAdditionAccountId.Text);
-            txtSalesTaxAdditionAccount.Text = dt.Rows[0]["AccountName"].ToString();
+            txtSalesTaxAdditionAccount.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
           if (!string.IsNullOrEmpty(detail.Rows[0]["SalesTaxDeductionCalculation"].ToString())) {
             txtSalesTaxDeductionCalculationId.Text = detail.Rows[0]["SalesTaxDeductionCalculation"].ToString();
             DataTable dt = account_Cls.Details_Accounts(txtSalesTaxDeductionCalculationId.Text);
-            txtSalesTaxDeductionCalculation.Text = dt.Rows[0]["AccountName"].ToString();
+            txtSalesTaxDeductionCalculation.Text = dt.Rows.Count > 0 ? dt.Rows[0]["AccountName"].ToString() : "";
           }
 
         }
