@@ -171,6 +171,7 @@ namespace Control_System.Tests
             Sql("insert into Drivers(DriverId ,DriverName ) values (1,N'سائق أول'),(2,N'سائق ثان')");
             Sql("insert into ShippingCompany(ShippingCompanyId ,ShippingCompanyName ) values (1,N'شركة الشحن')");
             Sql("insert into Orders(OrderId ,BillNumber ,OrderType ,MyDate ,UserAdd ,DriverId ) values (7,70,3,'2024-03-01',1,1)");
+            Sql("insert into Orders(OrderId ,BillNumber ,OrderType ,MyDate ,UserAdd ,DriverId ,BillStatus ) values (8,80,3,'2024-03-01',1,1,9)");
             // FillTempData is async void: its last steps wait for this thread's message loop, so they are pumped to the
             // end here (xunit would otherwise wait for them after the test, with no loop running: a hang).
             var pending = new DataTable();
@@ -193,6 +194,13 @@ namespace Control_System.Tests
             Assert.Equal("تم الصرف ", Field<ComboBox>(again, "cbBillStatus").Text);
             Assert.Equal(2, Field<ComboBox>(again, "cbDrivers").SelectedValue);
             Assert.Equal(1, Field<ComboBox>(again, "cbShippingCompany").SelectedValue);
+
+            // A stored status outside the list stops the load: the error is shown and the half-filled window saves nothing.
+            var bad = new UpdateBill_frm { orderId = "8" };
+            Assert.Single(Modals.Answering(bad.Show));
+            Assert.Empty(Modals.Answering(Field<Button>(bad, "btnUpdate").PerformClick));
+            DataRow row = new DataAccessLayer().ExecteRader("select * from Orders where OrderId = 8").Rows[0];
+            Assert.Equal(new[] { 9, 1 }, new[] { row["BillStatus"], row["DriverId"] }.Select(Convert.ToInt32));
         }
     }
 }

@@ -34,10 +34,11 @@ namespace Control_System.PL.Invoices
                 FillData.Fill_ShippingCompany(cbShippingCompany, true);
                 FillData.Fill_Drivers(cbDrivers, true);
                 var dt = cls.Details_Orders(orderId.ToInt(), Control_System.BL.Order_cls.OrderTypes.Sales.ToInt());
-                // No matching sales invoice: the fields stay empty.
+                // No matching sales invoice: the fields stay empty and nothing can be saved.
                 if (dt.Rows.Count == 0)
                 {
                     MessageBox.Show("خطأ برقم الفاتورة");
+                    btnUpdate.Enabled = false;
                     return;
                 }
                 var dr = dt.Rows[0];
@@ -58,8 +59,11 @@ namespace Control_System.PL.Invoices
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // A failed load leaves the fields partly filled, so they cannot be saved.
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                btnUpdate.Enabled = false;
                 return;
             }
         }
