@@ -51,11 +51,12 @@ public class txtSearch : TextBox
 
     protected override void OnTextChanged(EventArgs e)
     {
-        // A selection in the list sets getFrom to 1, so the next text change skips one search and
-        // clears the flag.
+        // Enter or Escape in the list sets getFrom to 1 while it copies the list's text into the
+        // box, so that text change skips its search.
         if (getFrom == 1)
         {
             getFrom = 0;
+            base.OnTextChanged(e);
             return;
         }
 
@@ -75,12 +76,10 @@ public class txtSearch : TextBox
             this.Focus();
             // Sends End so the caret sits after the typed text once focus comes back to the box.
             SendKeys.Send("{End}");
-         
-            // The base handler, and so any TextChanged subscribers, runs only when the text is not
-            // blank.
-            base.OnTextChanged(e);
         }
 
+        // TextChanged subscribers learn of every change, a cleared box too.
+        base.OnTextChanged(e);
 
     }
 
@@ -105,7 +104,9 @@ public class txtSearch : TextBox
         if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Escape)
         {
             lb.Visible = false;
+            getFrom = 1;
             this.Text = lb.Text;
+            getFrom = 0;
             this.Focus();
             DataRowView r = lb.SelectedItem as DataRowView;
             if (AfteSelected != null)
@@ -120,8 +121,6 @@ public class txtSearch : TextBox
 
     private void Lb_SelectedIndexChanged(object sender, EventArgs e)
     {
-        getFrom = 1;
-
         if (lb.Focus())
         {
         }

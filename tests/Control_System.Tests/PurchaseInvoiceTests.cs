@@ -173,6 +173,24 @@ namespace Control_System.Tests
         }
 
         [Fact]
+        public void The_product_search_box_searches_on_every_change_and_tells_its_subscribers_of_each()
+        {
+            dal.Execute_SQL("INSERT INTO Prodecuts (ProdecutID, ProdecutName, FiestUnit, Vat) VALUES (2, N'قهوة', N'كيس', 15)");
+            var bill = new BillBay_frm();
+            bill.Show();
+            TextBox search = Field<TextBox>(bill, "txtSearch");
+            var list = (ListBox)bill.Controls.Find("lb", true).Single();
+            int changes = 0;
+            search.TextChanged += (s, e) => changes++;
+
+            search.Text = "ق";
+            search.Text = "قل";
+            Assert.Equal(new object[] { "قلم" }, list.Items.Cast<DataRowView>().Select(r => r["ProdecutName"]));
+            search.Text = "";
+            Assert.Equal(3, changes);
+        }
+
+        [Fact]
         public void SearchBill_shows_an_invoice_of_the_windows_type_with_its_lines_and_totals()
         {
             var bill = new BillBay_frm();
