@@ -14,8 +14,9 @@ namespace Control_System.PL
         {
             try
             {
-                // A negative column index is a click on the row header.
-                if (DGV1.Rows.Count == 0 || e.ColumnIndex < 0)
+                // A negative column index is a click on the row header, a negative row index on the
+                // column header.
+                if (DGV1.Rows.Count == 0 || e.ColumnIndex < 0 || e.RowIndex < 0)
                     return;
                 string ColName = DGV1.Columns[e.ColumnIndex].Name;
                 if (ColName == "img")
@@ -52,6 +53,9 @@ namespace Control_System.PL
                     f.pic.Image = Image.FromFile(txtPathFile.Text);
                     f.Text = txtPathFile.Text;
                     f.ShowDialog();
+                    // Releases the image file and the window once the preview is closed.
+                    f.pic.Image.Dispose();
+                    f.Dispose();
                 }
             }
             catch (Exception)
@@ -186,6 +190,9 @@ namespace Control_System.PL
         
             // One copy, uncollated; start and end page 0 print all pages.
             rpt.PrintToPrinter(1, false, 0, 0);
+            // Each copy builds its own report and viewer, so both are released once it is sent.
+            rpt.Dispose();
+            frm.Dispose();
         }
         protected override void Dispose(bool disposing)
         {
