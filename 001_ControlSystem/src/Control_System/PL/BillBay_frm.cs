@@ -625,6 +625,8 @@ namespace Control_System.PL
                         Search_KeyDown();
                         return;
                     }
+                    // Nothing picked there: there is no item to look up.
+                    return;
                 }
 
                 // The typed text is kept before txtSearch is overwritten with the product name,
@@ -636,7 +638,7 @@ namespace Control_System.PL
                 txtSearch.Text = dt_Prodecut.Rows[0]["ProdecutName"].ToString();
 
                 // The balance read assumes at least one row comes back. An empty result throws,
-                // and the catch below drops the whole lookup silently.
+                // and the catch below shows the error and ends the lookup.
                 DataTable balancy = Prodecut_CLS.BalancyProdecuts(txtProdecutID.Text);
                 txtBalence.Text = balancy.Rows[0]["balance"].ToString();
 
@@ -704,8 +706,9 @@ namespace Control_System.PL
                     txtSearch.Focus();
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Message", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
         }
