@@ -10,8 +10,8 @@ namespace Control_System
         JournalEntrits_cls cls = new JournalEntrits_cls();
 
         /// <summary>
-        /// Looks up the voucher, then opens the form matching its TypeFormAdd as a modal dialog; an
-        /// unknown voucher or an unmatched type opens nothing.
+        /// Looks up the voucher, then opens the form matching its TypeFormAdd as a modal dialog, which
+        /// is disposed once closed; an unknown voucher or an unmatched type opens nothing.
         /// </summary>
         public void ShowVotchar(string VoucherId)
         {
@@ -42,6 +42,7 @@ namespace Control_System
                 frm.TopMost = true;
 
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else if (TypeFormAdd == (int)VoucherType_Pro.Order_Type_sales)
             {
@@ -50,6 +51,7 @@ namespace Control_System
                 frm.ISEdit = true;
                 frm.billId = OrderId;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else if (TypeFormAdd == (int)VoucherType_Pro.Order_Type_sales_Return)
             {
@@ -58,6 +60,7 @@ namespace Control_System
                 frm.billId = OrderId;
                 frm.TopMost = true;
                 frm.ShowDialog();
+                frm.Dispose();
             }
 
             else if (TypeFormAdd == (int)VoucherType_Pro.Order_Type_Purchases)
@@ -67,6 +70,7 @@ namespace Control_System
                 frm.ISEdit = true;
                 frm.billId = OrderId;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else if (TypeFormAdd == (int)VoucherType_Pro.Order_Type_Purchases_Return)
             {
@@ -76,6 +80,7 @@ namespace Control_System
                 frm.billId = OrderId;
                 frm.TopMost = true;
                 frm.ShowDialog();
+                frm.Dispose();
 
             }else if (TypeFormAdd == (int)VoucherType_Pro.Order_Type_Maintenance)
             {
@@ -85,6 +90,7 @@ namespace Control_System
                 frm.billId = OrderId;
                 frm.TopMost = true;
                 frm.ShowDialog();
+                frm.Dispose();
 
             }
 
@@ -98,6 +104,7 @@ namespace Control_System
                 frm.billId = (VoucherId);
                 frm.TopMost = true;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else if (TypeFormAdd == (int)VoucherType_Pro.VoucharType_Credit)
             {
@@ -106,6 +113,7 @@ namespace Control_System
                 frm.billId = (VoucherId);
                 frm.TopMost = true;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else if (TypeFormAdd == (int)VoucherType_Pro.VoucharType_Journal_Entries)
             {
@@ -114,6 +122,7 @@ namespace Control_System
                 frm.VocharId = (VoucherId);
                 frm.TopMost = true;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             else if (TypeFormAdd == (int)VoucherType_Pro.Voucher_journal_entries_New)
             {
@@ -122,6 +131,7 @@ namespace Control_System
                 frm.VocharId = (VoucherId);
                 frm.TopMost = true;
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
     }
@@ -147,6 +157,7 @@ namespace Control_System
                 frm.billId= id;
                 frm.ISEdit = true;
                 frm.ShowDialog();
+                frm.Dispose();
             }
 
             if (int.Parse(OrderType) == (int)VoucherType_Pro.Order_Type_Purchases)
@@ -155,6 +166,7 @@ namespace Control_System
                 frm.billId = id;
                 frm.ISEdit = true;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             if (int.Parse(OrderType) == (int)VoucherType_Pro.Order_Type_Purchases_Return)
             {
@@ -162,6 +174,7 @@ namespace Control_System
                 frm.billId= id;
                 frm.ISEdit = true;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             if (int.Parse(OrderType) == (int)VoucherType_Pro.Order_Type_sales_Return)
             {
@@ -169,6 +182,7 @@ namespace Control_System
                 frm.billId = id;
                 frm.ISEdit = true;
                 frm.ShowDialog();
+                frm.Dispose();
             }
             if (int.Parse(OrderType) == (int)VoucherType_Pro.VoucharType_Journal_Entries)
             {
@@ -176,6 +190,7 @@ namespace Control_System
                 frm.VocharId = id;
                 frm.IsView = true;
                 frm.ShowDialog();
+                frm.Dispose();
             }
         }
 
