@@ -160,15 +160,16 @@ namespace Control_System.Tests
             Func<List<ProductSearch>> pick = () => new List<ProductSearch> { new ProductSearch { Id = 1, ProdcutName = "قلم", FiestUnit = "حبة", FiestUnitFactor = "1", FiestUnitOperating = "1", FiestUnitPrice1 = "12", UnitType = "1", Vat = 15, IsCheck = true } };
 
             Call(bill, "TxtSearch_AfteSelected", null, pick());
-            Call(bill, "TxtSearch_AfteSelected", null, pick());
+            // The pen again, picked together with an item not on the invoice (never bought, so priced 0).
+            Call(bill, "TxtSearch_AfteSelected", null, pick().Concat(new[] { new ProductSearch { Id = 2, ProdcutName = "عصير", FiestUnit = "علبة", FiestUnitFactor = "1", FiestUnitOperating = "1", FiestUnitPrice1 = "0", UnitType = "1", Vat = 15, IsCheck = true } }).ToList());
             Field<TextBox>(bill, "txtStoreID").Text = "1002";
             Call(bill, "TxtSearch_AfteSelected", null, pick());
 
-            // Priced at the last purchase (12); the second pick raises the first line to 2, the third store gets its own line.
-            Assert.Equal(2, Field<DataGridView>(bill, "DGV1").Rows.Count);
+            // Priced at the last purchase (12); the second pick raises the first line to 2 and adds the juice, the third store gets its own line.
+            Assert.Equal(new object[] { "قلم", "عصير", "قلم" }, Field<DataGridView>(bill, "DGV1").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["ProdecutName"].Value));
             Assert.Equal(2.0, Cell(bill, 0, "Quantity"));
             Assert.Equal(27.6, Cell(bill, 0, "NetAfterVat").ToDouble(), 6);
-            Assert.Equal("1", Cell(bill, 1, "Quantity"));
+            Assert.Equal("1", Cell(bill, 2, "Quantity"));
             Assert.Equal(41.4, Number(bill, "txtNetInvoice"), 6);
         }
 
