@@ -53,6 +53,8 @@ namespace Control_System.Tests
         [Fact]
         public void Posting_accounts_are_picked_in_the_search_dialogs_saved_to_row_1_and_logged()
         {
+            // The purchase VAT account was deleted since it was set: the accounts after it still load and are saved back.
+            new DataAccessLayer().Execute_SQL("Update Bill_Setting Set BayAccountVatId = N'9999'");
             var frm = new BillSetting_frm();
             Assert.Empty(Modals.Answering(frm.Show));
             Assert.Equal("الرواتب", Field<TextBox>(frm, "txtSalaryName").Text);
@@ -76,6 +78,8 @@ namespace Control_System.Tests
             Assert.Equal("5104", row["SaleryAccount"]);
             Assert.Equal("1102", row["BoxDefult"]);
             Assert.Equal("5101", row["BayAccountId"]);
+            Assert.Equal("9999", row["BayAccountVatId"]);
+            Assert.Equal("4101", row["SalesAccountId"]);
             DataRow history = new Histories_cls().ExecteRader("select * from Histories").Rows.Cast<DataRow>().Single();
             Assert.Equal((long)FormType.bill, Convert.ToInt64(history["Type"]));
             Assert.Equal(1L, history["TransactionId"]);
@@ -100,6 +104,8 @@ namespace Control_System.Tests
         [Fact]
         public void Invoice_columns_are_saved_per_invoice_type_saved_again_on_close_and_loaded_back()
         {
+            // Only the purchase invoice has stored columns yet: the other three are inserted by the first save.
+            new BillShowHideProperty_cls().Insert_BillShowAndHideRow(1, false, false, false, false, false, false, false, false);
             var frm = new BillShowAndHideRow_frm();
             Assert.Empty(Modals.Answering(frm.Show));
             Field<CheckedListBox>(frm, "chBay").SetItemChecked(0, true);
