@@ -113,6 +113,14 @@ namespace Control_System.Tests
             Modals.Answering(() => Call(frm, "btnSabe_Click"));
             Assert.Equal("3", new DataAccessLayer().Execute_SQL("select count(*) from Suppliers"));
             System.IO.File.Delete(file);
+
+            // A sheet of names and phones only is shown with empty addresses.
+            string twoColumns = Xlsx(new[] { "الاسم", "الهاتف" }, new[] { "مورد رابع", "0500000004" });
+            Modals.Answering(() => Call(frm, "btnBrowse_Click"), ChooseFile(twoColumns));
+            sheets.SelectedIndex = 0;
+            Call(frm, "btnView_Click");
+            Assert.Equal(new object[] { "مورد رابع", "0500000004", "" }, Field<DataGridView>(frm, "dataGridView1").Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            System.IO.File.Delete(twoColumns);
         }
 
         [Fact]
