@@ -75,11 +75,8 @@ namespace Control_System
         {
             get
             {
-                object item = base.SelectedItem;
-                // After typing in the search box the list holds GreenComboBox's own rows, which keep the index of the item.
-                Green.RowsData searchRow = item as Green.RowsData;
-                if (searchRow != null) return items[searchRow.Index];
-                return item as MultiColumnItem;
+                // After typing in the search box the list still holds this box's own items.
+                return base.SelectedItem as MultiColumnItem;
             }
             set
             {
