@@ -42,11 +42,16 @@ namespace Control_System.Tests
             for (int i = 0; i < 100 && !done(); i++) Thread.Sleep(100);
         }
 
-        /// <summary>Runs the UI thread's messages (the handlers' work passed to the main form) for the given time.</summary>
-        static void Pump(int milliseconds)
+        /// <summary>Runs the UI thread's messages (the handlers' work passed to the main form) until done, or for at most 30 seconds.</summary>
+        static void Pump(Func<bool> done)
         {
-            for (DateTime until = DateTime.Now.AddMilliseconds(milliseconds); DateTime.Now < until; Thread.Sleep(20))
+            for (DateTime until = DateTime.Now.AddSeconds(30); DateTime.Now < until && !done(); Thread.Sleep(20))
                 Application.DoEvents();
+        }
+
+        static int Count(List<string> seen)
+        {
+            lock (seen) return seen.Count;
         }
 
         /// <summary>Records where the cache and the list of the forms' product search boxes are changed: a form's name, or what ran off the UI thread.</summary>
@@ -110,7 +115,7 @@ namespace Control_System.Tests
             Assert.Equal("تحديث", Assert.Single(dt.AsEnumerable()).Field<string>("Description"));
         }
 
-        /// <summary>The refresh runs on the watcher's thread; the cache is read only after it has had time to run.</summary>
+        /// <summary>The refresh runs on the watcher's thread; the cache is read once it shows each change, or after ten seconds.</summary>
         [Fact]
         public void ASyncData_replaces_a_changed_account_in_the_cache_and_drops_a_deleted_one()
         {
@@ -120,12 +125,12 @@ namespace Control_System.Tests
             try
             {
                 Sql("insert into Accounts (AccountID, AccountName, AccountType, MainType) values (910, N'حساب', 1, 1)");
-                Thread.Sleep(2500);
+                WaitFor(() => rows().Length != 0);
                 Sql("update Accounts set AccountName = N'حساب جديد' where AccountID = 910");
-                Thread.Sleep(2500);
+                WaitFor(() => rows().Any(r => (string)r["AccountName"] == "حساب جديد"));
                 string[] cached = rows().Select(r => (string)r["AccountName"]).ToArray();
                 Sql("delete from Accounts where AccountID = 910");
-                Thread.Sleep(2500);
+                WaitFor(() => rows().Length == 0);
 
                 Assert.Equal(new[] { "حساب جديد" }, cached);
                 Assert.Empty(rows());
@@ -154,7 +159,7 @@ namespace Control_System.Tests
             {
                 Sql("insert into OrderDetails (OrderId, ProdecutID, Quantity, QtyConverter, StoreID) values (600, 6, 4, 4, 1), (600, 6, 1, 1, 2)");
                 Sql("insert into Orders (OrderId, BillNumber, OrderType, MyDate, UserAdd) values (600, 1, 1, '2026-01-05', 1)");
-                Pump(3000);
+                Pump(() => Count(seen) >= bills.Length);
             }
             finally
             {
@@ -200,16 +205,23 @@ namespace Control_System.Tests
                 Sql("insert into JournalEntritsDetails (VoucherID, AccountID, Debit) values (500, 1101, 30)");
                 Sql("insert into OrderDetails (OrderId, ProdecutID, Quantity, QtyConverter, StoreID) values (500, 5, 3, 3, 1), (500, 5, 2, 2, 1), (500, 5, 4, 4, 2)");
                 Sql("insert into Orders (OrderId, BillNumber, OrderType, MyDate, UserAdd, VoucherID) values (500, 1, 1, '2026-01-05', 1, 500)");
-                Pump(3000);
+                Pump(() => Count(seen) > 0);
                 afterInvoice = balances();
+                int reloads = Count(seen);
                 Sql("update Prodecuts set ProdecutName = N'قلم أزرق' where ProdecutID = 5");
-                Pump(2500);
+                Pump(() => Count(seen) > reloads);
                 // A server database without the sync procedure refuses the next invoice.
                 Settings.Default.ServerConnection_String = db;
                 messages = Modals.Answering(() =>
                 {
                     Sql("insert into Orders (OrderId, BillNumber, OrderType, MyDate, UserAdd, VoucherID) values (501, 2, 1, '2026-01-05', 1, 500)");
-                    Pump(3000);
+                    // The message runs its own loop inside the pump, so a tick there tells that it was shown.
+                    bool shown = false;
+                    using (var tick = new System.Windows.Forms.Timer { Interval = 50, Enabled = true })
+                    {
+                        tick.Tick += (s, e) => shown |= Application.OpenForms.Cast<Form>().Any(f => f.Modal && f.Visible);
+                        Pump(() => shown);
+                    }
                 });
             }
             finally
