@@ -182,6 +182,7 @@ namespace Control_System.Tests
             Sql("insert into Orders(OrderId ,BillNumber ,OrderType ,MyDate ,UserAdd ,DriverId ,BillStatus ) values (8,80,3,'2024-03-01',1,1,9)");
             // FillTempData is async void: its last steps wait for this thread's message loop, so they are pumped to the
             // end here (xunit would otherwise wait for them after the test, with no loop running: a hang).
+            Modals.UseMessageLoop();
             var pending = new DataTable();
             StaticData.BranchesInfo = pending;
             StaticData.FillTempData();

@@ -10,6 +10,15 @@ namespace Control_System.Tests
     static class Modals
     {
         /// <summary>
+        /// Sends this thread's await continuations through its message loop, as Application.Run does on the program's UI
+        /// thread; else they go to the test runner's context, and may not run until the test ends.
+        /// </summary>
+        public static void UseMessageLoop()
+        {
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        /// <summary>
         /// Runs the action while answering the modal windows it opens: the first time a window is on top, a message box
         /// gives its text and any other dialog goes to the next of <paramref name="pickers"/>; from the next tick on it is
         /// closed on every tick until it is really gone, so a Close that is lost is sent again. Returns the texts of the

@@ -86,6 +86,7 @@ namespace Control_System.Tests
             typeof(BillSetting_cls).GetField("setting", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
             try
             {
+                Modals.UseMessageLoop();
                 var card = new Prodecut_frm(1);
                 Modals.Answering(() =>
                 {

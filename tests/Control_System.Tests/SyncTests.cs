@@ -190,6 +190,7 @@ namespace Control_System.Tests
                 dal.Execute_SQL("insert into Prodecuts (ProdecutID, ProdecutName) values (5, N'قلم')");
             StaticData.ProductDt = new DataAccessLayer().ExecteRader("ProductWithBalance", CommandType.StoredProcedure);
             StaticData.BranchesDt = new DataAccessLayer().ExecteRader("Select top 1 *  from Branches", CommandType.Text);
+            Modals.UseMessageLoop();
             var main = new Form();
             main.Show();
             var bill = new PL.BillSales_frm();
