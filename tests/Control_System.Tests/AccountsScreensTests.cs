@@ -19,6 +19,7 @@ namespace Control_System.Tests
     /// The supplier import, the supplier statement and the invoice status screen through their own handlers,
     /// on a new company (seed: suppliers main account 2101 in Account_Default row 1, admin user 1).
     /// </summary>
+    [Modals.ThreadContext]
     public class AccountsScreensTests : IClassFixture<SqlServerFixture>, IDisposable
     {
         public AccountsScreensTests(SqlServerFixture server)

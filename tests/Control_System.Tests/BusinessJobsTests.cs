@@ -15,6 +15,7 @@ using static System.FormattableString;
 /// The business classes no screen of the first commit calls, one job each through the class as written,
 /// on a company database made from DB/Schema.sql (branch 1, user 1 the admin, store 1001, cash 1101, bank 1102).
 /// </summary>
+[Modals.ThreadContext]
 public class BusinessJobsTests : IClassFixture<SqlServerFixture>, IDisposable
 {
     static readonly DateTime Jan1 = new DateTime(2024, 1, 1), Jan31 = new DateTime(2024, 1, 31);

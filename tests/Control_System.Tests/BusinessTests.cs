@@ -10,6 +10,7 @@ namespace Control_System.Tests
     /// <summary>
     /// Rules of the business classes, each test on a new company database made from DB/Schema.sql.
     /// </summary>
+    [Modals.ThreadContext]
     public class BusinessTests : IClassFixture<SqlServerFixture>
     {
         readonly string db;

@@ -11,6 +11,7 @@ using Xunit;
 namespace Control_System.Tests
 {
     /// <summary>The data classes of the first commit on a company database made from DB/Schema.sql.</summary>
+    [Modals.ThreadContext]
     public class DataLayerTests : IClassFixture<SqlServerFixture>
     {
         readonly string db;

@@ -12,6 +12,7 @@ namespace Control_System.Tests
 {
     /// <summary>The main window: tiles open forms by their Tag, and the dashboard totals.</summary>
     [Collection("Program settings")]
+    [Modals.ThreadContext]
     public class FrmMainTests : IClassFixture<SqlServerFixture>
     {
         readonly SqlServerFixture server;

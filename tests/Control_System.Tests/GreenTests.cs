@@ -11,6 +11,7 @@ using Xunit;
 namespace Control_System.Tests
 {
     /// <summary>Selection and binding rules of the Green controls.</summary>
+    [Modals.ThreadContext]
     public class GreenTests
     {
         public class Company { public string CompanyName { get; set; } public string PathDatabase { get; set; } }

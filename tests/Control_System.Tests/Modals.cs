@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit.Sdk;
 
 namespace Control_System.Tests
 {
@@ -16,6 +17,30 @@ namespace Control_System.Tests
         public static void UseMessageLoop()
         {
             System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+        }
+
+        [ThreadStatic] static Control threadTarget;
+
+        /// <summary>
+        /// On every test class that makes controls. Mono's WindowsFormsSynchronizationContext, which it installs on each
+        /// thread that makes a handle, posts through one static control made on the first such thread; xunit runs the tests
+        /// on pool threads, so those posts would wait for another thread and run inside a later test there. Before each
+        /// test the control is one made on the test's own thread, as on the program's one UI thread.
+        /// </summary>
+        [AttributeUsage(AttributeTargets.Class)]
+        public sealed class ThreadContextAttribute : BeforeAfterTestAttribute
+        {
+            public override void Before(MethodInfo methodUnderTest)
+            {
+                FieldInfo target = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+                if (target == null) return;
+                if (threadTarget == null)
+                {
+                    threadTarget = new Control();
+                    threadTarget.CreateControl();
+                }
+                target.SetValue(null, threadTarget);
+            }
         }
 
         /// <summary>

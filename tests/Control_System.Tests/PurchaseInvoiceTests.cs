@@ -13,6 +13,7 @@ namespace Control_System.Tests
     /// The purchase invoice window (BillBay_frm) and the windows built on it or opened by voucher type, on a new
     /// company logged in as the seeded admin, with one product (pen, VAT 15%) last bought at 12, and a purchase, a sale and a purchase return.
     /// </summary>
+    [Modals.ThreadContext]
     public class PurchaseInvoiceTests : IClassFixture<SqlServerFixture>, IDisposable
     {
         readonly DataAccessLayer dal;

@@ -17,6 +17,7 @@ namespace Control_System.Tests
     /// The hand-drawn reports (what they write, page by page, through their preview) and a Crystal report as a
     /// screen fills it, each on a new company database.
     /// </summary>
+    [Modals.ThreadContext]
     public class ReportTests : IClassFixture<SqlServerFixture>
     {
         public ReportTests(SqlServerFixture server)

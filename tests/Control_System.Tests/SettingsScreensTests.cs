@@ -15,6 +15,7 @@ namespace Control_System.Tests
     /// The settings and user screens through their own handlers, on a new company logged in as the seeded admin
     /// (admin / 123; Bill_Setting row 1 seeded with salary account 5105 and box 1101).
     /// </summary>
+    [Modals.ThreadContext]
     public class SettingsScreensTests : IClassFixture<SqlServerFixture>, IDisposable
     {
         public SettingsScreensTests(SqlServerFixture server)

@@ -10,6 +10,7 @@ namespace Control_System.Tests
     /// The SQL Server rules the program's data classes rest on, through System.Data.SqlClient as the program
     /// uses it, against the stand-in server.
     /// </summary>
+    [Modals.ThreadContext]
     public class SqlServerStandInTests : IClassFixture<SqlServerFixture>
     {
         readonly SqlServerFixture server;

@@ -13,6 +13,7 @@ using Xunit;
 namespace Control_System.Tests
 {
     /// <summary>The start path: the login check, a new company, the company list.</summary>
+    [Modals.ThreadContext]
     public class StartPathTests : IClassFixture<SqlServerFixture>
     {
         readonly SqlServerFixture server;

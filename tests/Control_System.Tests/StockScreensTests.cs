@@ -16,6 +16,7 @@ namespace Control_System.Tests
     /// The stock screens through their own handlers, on a new company logged in as the seeded admin: the product card,
     /// the barcode label, the products at their reorder limit and the stock report menu.
     /// </summary>
+    [Modals.ThreadContext]
     public class StockScreensTests : IClassFixture<SqlServerFixture>, IDisposable
     {
         readonly DataAccessLayer db;

@@ -17,6 +17,7 @@ namespace Control_System.Tests
 {
     /// <summary>Live refresh (the table-dependency stand-in, ASyncData), the invoice push to the server (LocalAsyncData) and the start-up database updates, on a new company database.</summary>
     [Collection("Program settings")]
+    [Modals.ThreadContext]
     public class SyncTests : IClassFixture<SqlServerFixture>
     {
         readonly SqlServerFixture server;
