@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Control_System.PL;
 using Xunit.Sdk;
 
 namespace Control_System.Tests
@@ -40,6 +42,18 @@ namespace Control_System.Tests
                     threadTarget.CreateControl();
                 }
                 target.SetValue(null, threadTarget);
+            }
+
+            /// <summary>
+            /// An invoice form loads from a background worker that Invokes back into the form: it is let finish before the
+            /// test's forms are disposed, else it fails on the disposed form and shows its message from the worker's thread.
+            /// </summary>
+            public override void After(MethodInfo methodUnderTest)
+            {
+                FieldInfo load = typeof(BillBay_frm).GetField("backgroundWorker1", BindingFlags.Instance | BindingFlags.NonPublic);
+                for (DateTime until = DateTime.Now.AddSeconds(20); DateTime.Now < until
+                    && Application.OpenForms.OfType<BillBay_frm>().Any(f => ((BackgroundWorker)load.GetValue(f)).IsBusy);)
+                    Application.DoEvents();
             }
         }
 
