@@ -24,7 +24,7 @@ namespace Control_System.Tests
         [ThreadStatic] static Control threadTarget;
 
         /// <summary>
-        /// On every test class that makes controls. Mono's WindowsFormsSynchronizationContext, which it installs on each
+        /// On every test class. Mono's WindowsFormsSynchronizationContext, which it installs on each
         /// thread that makes a handle, posts through one static control made on the first such thread; xunit runs the tests
         /// on pool threads, so those posts would wait for another thread and run inside a later test there. Before each
         /// test the control is one made on the test's own thread, as on the program's one UI thread.
@@ -42,6 +42,9 @@ namespace Control_System.Tests
                     threadTarget.CreateControl();
                 }
                 target.SetValue(null, threadTarget);
+                // Making a control installs that context on the thread, and an earlier test may have left it there: the test
+                // starts without one, as xunit starts it, so that awaits in the test itself need no message loop.
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
             }
 
             /// <summary>
