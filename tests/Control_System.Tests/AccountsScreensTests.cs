@@ -181,8 +181,8 @@ namespace Control_System.Tests
             Sql("insert into ShippingCompany(ShippingCompanyId ,ShippingCompanyName ) values (1,N'شركة الشحن')");
             Sql("insert into Orders(OrderId ,BillNumber ,OrderType ,MyDate ,UserAdd ,DriverId ) values (7,70,3,'2024-03-01',1,1)");
             Sql("insert into Orders(OrderId ,BillNumber ,OrderType ,MyDate ,UserAdd ,DriverId ,BillStatus ) values (8,80,3,'2024-03-01',1,1,9)");
-            // FillTempData is async void: its last steps wait for this thread's message loop, so they are pumped to the
-            // end here (xunit would otherwise wait for them after the test, with no loop running: a hang).
+            // FillTempData is async void: its last steps run on this thread's message loop, as on the program's UI thread,
+            // so they are pumped to the end here.
             Modals.UseMessageLoop();
             var pending = new DataTable();
             StaticData.BranchesInfo = pending;

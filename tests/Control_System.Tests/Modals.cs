@@ -14,7 +14,7 @@ namespace Control_System.Tests
     {
         /// <summary>
         /// Sends this thread's await continuations through its message loop, as Application.Run does on the program's UI
-        /// thread; else they go to the test runner's context, and may not run until the test ends.
+        /// thread; else they go to the test runner's context, on pool threads.
         /// </summary>
         public static void UseMessageLoop()
         {
