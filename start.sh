@@ -17,4 +17,4 @@ lpadmin -d PDF
 (Xvfb :99 -screen 0 1920x1080x24 -nolisten tcp > /dev/null 2>&1 &)
 sleep 3
 (DISPLAY=:99 openbox > /dev/null 2>&1 &)
-DISPLAY=:99 http_proxy=http://127.0.0.1:8091 no_proxy=127.0.0.1,localhost MONO_IOMAP=all mono 001_ControlSystem/bin/Debug/net48/Control_System.exe
+DISPLAY=:99 http_proxy=http://127.0.0.1:8091 no_proxy=127.0.0.1,localhost MONO_IOMAP=all mono Control_System/bin/Debug/net48/Control_System.exe

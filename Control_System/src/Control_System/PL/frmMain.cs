@@ -1,9 +1,10 @@
 namespace Control_System.PL
 {
     /// <summary>
-    /// The main window: the controls its designer parts create (frmMain.Designer.cs, .2, .3, .4 and
-    /// frmMain.cs, which is designer part 5), its constructor and Dispose. The handlers are in
-    /// frmMain.Handlers.cs; captions, sizes and docking come from frmMain.resx.
+    /// The main window: the controls its designer parts create (frmMain.Designer.cs, then one file a group of
+    /// tabs: SettingsAccountsStoreTabs, SalesPurchasesCustomersTabs, EmployeesReportsMaintenanceTabs and
+    /// FinancialSupportTabsTopBar), its constructor and Dispose. The handlers are in frmMain.Handlers.cs;
+    /// captions, sizes and docking come from frmMain.resx.
     /// </summary>
     partial class frmMain
     {
