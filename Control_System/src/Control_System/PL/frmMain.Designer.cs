@@ -942,10 +942,10 @@ namespace Control_System.PL
             this.btnCompany.Side = 8;
             this.btnCompany.Tag = "CombanyInformatuon_FormAR";
             this.btnCompany.TextColorIsActive = System.Drawing.Color.White;
-            this.InitializeComponentPart2();
-            this.InitializeComponentPart3();
-            this.InitializeComponentPart4();
-            this.InitializeComponentPart5();
+            this.InitializeSettingsAccountsStoreTabs();
+            this.InitializeSalesPurchasesCustomersTabs();
+            this.InitializeEmployeesReportsMaintenanceTabs();
+            this.InitializeFinancialSupportTabsTopBar();
         }
 
         #endregion

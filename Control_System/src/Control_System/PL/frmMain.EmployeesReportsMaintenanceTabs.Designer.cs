@@ -12,7 +12,7 @@ namespace Control_System.PL
     partial class frmMain
     {
 
-        private void InitializeComponentPart4()
+        private void InitializeEmployeesReportsMaintenanceTabs()
         {
             ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.btnCustomerFromExel.IconColor = Color.FromArgb(39, 152, 212);

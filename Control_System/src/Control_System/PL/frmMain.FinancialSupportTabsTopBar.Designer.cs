@@ -10,7 +10,7 @@ namespace Control_System.PL
         /// <summary>
         /// Tiles sharing OpenForm differ only by Tag; btnSalesDelgete has its own handler.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeFinancialSupportTabsTopBar()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.btnBillMaintenance.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);

@@ -1,6 +1,6 @@
 namespace Control_System.PL {
     public partial class frmMain : System.Windows.Forms.Form {
-        private void InitializeComponentPart3() {
+        private void InitializeSalesPurchasesCustomersTabs() {
             System.ComponentModel.ComponentResourceManager c = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.btnStores.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
             this.btnStores.Radius = 10;

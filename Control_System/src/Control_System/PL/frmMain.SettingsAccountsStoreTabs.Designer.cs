@@ -2,7 +2,7 @@ namespace Control_System.PL
 {
     partial class frmMain
     {
-        private void InitializeComponentPart2()
+        private void InitializeSettingsAccountsStoreTabs()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             //
