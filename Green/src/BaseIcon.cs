@@ -10,10 +10,10 @@ namespace Green
     /// </summary>
     public class BaseIcon : BaseControls
     {
-        public enum MyEnum { Solid, Regular, Normal, Fixed, Fontawesome5 }
+        public enum FontAwesomeStyle { Solid, Regular, Normal, Fixed, Fontawesome5 }
 
         string charSet = "";
-        MyEnum iconStyle = MyEnum.Solid;
+        FontAwesomeStyle iconStyle = FontAwesomeStyle.Solid;
         float iconSize = 15;
         Color iconColor = Control.DefaultForeColor;
         ContentAlignment iconAlign = ContentAlignment.MiddleLeft;
@@ -27,7 +27,7 @@ namespace Green
         protected StringFormat StringFormatIcon { get; private set; }
 
         [Category("Icon")] public string CharSet { get => charSet; set { charSet = value; Invalidate(); } }
-        [Category("Icon")] public MyEnum IconStyle { get => iconStyle; set { iconStyle = value; Invalidate(); } }
+        [Category("Icon")] public FontAwesomeStyle IconStyle { get => iconStyle; set { iconStyle = value; Invalidate(); } }
         [Category("Icon")] public float IconSize { get => iconSize; set { iconSize = value; Invalidate(); } }
         [Category("Icon")] public Color IconColor { get => iconColor; set { iconColor = value; Invalidate(); } }
         [Category("Icon")] public Padding PaddingIcon { get => paddingIcon; set { paddingIcon = value; Invalidate(); } }

@@ -84,7 +84,7 @@ namespace Control_System.File
             this.btnClose.IconColorIsActive = System.Drawing.Color.Red;
             this.btnClose.IconIsShow = true;
             this.btnClose.IconSize = 12F;
-            this.btnClose.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnClose.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnClose.Location = new System.Drawing.Point(1, 3);
             this.btnClose.Name = "btnClose";
             this.btnClose.PaddingIcon = new System.Windows.Forms.Padding(0, 2, 0, 0);
@@ -114,7 +114,7 @@ namespace Control_System.File
             this.btnNewCompany.IconColorIsActive = System.Drawing.Color.White;
             this.btnNewCompany.IconIsShow = true;
             this.btnNewCompany.IconSize = 15F;
-            this.btnNewCompany.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnNewCompany.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnNewCompany.Location = new System.Drawing.Point(23, 51);
             this.btnNewCompany.Name = "btnNewCompany";
             this.btnNewCompany.PaddingIcon = new System.Windows.Forms.Padding(15, 3, 0, 0);
@@ -145,7 +145,7 @@ namespace Control_System.File
             this.GreenButton1.IconColorIsActive = System.Drawing.Color.White;
             this.GreenButton1.IconIsShow = true;
             this.GreenButton1.IconSize = 15F;
-            this.GreenButton1.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.GreenButton1.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.GreenButton1.Location = new System.Drawing.Point(23, 94);
             this.GreenButton1.Name = "GreenButton1";
             this.GreenButton1.PaddingIcon = new System.Windows.Forms.Padding(15, 3, 0, 0);
@@ -176,7 +176,7 @@ namespace Control_System.File
             this.btnSettingConnection.IconColorIsActive = System.Drawing.Color.White;
             this.btnSettingConnection.IconIsShow = true;
             this.btnSettingConnection.IconSize = 15F;
-            this.btnSettingConnection.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnSettingConnection.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnSettingConnection.Location = new System.Drawing.Point(23, 137);
             this.btnSettingConnection.Name = "btnSettingConnection";
             this.btnSettingConnection.PaddingIcon = new System.Windows.Forms.Padding(15, 3, 0, 0);
@@ -231,7 +231,7 @@ namespace Control_System.File
             this.btnPathCompany.IconColorIsActive = System.Drawing.Color.White;
             this.btnPathCompany.IconIsShow = true;
             this.btnPathCompany.IconSize = 15F;
-            this.btnPathCompany.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnPathCompany.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnPathCompany.Location = new System.Drawing.Point(23, 211);
             this.btnPathCompany.Name = "btnPathCompany";
             this.btnPathCompany.PaddingIcon = new System.Windows.Forms.Padding(15, 3, 0, 0);

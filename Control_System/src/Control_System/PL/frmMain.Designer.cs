@@ -238,7 +238,7 @@ namespace Control_System.PL
             this.btnSales.IconColorIsActive = System.Drawing.Color.White;
             this.btnSales.IconIsShow = true;
             this.btnSales.IconSize = 20F;
-            this.btnSales.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.btnSales.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.btnSales.Name = "btnSales";
             this.btnSales.PaddingIcon = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.btnSales.PaddingText = new System.Windows.Forms.Padding(0, 0, 0, 10);
@@ -264,7 +264,7 @@ namespace Control_System.PL
             this.btnProductA.IconColorIsActive = System.Drawing.Color.White;
             this.btnProductA.IconIsShow = true;
             this.btnProductA.IconSize = 20F;
-            this.btnProductA.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.btnProductA.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.btnProductA.Name = "btnProductA";
             this.btnProductA.PaddingIcon = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.btnProductA.PaddingText = new System.Windows.Forms.Padding(0, 0, 0, 10);
@@ -290,7 +290,7 @@ namespace Control_System.PL
             this.btnReceiptA.IconColorIsActive = System.Drawing.Color.White;
             this.btnReceiptA.IconIsShow = true;
             this.btnReceiptA.IconSize = 20F;
-            this.btnReceiptA.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.btnReceiptA.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.btnReceiptA.Name = "btnReceiptA";
             this.btnReceiptA.PaddingIcon = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.btnReceiptA.PaddingText = new System.Windows.Forms.Padding(0, 0, 0, 10);
@@ -316,7 +316,7 @@ namespace Control_System.PL
             this.btnIncomStatementNewA.IconColorIsActive = System.Drawing.Color.White;
             this.btnIncomStatementNewA.IconIsShow = true;
             this.btnIncomStatementNewA.IconSize = 20F;
-            this.btnIncomStatementNewA.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.btnIncomStatementNewA.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.btnIncomStatementNewA.Name = "btnIncomStatementNewA";
             this.btnIncomStatementNewA.PaddingIcon = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.btnIncomStatementNewA.PaddingText = new System.Windows.Forms.Padding(0, 0, 0, 10);
@@ -342,7 +342,7 @@ namespace Control_System.PL
             this.btnReturnSalesA.IconColorIsActive = System.Drawing.Color.White;
             this.btnReturnSalesA.IconIsShow = true;
             this.btnReturnSalesA.IconSize = 20F;
-            this.btnReturnSalesA.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.btnReturnSalesA.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.btnReturnSalesA.Name = "btnReturnSalesA";
             this.btnReturnSalesA.PaddingIcon = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.btnReturnSalesA.PaddingText = new System.Windows.Forms.Padding(0, 0, 0, 10);
@@ -368,7 +368,7 @@ namespace Control_System.PL
             this.btnStockTakingA.IconColorIsActive = System.Drawing.Color.White;
             this.btnStockTakingA.IconIsShow = true;
             this.btnStockTakingA.IconSize = 20F;
-            this.btnStockTakingA.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.btnStockTakingA.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.btnStockTakingA.Name = "btnStockTakingA";
             this.btnStockTakingA.PaddingIcon = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.btnStockTakingA.PaddingText = new System.Windows.Forms.Padding(0, 0, 0, 10);
@@ -394,7 +394,7 @@ namespace Control_System.PL
             this.btnPaymentReceiptA.IconColorIsActive = System.Drawing.Color.White;
             this.btnPaymentReceiptA.IconIsShow = true;
             this.btnPaymentReceiptA.IconSize = 20F;
-            this.btnPaymentReceiptA.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.btnPaymentReceiptA.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.btnPaymentReceiptA.Name = "btnPaymentReceiptA";
             this.btnPaymentReceiptA.PaddingIcon = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.btnPaymentReceiptA.PaddingText = new System.Windows.Forms.Padding(0, 0, 0, 10);
@@ -420,7 +420,7 @@ namespace Control_System.PL
             this.btnFinancialCenterListA.IconColorIsActive = System.Drawing.Color.White;
             this.btnFinancialCenterListA.IconIsShow = true;
             this.btnFinancialCenterListA.IconSize = 20F;
-            this.btnFinancialCenterListA.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.btnFinancialCenterListA.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.btnFinancialCenterListA.Name = "btnFinancialCenterListA";
             this.btnFinancialCenterListA.PaddingIcon = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.btnFinancialCenterListA.PaddingText = new System.Windows.Forms.Padding(0, 0, 0, 10);
@@ -455,7 +455,7 @@ namespace Control_System.PL
             this.btnShowHideValues.CheckedColor = System.Drawing.SystemColors.ControlText;
             this.btnShowHideValues.IconColor = System.Drawing.SystemColors.ControlText;
             this.btnShowHideValues.IconSize = 12F;
-            this.btnShowHideValues.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.btnShowHideValues.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.btnShowHideValues.Name = "btnShowHideValues";
             this.btnShowHideValues.PaddingIcon = new System.Windows.Forms.Padding(0, 3, 0, 0);
             this.btnShowHideValues.PaddingText = new System.Windows.Forms.Padding(0);
@@ -495,7 +495,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.gBtreasurycurrentbranch, "gBtreasurycurrentbranch");
             this.gBtreasurycurrentbranch.IconColor = System.Drawing.Color.White;
             this.gBtreasurycurrentbranch.IconSize = 16F;
-            this.gBtreasurycurrentbranch.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.gBtreasurycurrentbranch.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.gBtreasurycurrentbranch.Name = "gBtreasurycurrentbranch";
             this.gBtreasurycurrentbranch.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.gBtreasurycurrentbranch.PaddingText = new System.Windows.Forms.Padding(0);
@@ -513,7 +513,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.greenIconAwesome9, "greenIconAwesome9");
             this.greenIconAwesome9.IconColor = System.Drawing.Color.White;
             this.greenIconAwesome9.IconSize = 16F;
-            this.greenIconAwesome9.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.greenIconAwesome9.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.greenIconAwesome9.Name = "greenIconAwesome9";
             this.greenIconAwesome9.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.greenIconAwesome9.PaddingText = new System.Windows.Forms.Padding(0);
@@ -552,7 +552,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.greenIconAwesome8, "greenIconAwesome8");
             this.greenIconAwesome8.IconColor = System.Drawing.Color.White;
             this.greenIconAwesome8.IconSize = 30F;
-            this.greenIconAwesome8.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.greenIconAwesome8.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.greenIconAwesome8.Name = "greenIconAwesome8";
             this.greenIconAwesome8.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.greenIconAwesome8.PaddingText = new System.Windows.Forms.Padding(0);
@@ -588,7 +588,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.gBbankescurrentbranch, "gBbankescurrentbranch");
             this.gBbankescurrentbranch.IconColor = System.Drawing.Color.White;
             this.gBbankescurrentbranch.IconSize = 16F;
-            this.gBbankescurrentbranch.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.gBbankescurrentbranch.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.gBbankescurrentbranch.Name = "gBbankescurrentbranch";
             this.gBbankescurrentbranch.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.gBbankescurrentbranch.PaddingText = new System.Windows.Forms.Padding(0);
@@ -606,7 +606,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.greenIconAwesome11, "greenIconAwesome11");
             this.greenIconAwesome11.IconColor = System.Drawing.Color.White;
             this.greenIconAwesome11.IconSize = 16F;
-            this.greenIconAwesome11.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.greenIconAwesome11.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.greenIconAwesome11.Name = "greenIconAwesome11";
             this.greenIconAwesome11.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.greenIconAwesome11.PaddingText = new System.Windows.Forms.Padding(0);
@@ -645,7 +645,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.greenIconAwesome7, "greenIconAwesome7");
             this.greenIconAwesome7.IconColor = System.Drawing.Color.White;
             this.greenIconAwesome7.IconSize = 30F;
-            this.greenIconAwesome7.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.greenIconAwesome7.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.greenIconAwesome7.Name = "greenIconAwesome7";
             this.greenIconAwesome7.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.greenIconAwesome7.PaddingText = new System.Windows.Forms.Padding(0);
@@ -681,7 +681,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.gBtotalsalescurrentbranch, "gBtotalsalescurrentbranch");
             this.gBtotalsalescurrentbranch.IconColor = System.Drawing.Color.White;
             this.gBtotalsalescurrentbranch.IconSize = 16F;
-            this.gBtotalsalescurrentbranch.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.gBtotalsalescurrentbranch.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.gBtotalsalescurrentbranch.Name = "gBtotalsalescurrentbranch";
             this.gBtotalsalescurrentbranch.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.gBtotalsalescurrentbranch.PaddingText = new System.Windows.Forms.Padding(0);
@@ -699,7 +699,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.gBotherbranchtot, "gBotherbranchtot");
             this.gBotherbranchtot.IconColor = System.Drawing.Color.White;
             this.gBotherbranchtot.IconSize = 16F;
-            this.gBotherbranchtot.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.gBotherbranchtot.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.gBotherbranchtot.Name = "gBotherbranchtot";
             this.gBotherbranchtot.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.gBotherbranchtot.PaddingText = new System.Windows.Forms.Padding(0);
@@ -739,7 +739,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.greenIconAwesome6, "greenIconAwesome6");
             this.greenIconAwesome6.IconColor = System.Drawing.Color.White;
             this.greenIconAwesome6.IconSize = 30F;
-            this.greenIconAwesome6.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.greenIconAwesome6.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.greenIconAwesome6.Name = "greenIconAwesome6";
             this.greenIconAwesome6.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.greenIconAwesome6.PaddingText = new System.Windows.Forms.Padding(0);
@@ -775,7 +775,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.gBexpcurrentbranch, "gBexpcurrentbranch");
             this.gBexpcurrentbranch.IconColor = System.Drawing.Color.White;
             this.gBexpcurrentbranch.IconSize = 16F;
-            this.gBexpcurrentbranch.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.gBexpcurrentbranch.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.gBexpcurrentbranch.Name = "gBexpcurrentbranch";
             this.gBexpcurrentbranch.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.gBexpcurrentbranch.PaddingText = new System.Windows.Forms.Padding(0);
@@ -793,7 +793,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.greenIconAwesome3, "greenIconAwesome3");
             this.greenIconAwesome3.IconColor = System.Drawing.Color.White;
             this.greenIconAwesome3.IconSize = 16F;
-            this.greenIconAwesome3.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.greenIconAwesome3.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.greenIconAwesome3.Name = "greenIconAwesome3";
             this.greenIconAwesome3.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.greenIconAwesome3.PaddingText = new System.Windows.Forms.Padding(0);
@@ -832,7 +832,7 @@ namespace Control_System.PL
             resources.ApplyResources(this.greenIconAwesome5, "greenIconAwesome5");
             this.greenIconAwesome5.IconColor = System.Drawing.Color.White;
             this.greenIconAwesome5.IconSize = 30F;
-            this.greenIconAwesome5.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.greenIconAwesome5.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.greenIconAwesome5.Name = "greenIconAwesome5";
             this.greenIconAwesome5.PaddingIcon = new System.Windows.Forms.Padding(0, 5, 0, 0);
             this.greenIconAwesome5.PaddingText = new System.Windows.Forms.Padding(0);
@@ -898,7 +898,7 @@ namespace Control_System.PL
             this.tabControls.CharSet = "f3f1";
             this.tabControls.Controls.Add(this.flowLayoutPanel3);
             this.tabControls.IconSize = 15F;
-            this.tabControls.IconStyle = Green.TabListPage.MyEnum.Fontawesome5;
+            this.tabControls.IconStyle = Green.TabListPage.FontAwesomeStyle.Fontawesome5;
             this.tabControls.Name = "tabControls";
             resources.ApplyResources(this.tabControls, "tabControls");
             this.tabControls.TabVisible = true;
@@ -933,7 +933,7 @@ namespace Control_System.PL
             this.btnCompany.IconColorIsActive = System.Drawing.Color.White;
             this.btnCompany.IconIsShow = true;
             this.btnCompany.IconSize = 15F;
-            this.btnCompany.IconStyle = Green.BaseIcon.MyEnum.Fontawesome5;
+            this.btnCompany.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fontawesome5;
             this.btnCompany.Name = "btnCompany";
             this.btnCompany.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnCompany.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);

@@ -19,7 +19,7 @@ namespace Control_System.PL
             this.btnCustomerFromExel.IconColorIsActive = System.Drawing.Color.White;
             this.btnCustomerFromExel.IconIsShow = true;
             this.btnCustomerFromExel.IconSize = 15F;
-            this.btnCustomerFromExel.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnCustomerFromExel.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnCustomerFromExel.Name = "btnCustomerFromExel";
             this.btnCustomerFromExel.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnCustomerFromExel.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -45,7 +45,7 @@ namespace Control_System.PL
             this.btnSupplierFromExel.IconColorIsActive = System.Drawing.Color.White;
             this.btnSupplierFromExel.IconIsShow = true;
             this.btnSupplierFromExel.IconSize = 15F;
-            this.btnSupplierFromExel.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnSupplierFromExel.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnSupplierFromExel.Name = "btnSupplierFromExel";
             this.btnSupplierFromExel.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnSupplierFromExel.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -61,7 +61,7 @@ namespace Control_System.PL
             this.tabEmployess.CharSet = "f508";
             this.tabEmployess.Controls.Add(this.flowLayoutPanel7);
             this.tabEmployess.IconSize = 15F;
-            this.tabEmployess.IconStyle = Green.TabListPage.MyEnum.Normal;
+            this.tabEmployess.IconStyle = Green.TabListPage.FontAwesomeStyle.Normal;
             this.tabEmployess.Name = "tabEmployess";
             resources.ApplyResources(this.tabEmployess, "tabEmployess");
             this.tabEmployess.TabVisible = true;
@@ -104,7 +104,7 @@ namespace Control_System.PL
             this.btnEmplotyees.IconColorIsActive = System.Drawing.Color.White;
             this.btnEmplotyees.IconIsShow = true;
             this.btnEmplotyees.IconSize = 15F;
-            this.btnEmplotyees.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnEmplotyees.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnEmplotyees.Name = "btnEmplotyees";
             this.btnEmplotyees.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnEmplotyees.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -130,7 +130,7 @@ namespace Control_System.PL
             this.btnTypeEmployess.IconColorIsActive = System.Drawing.Color.White;
             this.btnTypeEmployess.IconIsShow = true;
             this.btnTypeEmployess.IconSize = 15F;
-            this.btnTypeEmployess.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnTypeEmployess.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnTypeEmployess.Name = "btnTypeEmployess";
             this.btnTypeEmployess.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnTypeEmployess.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -156,7 +156,7 @@ namespace Control_System.PL
             this.btnDepartments.IconColorIsActive = System.Drawing.Color.White;
             this.btnDepartments.IconIsShow = true;
             this.btnDepartments.IconSize = 15F;
-            this.btnDepartments.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnDepartments.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnDepartments.Name = "btnDepartments";
             this.btnDepartments.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnDepartments.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -182,7 +182,7 @@ namespace Control_System.PL
             this.btnEmployee_AdditionsType.IconColorIsActive = System.Drawing.Color.White;
             this.btnEmployee_AdditionsType.IconIsShow = true;
             this.btnEmployee_AdditionsType.IconSize = 15F;
-            this.btnEmployee_AdditionsType.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnEmployee_AdditionsType.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnEmployee_AdditionsType.Name = "btnEmployee_AdditionsType";
             this.btnEmployee_AdditionsType.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnEmployee_AdditionsType.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -208,7 +208,7 @@ namespace Control_System.PL
             this.btnEmployee_DeductionType.IconColorIsActive = System.Drawing.Color.White;
             this.btnEmployee_DeductionType.IconIsShow = true;
             this.btnEmployee_DeductionType.IconSize = 15F;
-            this.btnEmployee_DeductionType.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnEmployee_DeductionType.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnEmployee_DeductionType.Name = "btnEmployee_DeductionType";
             this.btnEmployee_DeductionType.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnEmployee_DeductionType.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -234,7 +234,7 @@ namespace Control_System.PL
             this.btnTypeVacation.IconColorIsActive = System.Drawing.Color.White;
             this.btnTypeVacation.IconIsShow = true;
             this.btnTypeVacation.IconSize = 15F;
-            this.btnTypeVacation.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnTypeVacation.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnTypeVacation.Name = "btnTypeVacation";
             this.btnTypeVacation.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnTypeVacation.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -260,7 +260,7 @@ namespace Control_System.PL
             this.btnEmployee_Additions.IconColorIsActive = System.Drawing.Color.White;
             this.btnEmployee_Additions.IconIsShow = true;
             this.btnEmployee_Additions.IconSize = 15F;
-            this.btnEmployee_Additions.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnEmployee_Additions.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnEmployee_Additions.Name = "btnEmployee_Additions";
             this.btnEmployee_Additions.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnEmployee_Additions.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -286,7 +286,7 @@ namespace Control_System.PL
             this.btnEmployee_Deduction.IconColorIsActive = System.Drawing.Color.White;
             this.btnEmployee_Deduction.IconIsShow = true;
             this.btnEmployee_Deduction.IconSize = 15F;
-            this.btnEmployee_Deduction.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnEmployee_Deduction.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnEmployee_Deduction.Name = "btnEmployee_Deduction";
             this.btnEmployee_Deduction.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnEmployee_Deduction.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -312,7 +312,7 @@ namespace Control_System.PL
             this.btnRptEmployee_Salary.IconColorIsActive = System.Drawing.Color.White;
             this.btnRptEmployee_Salary.IconIsShow = true;
             this.btnRptEmployee_Salary.IconSize = 15F;
-            this.btnRptEmployee_Salary.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnRptEmployee_Salary.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnRptEmployee_Salary.Name = "btnRptEmployee_Salary";
             this.btnRptEmployee_Salary.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnRptEmployee_Salary.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -338,7 +338,7 @@ namespace Control_System.PL
             this.btnRptEmployee_DetailsSalary.IconColorIsActive = System.Drawing.Color.White;
             this.btnRptEmployee_DetailsSalary.IconIsShow = true;
             this.btnRptEmployee_DetailsSalary.IconSize = 15F;
-            this.btnRptEmployee_DetailsSalary.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnRptEmployee_DetailsSalary.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnRptEmployee_DetailsSalary.Name = "btnRptEmployee_DetailsSalary";
             this.btnRptEmployee_DetailsSalary.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnRptEmployee_DetailsSalary.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -364,7 +364,7 @@ namespace Control_System.PL
             this.btnEmployee_Holiday.IconColorIsActive = System.Drawing.Color.White;
             this.btnEmployee_Holiday.IconIsShow = true;
             this.btnEmployee_Holiday.IconSize = 15F;
-            this.btnEmployee_Holiday.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnEmployee_Holiday.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnEmployee_Holiday.Name = "btnEmployee_Holiday";
             this.btnEmployee_Holiday.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnEmployee_Holiday.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -390,7 +390,7 @@ namespace Control_System.PL
             this.btnEmployeeAttendance.IconColorIsActive = System.Drawing.Color.White;
             this.btnEmployeeAttendance.IconIsShow = true;
             this.btnEmployeeAttendance.IconSize = 15F;
-            this.btnEmployeeAttendance.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnEmployeeAttendance.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnEmployeeAttendance.Name = "btnEmployeeAttendance";
             this.btnEmployeeAttendance.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnEmployeeAttendance.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -416,7 +416,7 @@ namespace Control_System.PL
             this.btnEmployee_GOAttendance.IconColorIsActive = System.Drawing.Color.White;
             this.btnEmployee_GOAttendance.IconIsShow = true;
             this.btnEmployee_GOAttendance.IconSize = 15F;
-            this.btnEmployee_GOAttendance.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnEmployee_GOAttendance.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnEmployee_GOAttendance.Name = "btnEmployee_GOAttendance";
             this.btnEmployee_GOAttendance.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnEmployee_GOAttendance.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -442,7 +442,7 @@ namespace Control_System.PL
             this.btnRptEmployeeTrans_Salary.IconColorIsActive = System.Drawing.Color.White;
             this.btnRptEmployeeTrans_Salary.IconIsShow = true;
             this.btnRptEmployeeTrans_Salary.IconSize = 15F;
-            this.btnRptEmployeeTrans_Salary.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnRptEmployeeTrans_Salary.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnRptEmployeeTrans_Salary.Name = "btnRptEmployeeTrans_Salary";
             this.btnRptEmployeeTrans_Salary.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnRptEmployeeTrans_Salary.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -468,7 +468,7 @@ namespace Control_System.PL
             this.btnEmpPayRoll.IconColorIsActive = System.Drawing.Color.White;
             this.btnEmpPayRoll.IconIsShow = true;
             this.btnEmpPayRoll.IconSize = 15F;
-            this.btnEmpPayRoll.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnEmpPayRoll.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnEmpPayRoll.Name = "btnEmpPayRoll";
             this.btnEmpPayRoll.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnEmpPayRoll.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -494,7 +494,7 @@ namespace Control_System.PL
             this.btnStartWork.IconColorIsActive = System.Drawing.Color.White;
             this.btnStartWork.IconIsShow = true;
             this.btnStartWork.IconSize = 15F;
-            this.btnStartWork.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnStartWork.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnStartWork.Name = "btnStartWork";
             this.btnStartWork.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnStartWork.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -520,7 +520,7 @@ namespace Control_System.PL
             this.btnOverTime.IconColorIsActive = System.Drawing.Color.White;
             this.btnOverTime.IconIsShow = true;
             this.btnOverTime.IconSize = 15F;
-            this.btnOverTime.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnOverTime.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnOverTime.Name = "btnOverTime";
             this.btnOverTime.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnOverTime.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -536,7 +536,7 @@ namespace Control_System.PL
             this.tabReport.CharSet = "f201";
             this.tabReport.Controls.Add(this.flowLayoutPanel6);
             this.tabReport.IconSize = 15F;
-            this.tabReport.IconStyle = Green.TabListPage.MyEnum.Normal;
+            this.tabReport.IconStyle = Green.TabListPage.FontAwesomeStyle.Normal;
             this.tabReport.Name = "tabReport";
             resources.ApplyResources(this.tabReport, "tabReport");
             this.tabReport.TabVisible = true;
@@ -570,7 +570,7 @@ namespace Control_System.PL
             this.btnReportAccount.IconColorIsActive = System.Drawing.Color.White;
             this.btnReportAccount.IconIsShow = true;
             this.btnReportAccount.IconSize = 15F;
-            this.btnReportAccount.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnReportAccount.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnReportAccount.Name = "btnReportAccount";
             this.btnReportAccount.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnReportAccount.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -595,7 +595,7 @@ namespace Control_System.PL
             this.btnReportStock.IconColorIsActive = System.Drawing.Color.White;
             this.btnReportStock.IconIsShow = true;
             this.btnReportStock.IconSize = 15F;
-            this.btnReportStock.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnReportStock.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnReportStock.Name = "btnReportStock";
             this.btnReportStock.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnReportStock.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -620,7 +620,7 @@ namespace Control_System.PL
             this.btnVatReport.IconColorIsActive = System.Drawing.Color.White;
             this.btnVatReport.IconIsShow = true;
             this.btnVatReport.IconSize = 15F;
-            this.btnVatReport.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnVatReport.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnVatReport.Name = "btnVatReport";
             this.btnVatReport.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnVatReport.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -646,7 +646,7 @@ namespace Control_System.PL
             this.rpt_16.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_16.IconIsShow = true;
             this.rpt_16.IconSize = 15F;
-            this.rpt_16.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.rpt_16.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.rpt_16.Name = "rpt_16";
             this.rpt_16.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.rpt_16.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -672,7 +672,7 @@ namespace Control_System.PL
             this.btnReportEmployess.IconColorIsActive = System.Drawing.Color.White;
             this.btnReportEmployess.IconIsShow = true;
             this.btnReportEmployess.IconSize = 15F;
-            this.btnReportEmployess.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnReportEmployess.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnReportEmployess.Name = "btnReportEmployess";
             this.btnReportEmployess.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnReportEmployess.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -697,7 +697,7 @@ namespace Control_System.PL
             this.rpt_18.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_18.IconIsShow = true;
             this.rpt_18.IconSize = 15F;
-            this.rpt_18.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.rpt_18.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.rpt_18.Name = "rpt_18";
             this.rpt_18.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.rpt_18.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -723,7 +723,7 @@ namespace Control_System.PL
             this.rpt_19.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_19.IconIsShow = true;
             this.rpt_19.IconSize = 15F;
-            this.rpt_19.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.rpt_19.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.rpt_19.Name = "rpt_19";
             this.rpt_19.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.rpt_19.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -749,7 +749,7 @@ namespace Control_System.PL
             this.rpt_20.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_20.IconIsShow = true;
             this.rpt_20.IconSize = 15F;
-            this.rpt_20.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.rpt_20.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.rpt_20.Name = "rpt_20";
             this.rpt_20.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.rpt_20.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -765,7 +765,7 @@ namespace Control_System.PL
             this.tabMaintenance.CharSet = "f7d9";
             this.tabMaintenance.Controls.Add(this.flowLayoutPanel5);
             this.tabMaintenance.IconSize = 15F;
-            this.tabMaintenance.IconStyle = Green.TabListPage.MyEnum.Normal;
+            this.tabMaintenance.IconStyle = Green.TabListPage.FontAwesomeStyle.Normal;
             this.tabMaintenance.Name = "tabMaintenance";
             resources.ApplyResources(this.tabMaintenance, "tabMaintenance");
             this.tabMaintenance.TabVisible = true;
@@ -798,7 +798,7 @@ namespace Control_System.PL
             this.btnMaintenanceRecived.IconColorIsActive = System.Drawing.Color.White;
             this.btnMaintenanceRecived.IconIsShow = true;
             this.btnMaintenanceRecived.IconSize = 15F;
-            this.btnMaintenanceRecived.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnMaintenanceRecived.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnMaintenanceRecived.Name = "btnMaintenanceRecived";
             this.btnMaintenanceRecived.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnMaintenanceRecived.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -824,7 +824,7 @@ namespace Control_System.PL
             this.btnBillMaintenance.IconColorIsActive = System.Drawing.Color.White;
             this.btnBillMaintenance.IconIsShow = true;
             this.btnBillMaintenance.IconSize = 15F;
-            this.btnBillMaintenance.IconStyle = Green.BaseIcon.MyEnum.Normal;
+            this.btnBillMaintenance.IconStyle = Green.BaseIcon.FontAwesomeStyle.Normal;
             this.btnBillMaintenance.Name = "btnBillMaintenance";
             this.btnBillMaintenance.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
         }

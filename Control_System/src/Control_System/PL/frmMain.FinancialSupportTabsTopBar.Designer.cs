@@ -33,7 +33,7 @@ namespace Control_System.PL
             this.btnMaintenanceRecivedFinash.IconColorIsActive = System.Drawing.Color.White;
             this.btnMaintenanceRecivedFinash.IconIsShow = true;
             this.btnMaintenanceRecivedFinash.IconSize = 15F;
-            this.btnMaintenanceRecivedFinash.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnMaintenanceRecivedFinash.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnMaintenanceRecivedFinash.Name = "btnMaintenanceRecivedFinash";
             this.btnMaintenanceRecivedFinash.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnMaintenanceRecivedFinash.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -56,7 +56,7 @@ namespace Control_System.PL
             this.btnDeviceType.IconColorIsActive = System.Drawing.Color.White;
             this.btnDeviceType.IconIsShow = true;
             this.btnDeviceType.IconSize = 15F;
-            this.btnDeviceType.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnDeviceType.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnDeviceType.Name = "btnDeviceType";
             this.btnDeviceType.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnDeviceType.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -79,7 +79,7 @@ namespace Control_System.PL
             this.btnMoneyMaintenance.IconColorIsActive = System.Drawing.Color.White;
             this.btnMoneyMaintenance.IconIsShow = true;
             this.btnMoneyMaintenance.IconSize = 15F;
-            this.btnMoneyMaintenance.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnMoneyMaintenance.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnMoneyMaintenance.Name = "btnMoneyMaintenance";
             this.btnMoneyMaintenance.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnMoneyMaintenance.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -102,7 +102,7 @@ namespace Control_System.PL
             this.btnDamagedType.IconColorIsActive = System.Drawing.Color.White;
             this.btnDamagedType.IconIsShow = true;
             this.btnDamagedType.IconSize = 15F;
-            this.btnDamagedType.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnDamagedType.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnDamagedType.Name = "btnDamagedType";
             this.btnDamagedType.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnDamagedType.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -125,7 +125,7 @@ namespace Control_System.PL
             this.btnMaintenanceCompeny.IconColorIsActive = System.Drawing.Color.White;
             this.btnMaintenanceCompeny.IconIsShow = true;
             this.btnMaintenanceCompeny.IconSize = 15F;
-            this.btnMaintenanceCompeny.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnMaintenanceCompeny.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnMaintenanceCompeny.Name = "btnMaintenanceCompeny";
             this.btnMaintenanceCompeny.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnMaintenanceCompeny.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -148,7 +148,7 @@ namespace Control_System.PL
             this.GreenButton76.IconColorIsActive = System.Drawing.Color.White;
             this.GreenButton76.IconIsShow = true;
             this.GreenButton76.IconSize = 15F;
-            this.GreenButton76.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.GreenButton76.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.GreenButton76.Name = "GreenButton76";
             this.GreenButton76.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.GreenButton76.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -165,7 +165,7 @@ namespace Control_System.PL
             this.pfs_1.Controls.Add(this.btnFinancialCenterList);
             this.pfs_1.Controls.Add(this.btnIncomStatementNew);
             this.pfs_1.IconSize = 15F;
-            this.pfs_1.IconStyle = Green.TabListPage.MyEnum.Fixed;
+            this.pfs_1.IconStyle = Green.TabListPage.FontAwesomeStyle.Fixed;
             this.pfs_1.Name = "pfs_1";
             resources.ApplyResources(this.pfs_1, "pfs_1");
             this.pfs_1.TabVisible = true;
@@ -182,7 +182,7 @@ namespace Control_System.PL
             this.btnSalesDelgete.IconColorIsActive = System.Drawing.Color.White;
             this.btnSalesDelgete.IconIsShow = true;
             this.btnSalesDelgete.IconSize = 15F;
-            this.btnSalesDelgete.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnSalesDelgete.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnSalesDelgete.Name = "btnSalesDelgete";
             this.btnSalesDelgete.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnSalesDelgete.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -205,7 +205,7 @@ namespace Control_System.PL
             this.GreenButton6.IconColorIsActive = System.Drawing.Color.White;
             this.GreenButton6.IconIsShow = true;
             this.GreenButton6.IconSize = 15F;
-            this.GreenButton6.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.GreenButton6.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.GreenButton6.Name = "GreenButton6";
             this.GreenButton6.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.GreenButton6.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -228,7 +228,7 @@ namespace Control_System.PL
             this.btnMoneySales.IconColorIsActive = System.Drawing.Color.White;
             this.btnMoneySales.IconIsShow = true;
             this.btnMoneySales.IconSize = 15F;
-            this.btnMoneySales.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnMoneySales.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnMoneySales.Name = "btnMoneySales";
             this.btnMoneySales.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnMoneySales.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -251,7 +251,7 @@ namespace Control_System.PL
             this.btnFinancialCenterList.IconColorIsActive = System.Drawing.Color.White;
             this.btnFinancialCenterList.IconIsShow = true;
             this.btnFinancialCenterList.IconSize = 15F;
-            this.btnFinancialCenterList.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnFinancialCenterList.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnFinancialCenterList.Name = "btnFinancialCenterList";
             this.btnFinancialCenterList.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnFinancialCenterList.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -274,7 +274,7 @@ namespace Control_System.PL
             this.btnIncomStatementNew.IconColorIsActive = System.Drawing.Color.White;
             this.btnIncomStatementNew.IconIsShow = true;
             this.btnIncomStatementNew.IconSize = 15F;
-            this.btnIncomStatementNew.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnIncomStatementNew.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnIncomStatementNew.Name = "btnIncomStatementNew";
             this.btnIncomStatementNew.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnIncomStatementNew.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -288,7 +288,7 @@ namespace Control_System.PL
             this.TechnicalSupport.Controls.Add(this.GreenButton83);
             this.TechnicalSupport.Controls.Add(this.GreenButton85);
             this.TechnicalSupport.IconSize = 15F;
-            this.TechnicalSupport.IconStyle = Green.TabListPage.MyEnum.Fixed;
+            this.TechnicalSupport.IconStyle = Green.TabListPage.FontAwesomeStyle.Fixed;
             this.TechnicalSupport.Name = "TechnicalSupport";
             resources.ApplyResources(this.TechnicalSupport, "TechnicalSupport");
             this.TechnicalSupport.TabVisible = true;
@@ -305,7 +305,7 @@ namespace Control_System.PL
             this.GreenButton83.IconColorIsActive = System.Drawing.Color.White;
             this.GreenButton83.IconIsShow = true;
             this.GreenButton83.IconSize = 15F;
-            this.GreenButton83.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.GreenButton83.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.GreenButton83.Name = "GreenButton83";
             this.GreenButton83.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.GreenButton83.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -328,7 +328,7 @@ namespace Control_System.PL
             this.GreenButton85.IconColorIsActive = System.Drawing.Color.White;
             this.GreenButton85.IconIsShow = true;
             this.GreenButton85.IconSize = 15F;
-            this.GreenButton85.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.GreenButton85.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.GreenButton85.Name = "GreenButton85";
             this.GreenButton85.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.GreenButton85.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -352,7 +352,7 @@ namespace Control_System.PL
             this.btnClose.IconColorIsActive = System.Drawing.Color.Red;
             this.btnClose.IconIsShow = true;
             this.btnClose.IconSize = 17F;
-            this.btnClose.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnClose.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnClose.Name = "btnClose";
             this.btnClose.PaddingIcon = new System.Windows.Forms.Padding(0, 2, 0, 0);
             this.btnClose.PaddingText = new System.Windows.Forms.Padding(0, 0, 25, 0);
@@ -389,7 +389,7 @@ namespace Control_System.PL
             this.gBbranchname.IconColorIsActive = System.Drawing.Color.MediumSpringGreen;
             this.gBbranchname.IconIsShow = true;
             this.gBbranchname.IconSize = 17F;
-            this.gBbranchname.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.gBbranchname.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.gBbranchname.Name = "gBbranchname";
             this.gBbranchname.PaddingIcon = new System.Windows.Forms.Padding(0, 2, 0, 0);
             this.gBbranchname.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -412,7 +412,7 @@ namespace Control_System.PL
             this.btnChangeLanguage.IconColorIsActive = System.Drawing.Color.MediumSpringGreen;
             this.btnChangeLanguage.IconIsShow = true;
             this.btnChangeLanguage.IconSize = 17F;
-            this.btnChangeLanguage.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnChangeLanguage.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnChangeLanguage.Name = "btnChangeLanguage";
             this.btnChangeLanguage.PaddingIcon = new System.Windows.Forms.Padding(0, 2, 0, 0);
             this.btnChangeLanguage.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -435,7 +435,7 @@ namespace Control_System.PL
             this.btnMinmaze.IconColorIsActive = System.Drawing.Color.Red;
             this.btnMinmaze.IconIsShow = true;
             this.btnMinmaze.IconSize = 17F;
-            this.btnMinmaze.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnMinmaze.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnMinmaze.Name = "btnMinmaze";
             this.btnMinmaze.PaddingIcon = new System.Windows.Forms.Padding(0, 2, 0, 0);
             this.btnMinmaze.PaddingText = new System.Windows.Forms.Padding(0, 0, 25, 0);
@@ -457,7 +457,7 @@ namespace Control_System.PL
             this.btnNotification.IconColorIsActive = System.Drawing.Color.Red;
             this.btnNotification.IconIsShow = true;
             this.btnNotification.IconSize = 17F;
-            this.btnNotification.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnNotification.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnNotification.Name = "btnNotification";
             this.btnNotification.PaddingIcon = new System.Windows.Forms.Padding(0, 7, 0, 0);
             this.btnNotification.PaddingText = new System.Windows.Forms.Padding(25, 0, 0, 0);
@@ -479,7 +479,7 @@ namespace Control_System.PL
             this.btnUserName.IconColorIsActive = System.Drawing.Color.Red;
             this.btnUserName.IconIsShow = true;
             this.btnUserName.IconSize = 17F;
-            this.btnUserName.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnUserName.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnUserName.Name = "btnUserName";
             this.btnUserName.PaddingIcon = new System.Windows.Forms.Padding(0, 2, 0, 0);
             this.btnUserName.PaddingText = new System.Windows.Forms.Padding(0, 0, 25, 0);
@@ -501,7 +501,7 @@ namespace Control_System.PL
             this.btnAddBayW.IconColorIsActive = System.Drawing.Color.White;
             this.btnAddBayW.IconIsShow = true;
             this.btnAddBayW.IconSize = 20F;
-            this.btnAddBayW.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.btnAddBayW.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.btnAddBayW.Name = "btnAddBayW";
             this.btnAddBayW.PaddingIcon = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.btnAddBayW.PaddingText = new System.Windows.Forms.Padding(0, 0, 0, 10);
@@ -525,7 +525,7 @@ namespace Control_System.PL
             this.BillBayR_frmW.IconColorIsActive = System.Drawing.Color.White;
             this.BillBayR_frmW.IconIsShow = true;
             this.BillBayR_frmW.IconSize = 20F;
-            this.BillBayR_frmW.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.BillBayR_frmW.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.BillBayR_frmW.Name = "BillBayR_frmW";
             this.BillBayR_frmW.PaddingIcon = new System.Windows.Forms.Padding(0, 15, 0, 0);
             this.BillBayR_frmW.PaddingText = new System.Windows.Forms.Padding(0, 0, 0, 10);
@@ -579,7 +579,7 @@ namespace Control_System.PL
             this.greenButton3.IconColorIsActive = System.Drawing.Color.White;
             this.greenButton3.IconIsShow = true;
             this.greenButton3.IconSize = 15F;
-            this.greenButton3.IconStyle = Green.BaseIcon.MyEnum.Fixed;
+            this.greenButton3.IconStyle = Green.BaseIcon.FontAwesomeStyle.Fixed;
             this.greenButton3.Name = "greenButton3";
             this.greenButton3.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.greenButton3.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);

@@ -22,7 +22,7 @@ namespace Control_System.PL {
             this.btnBegingInventory.IconColorIsActive = System.Drawing.Color.White;
             this.btnBegingInventory.IconIsShow = true;
             this.btnBegingInventory.IconSize = 15F;
-            this.btnBegingInventory.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnBegingInventory.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnBegingInventory.Name = "btnBegingInventory";
             this.btnBegingInventory.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnBegingInventory.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -45,7 +45,7 @@ namespace Control_System.PL {
             this.btnProducts.IconColorIsActive = System.Drawing.Color.White;
             this.btnProducts.IconIsShow = true;
             this.btnProducts.IconSize = 15F;
-            this.btnProducts.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnProducts.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnProducts.Name = "btnProducts";
             this.btnProducts.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnProducts.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -68,7 +68,7 @@ namespace Control_System.PL {
             this.btnUnits.IconColorIsActive = System.Drawing.Color.White;
             this.btnUnits.IconIsShow = true;
             this.btnUnits.IconSize = 15F;
-            this.btnUnits.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnUnits.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnUnits.Name = "btnUnits";
             this.btnUnits.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnUnits.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -91,7 +91,7 @@ namespace Control_System.PL {
             this.btnStockTaking.IconColorIsActive = System.Drawing.Color.White;
             this.btnStockTaking.IconIsShow = true;
             this.btnStockTaking.IconSize = 15F;
-            this.btnStockTaking.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnStockTaking.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnStockTaking.Name = "btnStockTaking";
             this.btnStockTaking.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnStockTaking.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -114,7 +114,7 @@ namespace Control_System.PL {
             this.btnProductAVG.IconColorIsActive = System.Drawing.Color.White;
             this.btnProductAVG.IconIsShow = true;
             this.btnProductAVG.IconSize = 15F;
-            this.btnProductAVG.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnProductAVG.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnProductAVG.Name = "btnProductAVG";
             this.btnProductAVG.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnProductAVG.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -137,7 +137,7 @@ namespace Control_System.PL {
             this.btnRepairProfit.IconColorIsActive = System.Drawing.Color.White;
             this.btnRepairProfit.IconIsShow = true;
             this.btnRepairProfit.IconSize = 15F;
-            this.btnRepairProfit.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnRepairProfit.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnRepairProfit.Name = "btnRepairProfit";
             this.btnRepairProfit.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnRepairProfit.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -160,7 +160,7 @@ namespace Control_System.PL {
             this.btnManufacturing.IconColorIsActive = System.Drawing.Color.White;
             this.btnManufacturing.IconIsShow = true;
             this.btnManufacturing.IconSize = 15F;
-            this.btnManufacturing.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnManufacturing.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnManufacturing.Name = "btnManufacturing";
             this.btnManufacturing.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnManufacturing.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -183,7 +183,7 @@ namespace Control_System.PL {
             this.btnProductFromExel.IconColorIsActive = System.Drawing.Color.White;
             this.btnProductFromExel.IconIsShow = true;
             this.btnProductFromExel.IconSize = 15F;
-            this.btnProductFromExel.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnProductFromExel.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnProductFromExel.Name = "btnProductFromExel";
             this.btnProductFromExel.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnProductFromExel.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -206,7 +206,7 @@ namespace Control_System.PL {
             this.btnProductEditPrice.IconColorIsActive = System.Drawing.Color.White;
             this.btnProductEditPrice.IconIsShow = true;
             this.btnProductEditPrice.IconSize = 15F;
-            this.btnProductEditPrice.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnProductEditPrice.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnProductEditPrice.Name = "btnProductEditPrice";
             this.btnProductEditPrice.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnProductEditPrice.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -228,7 +228,7 @@ namespace Control_System.PL {
             this.tabSales.Controls.Add(this.btnDeliveryAreas);
             this.tabSales.Controls.Add(this.btnReturnSales);
             this.tabSales.IconSize = 15F;
-            this.tabSales.IconStyle = Green.TabListPage.MyEnum.Solid;
+            this.tabSales.IconStyle = Green.TabListPage.FontAwesomeStyle.Solid;
             this.tabSales.Name = "tabSales";
             c.ApplyResources(this.tabSales, "tabSales");
             this.tabSales.TabVisible = true;
@@ -245,7 +245,7 @@ namespace Control_System.PL {
             this.btnRatioReport.IconColorIsActive = System.Drawing.Color.White;
             this.btnRatioReport.IconIsShow = true;
             this.btnRatioReport.IconSize = 15F;
-            this.btnRatioReport.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnRatioReport.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnRatioReport.Name = "btnRatioReport";
             this.btnRatioReport.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnRatioReport.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -268,7 +268,7 @@ namespace Control_System.PL {
             this.btnExpandedSales.IconColorIsActive = System.Drawing.Color.White;
             this.btnExpandedSales.IconIsShow = true;
             this.btnExpandedSales.IconSize = 15F;
-            this.btnExpandedSales.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnExpandedSales.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnExpandedSales.Name = "btnExpandedSales";
             this.btnExpandedSales.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnExpandedSales.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -291,7 +291,7 @@ namespace Control_System.PL {
             this.btnDelegetes.IconColorIsActive = System.Drawing.Color.White;
             this.btnDelegetes.IconIsShow = true;
             this.btnDelegetes.IconSize = 15F;
-            this.btnDelegetes.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnDelegetes.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnDelegetes.Name = "btnDelegetes";
             this.btnDelegetes.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnDelegetes.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -314,7 +314,7 @@ namespace Control_System.PL {
             this.bntAddSales.IconColorIsActive = System.Drawing.Color.White;
             this.bntAddSales.IconIsShow = true;
             this.bntAddSales.IconSize = 15F;
-            this.bntAddSales.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.bntAddSales.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.bntAddSales.Name = "bntAddSales";
             this.bntAddSales.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.bntAddSales.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -337,7 +337,7 @@ namespace Control_System.PL {
             this.btnQutation.IconColorIsActive = System.Drawing.Color.White;
             this.btnQutation.IconIsShow = true;
             this.btnQutation.IconSize = 15F;
-            this.btnQutation.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnQutation.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnQutation.Name = "btnQutation";
             this.btnQutation.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnQutation.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -360,7 +360,7 @@ namespace Control_System.PL {
             this.btnAddRestaurnts.IconColorIsActive = System.Drawing.Color.White;
             this.btnAddRestaurnts.IconIsShow = true;
             this.btnAddRestaurnts.IconSize = 15F;
-            this.btnAddRestaurnts.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnAddRestaurnts.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnAddRestaurnts.Name = "btnAddRestaurnts";
             this.btnAddRestaurnts.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnAddRestaurnts.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -383,7 +383,7 @@ namespace Control_System.PL {
             this.btnDrivers.IconColorIsActive = System.Drawing.Color.White;
             this.btnDrivers.IconIsShow = true;
             this.btnDrivers.IconSize = 15F;
-            this.btnDrivers.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnDrivers.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnDrivers.Name = "btnDrivers";
             this.btnDrivers.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnDrivers.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -406,7 +406,7 @@ namespace Control_System.PL {
             this.btnShippingCompany.IconColorIsActive = System.Drawing.Color.White;
             this.btnShippingCompany.IconIsShow = true;
             this.btnShippingCompany.IconSize = 15F;
-            this.btnShippingCompany.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnShippingCompany.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnShippingCompany.Name = "btnShippingCompany";
             this.btnShippingCompany.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnShippingCompany.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -429,7 +429,7 @@ namespace Control_System.PL {
             this.btnDeliveryAreas.IconColorIsActive = System.Drawing.Color.White;
             this.btnDeliveryAreas.IconIsShow = true;
             this.btnDeliveryAreas.IconSize = 15F;
-            this.btnDeliveryAreas.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnDeliveryAreas.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnDeliveryAreas.Name = "btnDeliveryAreas";
             this.btnDeliveryAreas.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnDeliveryAreas.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -452,7 +452,7 @@ namespace Control_System.PL {
             this.btnReturnSales.IconColorIsActive = System.Drawing.Color.White;
             this.btnReturnSales.IconIsShow = true;
             this.btnReturnSales.IconSize = 15F;
-            this.btnReturnSales.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnReturnSales.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnReturnSales.Name = "btnReturnSales";
             this.btnReturnSales.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnReturnSales.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
@@ -468,7 +468,7 @@ namespace Control_System.PL {
             this.tabBay.Controls.Add(this.btnOrder);
             this.tabBay.Controls.Add(this.btnReturnBay);
             this.tabBay.IconSize = 15F;
-            this.tabBay.IconStyle = Green.TabListPage.MyEnum.Solid;
+            this.tabBay.IconStyle = Green.TabListPage.FontAwesomeStyle.Solid;
             this.tabBay.Name = "tabBay";
             c.ApplyResources(this.tabBay, "tabBay");
             this.tabBay.TabVisible = true;
@@ -485,7 +485,7 @@ namespace Control_System.PL {
             this.btnPurchasingAnalysis.IconColorIsActive = System.Drawing.Color.White;
             this.btnPurchasingAnalysis.IconIsShow = true;
             this.btnPurchasingAnalysis.IconSize = 15F;
-            this.btnPurchasingAnalysis.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnPurchasingAnalysis.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnPurchasingAnalysis.Name = "btnPurchasingAnalysis";
             this.btnPurchasingAnalysis.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnPurchasingAnalysis.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -508,7 +508,7 @@ namespace Control_System.PL {
             this.btnAddBay.IconColorIsActive = System.Drawing.Color.White;
             this.btnAddBay.IconIsShow = true;
             this.btnAddBay.IconSize = 15F;
-            this.btnAddBay.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnAddBay.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnAddBay.Name = "btnAddBay";
             this.btnAddBay.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnAddBay.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -531,7 +531,7 @@ namespace Control_System.PL {
             this.btnOrder.IconColorIsActive = System.Drawing.Color.White;
             this.btnOrder.IconIsShow = true;
             this.btnOrder.IconSize = 15F;
-            this.btnOrder.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnOrder.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnOrder.Name = "btnOrder";
             this.btnOrder.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnOrder.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -554,7 +554,7 @@ namespace Control_System.PL {
             this.btnReturnBay.IconColorIsActive = System.Drawing.Color.White;
             this.btnReturnBay.IconIsShow = true;
             this.btnReturnBay.IconSize = 15F;
-            this.btnReturnBay.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnReturnBay.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnReturnBay.Name = "btnReturnBay";
             this.btnReturnBay.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnReturnBay.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -567,7 +567,7 @@ namespace Control_System.PL {
             this.cus_2.CharSet = "f0c0";
             this.cus_2.Controls.Add(this.flowLayoutPanel8);
             this.cus_2.IconSize = 15F;
-            this.cus_2.IconStyle = Green.TabListPage.MyEnum.Solid;
+            this.cus_2.IconStyle = Green.TabListPage.FontAwesomeStyle.Solid;
             this.cus_2.Name = "cus_2";
             c.ApplyResources(this.cus_2, "cus_2");
             this.cus_2.TabVisible = true;
@@ -594,7 +594,7 @@ namespace Control_System.PL {
             this.btnAddCustomer.IconColorIsActive = System.Drawing.Color.White;
             this.btnAddCustomer.IconIsShow = true;
             this.btnAddCustomer.IconSize = 15F;
-            this.btnAddCustomer.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnAddCustomer.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnAddCustomer.Name = "btnAddCustomer";
             this.btnAddCustomer.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnAddCustomer.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -617,7 +617,7 @@ namespace Control_System.PL {
             this.btnListCustomer.IconColorIsActive = System.Drawing.Color.White;
             this.btnListCustomer.IconIsShow = true;
             this.btnListCustomer.IconSize = 15F;
-            this.btnListCustomer.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnListCustomer.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnListCustomer.Name = "btnListCustomer";
             this.btnListCustomer.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnListCustomer.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -640,7 +640,7 @@ namespace Control_System.PL {
             this.btnListDetailsCustomer.IconColorIsActive = System.Drawing.Color.White;
             this.btnListDetailsCustomer.IconIsShow = true;
             this.btnListDetailsCustomer.IconSize = 15F;
-            this.btnListDetailsCustomer.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnListDetailsCustomer.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnListDetailsCustomer.Name = "btnListDetailsCustomer";
             this.btnListDetailsCustomer.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnListDetailsCustomer.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -663,7 +663,7 @@ namespace Control_System.PL {
             this.btnSupplier.IconColorIsActive = System.Drawing.Color.White;
             this.btnSupplier.IconIsShow = true;
             this.btnSupplier.IconSize = 15F;
-            this.btnSupplier.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnSupplier.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnSupplier.Name = "btnSupplier";
             this.btnSupplier.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnSupplier.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -686,7 +686,7 @@ namespace Control_System.PL {
             this.btnListSupplier.IconColorIsActive = System.Drawing.Color.White;
             this.btnListSupplier.IconIsShow = true;
             this.btnListSupplier.IconSize = 15F;
-            this.btnListSupplier.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnListSupplier.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnListSupplier.Name = "btnListSupplier";
             this.btnListSupplier.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnListSupplier.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -709,7 +709,7 @@ namespace Control_System.PL {
             this.btnListDetailsSupplier.IconColorIsActive = System.Drawing.Color.White;
             this.btnListDetailsSupplier.IconIsShow = true;
             this.btnListDetailsSupplier.IconSize = 15F;
-            this.btnListDetailsSupplier.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnListDetailsSupplier.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnListDetailsSupplier.Name = "btnListDetailsSupplier";
             this.btnListDetailsSupplier.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnListDetailsSupplier.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);

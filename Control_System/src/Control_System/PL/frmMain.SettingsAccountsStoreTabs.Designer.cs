@@ -25,7 +25,7 @@ namespace Control_System.PL
             this.greenButton2.IconColorIsActive = System.Drawing.Color.White;
             this.greenButton2.IconIsShow = true;
             this.greenButton2.IconSize = 15F;
-            this.greenButton2.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.greenButton2.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.greenButton2.Name = "greenButton2";
             this.greenButton2.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.greenButton2.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -51,7 +51,7 @@ namespace Control_System.PL
             this.btnUserParmations.IconColorIsActive = System.Drawing.Color.White;
             this.btnUserParmations.IconIsShow = true;
             this.btnUserParmations.IconSize = 15F;
-            this.btnUserParmations.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnUserParmations.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnUserParmations.Name = "btnUserParmations";
             this.btnUserParmations.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnUserParmations.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -77,7 +77,7 @@ namespace Control_System.PL
             this.btnSettingBill.IconColorIsActive = System.Drawing.Color.White;
             this.btnSettingBill.IconIsShow = true;
             this.btnSettingBill.IconSize = 15F;
-            this.btnSettingBill.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnSettingBill.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnSettingBill.Name = "btnSettingBill";
             this.btnSettingBill.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnSettingBill.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -102,7 +102,7 @@ namespace Control_System.PL
             this.btnSettingAccount.IconColorIsActive = System.Drawing.Color.White;
             this.btnSettingAccount.IconIsShow = true;
             this.btnSettingAccount.IconSize = 15F;
-            this.btnSettingAccount.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnSettingAccount.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnSettingAccount.Name = "btnSettingAccount";
             this.btnSettingAccount.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnSettingAccount.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -128,7 +128,7 @@ namespace Control_System.PL
             this.btnBackup.IconColorIsActive = System.Drawing.Color.White;
             this.btnBackup.IconIsShow = true;
             this.btnBackup.IconSize = 15F;
-            this.btnBackup.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnBackup.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnBackup.Name = "btnBackup";
             this.btnBackup.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnBackup.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -154,7 +154,7 @@ namespace Control_System.PL
             this.btnSettingBarcode.IconColorIsActive = System.Drawing.Color.White;
             this.btnSettingBarcode.IconIsShow = true;
             this.btnSettingBarcode.IconSize = 15F;
-            this.btnSettingBarcode.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnSettingBarcode.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnSettingBarcode.Name = "btnSettingBarcode";
             this.btnSettingBarcode.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnSettingBarcode.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -180,7 +180,7 @@ namespace Control_System.PL
             this.btnConnection.IconColorIsActive = System.Drawing.Color.White;
             this.btnConnection.IconIsShow = true;
             this.btnConnection.IconSize = 15F;
-            this.btnConnection.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnConnection.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnConnection.Name = "btnConnection";
             this.btnConnection.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnConnection.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -206,7 +206,7 @@ namespace Control_System.PL
             this.btnControlUser.IconColorIsActive = System.Drawing.Color.White;
             this.btnControlUser.IconIsShow = true;
             this.btnControlUser.IconSize = 15F;
-            this.btnControlUser.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnControlUser.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnControlUser.Name = "btnControlUser";
             this.btnControlUser.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnControlUser.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -232,7 +232,7 @@ namespace Control_System.PL
             this.btnSettingSMS.IconColorIsActive = System.Drawing.Color.White;
             this.btnSettingSMS.IconIsShow = true;
             this.btnSettingSMS.IconSize = 15F;
-            this.btnSettingSMS.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnSettingSMS.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnSettingSMS.Name = "btnSettingSMS";
             this.btnSettingSMS.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnSettingSMS.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -248,7 +248,7 @@ namespace Control_System.PL
             this.tabAccount.CharSet = "f571";
             this.tabAccount.Controls.Add(this.flowLayoutPanel4);
             this.tabAccount.IconSize = 15F;
-            this.tabAccount.IconStyle = Green.TabListPage.MyEnum.Solid;
+            this.tabAccount.IconStyle = Green.TabListPage.FontAwesomeStyle.Solid;
             this.tabAccount.Name = "tabAccount";
             resources.ApplyResources(this.tabAccount, "tabAccount");
             this.tabAccount.TabVisible = true;
@@ -289,7 +289,7 @@ namespace Control_System.PL
             this.btnBeginJournalEntritsNew.IconColorIsActive = System.Drawing.Color.White;
             this.btnBeginJournalEntritsNew.IconIsShow = true;
             this.btnBeginJournalEntritsNew.IconSize = 15F;
-            this.btnBeginJournalEntritsNew.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnBeginJournalEntritsNew.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnBeginJournalEntritsNew.Name = "btnBeginJournalEntritsNew";
             this.btnBeginJournalEntritsNew.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnBeginJournalEntritsNew.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -315,7 +315,7 @@ namespace Control_System.PL
             this.btnAccounts.IconColorIsActive = System.Drawing.Color.White;
             this.btnAccounts.IconIsShow = true;
             this.btnAccounts.IconSize = 15F;
-            this.btnAccounts.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnAccounts.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnAccounts.Name = "btnAccounts";
             this.btnAccounts.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnAccounts.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -341,7 +341,7 @@ namespace Control_System.PL
             this.btnReceipt.IconColorIsActive = System.Drawing.Color.White;
             this.btnReceipt.IconIsShow = true;
             this.btnReceipt.IconSize = 15F;
-            this.btnReceipt.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnReceipt.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnReceipt.Name = "btnReceipt";
             this.btnReceipt.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnReceipt.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -367,7 +367,7 @@ namespace Control_System.PL
             this.btnPaymentReceipt.IconColorIsActive = System.Drawing.Color.White;
             this.btnPaymentReceipt.IconIsShow = true;
             this.btnPaymentReceipt.IconSize = 15F;
-            this.btnPaymentReceipt.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnPaymentReceipt.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnPaymentReceipt.Name = "btnPaymentReceipt";
             this.btnPaymentReceipt.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnPaymentReceipt.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -393,7 +393,7 @@ namespace Control_System.PL
             this.btnRevenueExpense.IconColorIsActive = System.Drawing.Color.White;
             this.btnRevenueExpense.IconIsShow = true;
             this.btnRevenueExpense.IconSize = 15F;
-            this.btnRevenueExpense.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnRevenueExpense.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnRevenueExpense.Name = "btnRevenueExpense";
             this.btnRevenueExpense.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnRevenueExpense.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -419,7 +419,7 @@ namespace Control_System.PL
             this.btnPaymentTearury.IconColorIsActive = System.Drawing.Color.White;
             this.btnPaymentTearury.IconIsShow = true;
             this.btnPaymentTearury.IconSize = 15F;
-            this.btnPaymentTearury.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnPaymentTearury.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnPaymentTearury.Name = "btnPaymentTearury";
             this.btnPaymentTearury.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnPaymentTearury.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -445,7 +445,7 @@ namespace Control_System.PL
             this.btnPayment.IconColorIsActive = System.Drawing.Color.White;
             this.btnPayment.IconIsShow = true;
             this.btnPayment.IconSize = 15F;
-            this.btnPayment.IconStyle = Green.BaseIcon.MyEnum.Regular;
+            this.btnPayment.IconStyle = Green.BaseIcon.FontAwesomeStyle.Regular;
             this.btnPayment.Name = "btnPayment";
             this.btnPayment.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnPayment.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -471,7 +471,7 @@ namespace Control_System.PL
             this.btnAccountTransSearch.IconColorIsActive = System.Drawing.Color.White;
             this.btnAccountTransSearch.IconIsShow = true;
             this.btnAccountTransSearch.IconSize = 15F;
-            this.btnAccountTransSearch.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnAccountTransSearch.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnAccountTransSearch.Name = "btnAccountTransSearch";
             this.btnAccountTransSearch.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnAccountTransSearch.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -497,7 +497,7 @@ namespace Control_System.PL
             this.btnCurrency.IconColorIsActive = System.Drawing.Color.White;
             this.btnCurrency.IconIsShow = true;
             this.btnCurrency.IconSize = 15F;
-            this.btnCurrency.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnCurrency.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnCurrency.Name = "btnCurrency";
             this.btnCurrency.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnCurrency.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -523,7 +523,7 @@ namespace Control_System.PL
             this.btnAccountBalance.IconColorIsActive = System.Drawing.Color.White;
             this.btnAccountBalance.IconIsShow = true;
             this.btnAccountBalance.IconSize = 15F;
-            this.btnAccountBalance.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnAccountBalance.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnAccountBalance.Name = "btnAccountBalance";
             this.btnAccountBalance.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnAccountBalance.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -549,7 +549,7 @@ namespace Control_System.PL
             this.btnDayGernal.IconColorIsActive = System.Drawing.Color.White;
             this.btnDayGernal.IconIsShow = true;
             this.btnDayGernal.IconSize = 15F;
-            this.btnDayGernal.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnDayGernal.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnDayGernal.Name = "btnDayGernal";
             this.btnDayGernal.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnDayGernal.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -575,7 +575,7 @@ namespace Control_System.PL
             this.btnCostCenter.IconColorIsActive = System.Drawing.Color.White;
             this.btnCostCenter.IconIsShow = true;
             this.btnCostCenter.IconSize = 15F;
-            this.btnCostCenter.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnCostCenter.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnCostCenter.Name = "btnCostCenter";
             this.btnCostCenter.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnCostCenter.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -601,7 +601,7 @@ namespace Control_System.PL
             this.btnJournalEntrits.IconColorIsActive = System.Drawing.Color.White;
             this.btnJournalEntrits.IconIsShow = true;
             this.btnJournalEntrits.IconSize = 15F;
-            this.btnJournalEntrits.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnJournalEntrits.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnJournalEntrits.Name = "btnJournalEntrits";
             this.btnJournalEntrits.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnJournalEntrits.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -627,7 +627,7 @@ namespace Control_System.PL
             this.btnTrialBalance.IconColorIsActive = System.Drawing.Color.White;
             this.btnTrialBalance.IconIsShow = true;
             this.btnTrialBalance.IconSize = 15F;
-            this.btnTrialBalance.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnTrialBalance.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnTrialBalance.Name = "btnTrialBalance";
             this.btnTrialBalance.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnTrialBalance.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -653,7 +653,7 @@ namespace Control_System.PL
             this.btnEndAccount.IconColorIsActive = System.Drawing.Color.White;
             this.btnEndAccount.IconIsShow = true;
             this.btnEndAccount.IconSize = 15F;
-            this.btnEndAccount.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnEndAccount.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnEndAccount.Name = "btnEndAccount";
             this.btnEndAccount.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnEndAccount.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -679,7 +679,7 @@ namespace Control_System.PL
             this.greenButton1.IconColorIsActive = System.Drawing.Color.White;
             this.greenButton1.IconIsShow = true;
             this.greenButton1.IconSize = 15F;
-            this.greenButton1.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.greenButton1.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.greenButton1.Name = "greenButton1";
             this.greenButton1.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.greenButton1.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -695,7 +695,7 @@ namespace Control_System.PL
             this.tabStore.CharSet = "f468";
             this.tabStore.Controls.Add(this.flowLayoutPanel2);
             this.tabStore.IconSize = 15F;
-            this.tabStore.IconStyle = Green.TabListPage.MyEnum.Solid;
+            this.tabStore.IconStyle = Green.TabListPage.FontAwesomeStyle.Solid;
             this.tabStore.Name = "tabStore";
             resources.ApplyResources(this.tabStore, "tabStore");
             this.tabStore.TabVisible = true;
@@ -734,7 +734,7 @@ namespace Control_System.PL
             this.btnAddProduct.IconColorIsActive = System.Drawing.Color.White;
             this.btnAddProduct.IconIsShow = true;
             this.btnAddProduct.IconSize = 15F;
-            this.btnAddProduct.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnAddProduct.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnAddProduct.Name = "btnAddProduct";
             this.btnAddProduct.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnAddProduct.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -760,7 +760,7 @@ namespace Control_System.PL
             this.btnCategory.IconColorIsActive = System.Drawing.Color.White;
             this.btnCategory.IconIsShow = true;
             this.btnCategory.IconSize = 15F;
-            this.btnCategory.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnCategory.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnCategory.Name = "btnCategory";
             this.btnCategory.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnCategory.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -786,7 +786,7 @@ namespace Control_System.PL
             this.btnSelling.IconColorIsActive = System.Drawing.Color.White;
             this.btnSelling.IconIsShow = true;
             this.btnSelling.IconSize = 15F;
-            this.btnSelling.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnSelling.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnSelling.Name = "btnSelling";
             this.btnSelling.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnSelling.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -812,7 +812,7 @@ namespace Control_System.PL
             this.btnTransferStore.IconColorIsActive = System.Drawing.Color.White;
             this.btnTransferStore.IconIsShow = true;
             this.btnTransferStore.IconSize = 15F;
-            this.btnTransferStore.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnTransferStore.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnTransferStore.Name = "btnTransferStore";
             this.btnTransferStore.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnTransferStore.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
@@ -838,7 +838,7 @@ namespace Control_System.PL
             this.btnStores.IconColorIsActive = System.Drawing.Color.White;
             this.btnStores.IconIsShow = true;
             this.btnStores.IconSize = 15F;
-            this.btnStores.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnStores.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnStores.Name = "btnStores";
             this.btnStores.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
         }

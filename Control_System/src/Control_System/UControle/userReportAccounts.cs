@@ -158,7 +158,7 @@ namespace Control_System.UControle
             this.btnJournalEntries.IconColorIsActive = Color.White;
             this.btnJournalEntries.IconIsShow = true;
             this.btnJournalEntries.IconSize = 12F;
-            this.btnJournalEntries.IconStyle = BaseIcon.MyEnum.Solid;
+            this.btnJournalEntries.IconStyle = BaseIcon.FontAwesomeStyle.Solid;
             this.btnJournalEntries.Location = new Point(15, 97);
             this.btnJournalEntries.Name = "btnJournalEntries";
             this.btnJournalEntries.PaddingIcon = new Padding(0, 0, 5, 0);
@@ -190,7 +190,7 @@ namespace Control_System.UControle
             this.rpt_9.IconColorIsActive = Color.White;
             this.rpt_9.IconIsShow = true;
             this.rpt_9.IconSize = 15F;
-            this.rpt_9.IconStyle = BaseIcon.MyEnum.Solid;
+            this.rpt_9.IconStyle = BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_9.Location = new Point(15, 131);
             this.rpt_9.Name = "rpt_9";
             this.rpt_9.PaddingIcon = new Padding(0, 0, 5, 0);
@@ -223,7 +223,7 @@ namespace Control_System.UControle
             this.rpt_10.IconColorIsActive = Color.White;
             this.rpt_10.IconIsShow = true;
             this.rpt_10.IconSize = 12F;
-            this.rpt_10.IconStyle = BaseIcon.MyEnum.Solid;
+            this.rpt_10.IconStyle = BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_10.Location = new Point(15, 174);
             this.rpt_10.Name = "rpt_10";
             this.rpt_10.PaddingIcon = new Padding(0, 0, 5, 0);
@@ -255,7 +255,7 @@ namespace Control_System.UControle
             this.rpt_11.IconColorIsActive = Color.White;
             this.rpt_11.IconIsShow = true;
             this.rpt_11.IconSize = 12F;
-            this.rpt_11.IconStyle = BaseIcon.MyEnum.Solid;
+            this.rpt_11.IconStyle = BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_11.Location = new Point(15, 214);
             this.rpt_11.Name = "rpt_11";
             this.rpt_11.PaddingIcon = new Padding(0, 0, 5, 0);
@@ -287,7 +287,7 @@ namespace Control_System.UControle
             this.rpt_2.IconColorIsActive = Color.White;
             this.rpt_2.IconIsShow = true;
             this.rpt_2.IconSize = 12F;
-            this.rpt_2.IconStyle = BaseIcon.MyEnum.Solid;
+            this.rpt_2.IconStyle = BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_2.Location = new Point(15, 14);
             this.rpt_2.Name = "rpt_2";
             this.rpt_2.PaddingIcon = new Padding(0, 0, 5, 0);
@@ -320,7 +320,7 @@ namespace Control_System.UControle
             this.rpt_3.IconColorIsActive = Color.White;
             this.rpt_3.IconIsShow = true;
             this.rpt_3.IconSize = 12F;
-            this.rpt_3.IconStyle = BaseIcon.MyEnum.Solid;
+            this.rpt_3.IconStyle = BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_3.Location = new Point(15, 54);
             this.rpt_3.Name = "rpt_3";
             this.rpt_3.PaddingIcon = new Padding(0, 0, 5, 0);

@@ -109,7 +109,7 @@ namespace Control_System.UControle
             this.rpt_15.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_15.IconIsShow = true;
             this.rpt_15.IconSize = 12F;
-            this.rpt_15.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.rpt_15.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_15.Location = new System.Drawing.Point(19, 149);
             this.rpt_15.Name = "rpt_15";
             this.rpt_15.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -142,7 +142,7 @@ namespace Control_System.UControle
             this.rpt_13.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_13.IconIsShow = true;
             this.rpt_13.IconSize = 12F;
-            this.rpt_13.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.rpt_13.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_13.Location = new System.Drawing.Point(19, 14);
             this.rpt_13.Name = "rpt_13";
             this.rpt_13.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -175,7 +175,7 @@ namespace Control_System.UControle
             this.rpt2_15.IconColorIsActive = System.Drawing.Color.White;
             this.rpt2_15.IconIsShow = true;
             this.rpt2_15.IconSize = 12F;
-            this.rpt2_15.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.rpt2_15.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.rpt2_15.Location = new System.Drawing.Point(19, 104);
             this.rpt2_15.Name = "rpt2_15";
             this.rpt2_15.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -208,7 +208,7 @@ namespace Control_System.UControle
             this.rpt_14.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_14.IconIsShow = true;
             this.rpt_14.IconSize = 12F;
-            this.rpt_14.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.rpt_14.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_14.Location = new System.Drawing.Point(19, 59);
             this.rpt_14.Name = "rpt_14";
             this.rpt_14.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);

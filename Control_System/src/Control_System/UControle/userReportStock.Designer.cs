@@ -42,7 +42,7 @@ namespace Control_System.UControle
             this.rpt_5.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_5.IconIsShow = true;
             this.rpt_5.IconSize = 12F;
-            this.rpt_5.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.rpt_5.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_5.Location = new System.Drawing.Point(19, 16);
             this.rpt_5.Name = "rpt_5";
             this.rpt_5.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -75,7 +75,7 @@ namespace Control_System.UControle
             this.rpt_6.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_6.IconIsShow = true;
             this.rpt_6.IconSize = 12F;
-            this.rpt_6.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.rpt_6.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_6.Location = new System.Drawing.Point(19, 59);
             this.rpt_6.Name = "rpt_6";
             this.rpt_6.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -108,7 +108,7 @@ namespace Control_System.UControle
             this.rpt_7.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_7.IconIsShow = true;
             this.rpt_7.IconSize = 12F;
-            this.rpt_7.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.rpt_7.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_7.Location = new System.Drawing.Point(19, 102);
             this.rpt_7.Name = "rpt_7";
             this.rpt_7.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -141,7 +141,7 @@ namespace Control_System.UControle
             this.rpt_8.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_8.IconIsShow = true;
             this.rpt_8.IconSize = 12F;
-            this.rpt_8.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.rpt_8.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_8.Location = new System.Drawing.Point(15, 288);
             this.rpt_8.Name = "rpt_8";
             this.rpt_8.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -174,7 +174,7 @@ namespace Control_System.UControle
             this.stor_8.IconColorIsActive = System.Drawing.Color.White;
             this.stor_8.IconIsShow = true;
             this.stor_8.IconSize = 12F;
-            this.stor_8.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.stor_8.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.stor_8.Location = new System.Drawing.Point(19, 188);
             this.stor_8.Name = "stor_8";
             this.stor_8.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -207,7 +207,7 @@ namespace Control_System.UControle
             this.rpt_22.IconColorIsActive = System.Drawing.Color.White;
             this.rpt_22.IconIsShow = true;
             this.rpt_22.IconSize = 12F;
-            this.rpt_22.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.rpt_22.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.rpt_22.Location = new System.Drawing.Point(19, 145);
             this.rpt_22.Name = "rpt_22";
             this.rpt_22.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -240,7 +240,7 @@ namespace Control_System.UControle
             this.btnSoldItemsMovement.IconColorIsActive = System.Drawing.Color.White;
             this.btnSoldItemsMovement.IconIsShow = true;
             this.btnSoldItemsMovement.IconSize = 12F;
-            this.btnSoldItemsMovement.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.btnSoldItemsMovement.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.btnSoldItemsMovement.Location = new System.Drawing.Point(15, 231);
             this.btnSoldItemsMovement.Name = "btnSoldItemsMovement";
             this.btnSoldItemsMovement.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);

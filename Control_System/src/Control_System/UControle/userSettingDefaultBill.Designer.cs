@@ -40,7 +40,7 @@ namespace Control_System.UControle
             this.GreenButton71.IconColorIsActive = System.Drawing.Color.White;
             this.GreenButton71.IconIsShow = true;
             this.GreenButton71.IconSize = 12F;
-            this.GreenButton71.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.GreenButton71.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.GreenButton71.Location = new System.Drawing.Point(11, 19);
             this.GreenButton71.Name = "GreenButton71";
             this.GreenButton71.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -73,7 +73,7 @@ namespace Control_System.UControle
             this.GreenButton1.IconColorIsActive = System.Drawing.Color.White;
             this.GreenButton1.IconIsShow = true;
             this.GreenButton1.IconSize = 12F;
-            this.GreenButton1.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.GreenButton1.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.GreenButton1.Location = new System.Drawing.Point(11, 62);
             this.GreenButton1.Name = "GreenButton1";
             this.GreenButton1.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -106,7 +106,7 @@ namespace Control_System.UControle
             this.GreenButton2.IconColorIsActive = System.Drawing.Color.White;
             this.GreenButton2.IconIsShow = true;
             this.GreenButton2.IconSize = 12F;
-            this.GreenButton2.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.GreenButton2.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.GreenButton2.Location = new System.Drawing.Point(8, 105);
             this.GreenButton2.Name = "GreenButton2";
             this.GreenButton2.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);

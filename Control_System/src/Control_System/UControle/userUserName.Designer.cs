@@ -43,7 +43,7 @@ namespace Control_System.UControle
             this.GreenButton71.IconColorIsActive = System.Drawing.Color.White;
             this.GreenButton71.IconIsShow = true;
             this.GreenButton71.IconSize = 15F;
-            this.GreenButton71.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.GreenButton71.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.GreenButton71.Location = new System.Drawing.Point(8, 171);
             this.GreenButton71.Name = "GreenButton71";
             this.GreenButton71.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -76,7 +76,7 @@ namespace Control_System.UControle
             this.GreenButton1.IconColorIsActive = System.Drawing.Color.White;
             this.GreenButton1.IconIsShow = true;
             this.GreenButton1.IconSize = 15F;
-            this.GreenButton1.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.GreenButton1.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.GreenButton1.Location = new System.Drawing.Point(8, 214);
             this.GreenButton1.Name = "GreenButton1";
             this.GreenButton1.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
@@ -120,7 +120,7 @@ namespace Control_System.UControle
             this.greenIconAwesome1.IconAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.greenIconAwesome1.IconColor = System.Drawing.Color.White;
             this.greenIconAwesome1.IconSize = 50F;
-            this.greenIconAwesome1.IconStyle = Green.BaseIcon.MyEnum.Solid;
+            this.greenIconAwesome1.IconStyle = Green.BaseIcon.FontAwesomeStyle.Solid;
             this.greenIconAwesome1.Location = new System.Drawing.Point(86, 20);
             this.greenIconAwesome1.Name = "greenIconAwesome1";
             this.greenIconAwesome1.PaddingIcon = new System.Windows.Forms.Padding(0, 3, 0, 0);
