@@ -13,10 +13,10 @@ namespace Green
     [DefaultEvent("CheckedChanged")]
     public class GreenCheckBox : BaseIcon
     {
-        public delegate void MyDelegate(object sender, EventArgs e);
-        public enum MyEnum2 { Animation }
+        public delegate void CheckedChangedEventHandler(object sender, EventArgs e);
+        public enum CheckBoxStyle { Animation }
 
-        public event MyDelegate CheckedChanged;
+        public event CheckedChangedEventHandler CheckedChanged;
 
         bool isChecked;
         string charSetChecked = "", charSetUnChecked = "", textUnChecked = "";
@@ -40,12 +40,12 @@ namespace Green
             {
                 if (isChecked == value) return;
                 isChecked = value;
-                if (Style == MyEnum2.Animation && IsHandleCreated) { grow = 0.2f; timer.Start(); }
+                if (Style == CheckBoxStyle.Animation && IsHandleCreated) { grow = 0.2f; timer.Start(); }
                 Invalidate();
                 CheckedChanged?.Invoke(this, EventArgs.Empty);
             }
         }
-        [Category("Check")] public MyEnum2 Style { get; set; }
+        [Category("Check")] public CheckBoxStyle Style { get; set; }
         [Category("Check")] public string CharSetChecked { get => charSetChecked; set { charSetChecked = value; Invalidate(); } }
         [Category("Check")] public string CharSetUnChecked { get => charSetUnChecked; set { charSetUnChecked = value; Invalidate(); } }
         [Category("Check")] public string TextUnChecked { get => textUnChecked; set { textUnChecked = value; Invalidate(); } }

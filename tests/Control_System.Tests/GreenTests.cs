@@ -172,7 +172,7 @@ namespace Control_System.Tests
         {
             var box = new Check { Checked = true };
             int raised = 0;
-            box.CheckedChanged += new GreenCheckBox.MyDelegate((s, e) => raised++);
+            box.CheckedChanged += new GreenCheckBox.CheckedChangedEventHandler((s, e) => raised++);
 
             box.Press();
             Assert.False(box.Checked);

@@ -462,10 +462,10 @@ namespace Control_System.PL
             this.btnShowHideValues.Radius = 8;
             this.btnShowHideValues.Shape = BaseControls.GreenShape.Circle;
             this.btnShowHideValues.Side = 8;
-            this.btnShowHideValues.Style = Green.GreenCheckBox.MyEnum2.Animation;
+            this.btnShowHideValues.Style = Green.GreenCheckBox.CheckBoxStyle.Animation;
             this.btnShowHideValues.TextUnChecked = "";
             this.btnShowHideValues.UnCheckedColor = System.Drawing.SystemColors.ControlText;
-            this.btnShowHideValues.CheckedChanged += new Green.GreenCheckBox.MyDelegate(this.btnShowHideValues_CheckedChanged);
+            this.btnShowHideValues.CheckedChanged += new Green.GreenCheckBox.CheckedChangedEventHandler(this.btnShowHideValues_CheckedChanged);
             // 
             // greenPanel5
             // 
