@@ -11,16 +11,16 @@ namespace Green
     /// </summary>
     public class GreenLabel : BaseControls
     {
-        public enum GradientStyleMyEnum { Linear, TopDown }
+        public enum GradientKind { Linear, TopDown }
 
         Color[] gradient = new Color[0];
-        GradientStyleMyEnum gradientStyle;
+        GradientKind gradientStyle;
         LinearGradientMode linearGradientMode;
         bool gammaCorrection;
         WrapMode wrapModes = WrapMode.Tile;
 
         [Category("Gradient")] public Color[] Gradient { get => gradient; set { gradient = value ?? new Color[0]; Invalidate(); } }
-        [Category("Gradient")] public GradientStyleMyEnum GradientStyle { get => gradientStyle; set { gradientStyle = value; Invalidate(); } }
+        [Category("Gradient")] public GradientKind GradientStyle { get => gradientStyle; set { gradientStyle = value; Invalidate(); } }
         [Category("Gradient")] public LinearGradientMode LinearGradientMode { get => linearGradientMode; set { linearGradientMode = value; Invalidate(); } }
         [Category("Gradient")] public bool GammaCorrection { get => gammaCorrection; set { gammaCorrection = value; Invalidate(); } }
         /// <summary>How the gradient repeats past its rectangle (Clamp is not allowed by GDI+ and is taken as Tile).</summary>
@@ -36,7 +36,7 @@ namespace Green
             PaintShape(e.Graphics, BackgroundColor, BorderColor);
             if (Gradient.Length > 1 && Width > 0 && Height > 0)
             {
-                var mode = GradientStyle == GradientStyleMyEnum.TopDown ? LinearGradientMode.Vertical : LinearGradientMode;
+                var mode = GradientStyle == GradientKind.TopDown ? LinearGradientMode.Vertical : LinearGradientMode;
                 var blend = new ColorBlend { Colors = Gradient, Positions = new float[Gradient.Length] };
                 for (int i = 0; i < Gradient.Length; i++) blend.Positions[i] = (float)i / (Gradient.Length - 1);
                 using (var b = new LinearGradientBrush(ClientRectangle, Color.Black, Color.Black, mode))

@@ -261,7 +261,7 @@ namespace Control_System.File
         System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212))))),
         System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212))))),
         System.Drawing.Color.Transparent};
-            this.greenLabel1.GradientStyle = Green.GreenLabel.GradientStyleMyEnum.Linear;
+            this.greenLabel1.GradientStyle = Green.GreenLabel.GradientKind.Linear;
             this.greenLabel1.LinearGradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
             this.greenLabel1.Location = new System.Drawing.Point(38, 39);
             this.greenLabel1.Name = "greenLabel1";

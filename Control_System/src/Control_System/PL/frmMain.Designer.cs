@@ -853,7 +853,7 @@ namespace Control_System.PL
         System.Drawing.Color.Transparent,
         System.Drawing.Color.FromArgb(31, 111, 139),
         System.Drawing.Color.Transparent};
-            this.greenLabel1.GradientStyle = Green.GreenLabel.GradientStyleMyEnum.TopDown;
+            this.greenLabel1.GradientStyle = Green.GreenLabel.GradientKind.TopDown;
             this.greenLabel1.LinearGradientMode = System.Drawing.Drawing2D.LinearGradientMode.Horizontal;
             this.greenLabel1.Name = "greenLabel1";
             this.greenLabel1.PaddingText = new System.Windows.Forms.Padding(0);
