@@ -890,7 +890,7 @@ namespace Control_System.PL
             this.tabList.Paddingtext = new System.Windows.Forms.Padding(0);
             this.tabList.PageSelectdColor = System.Drawing.Color.White;
             this.tabList.ShowIcons = true;
-            this.tabList.TabStyel = Green.GreenTabList.MyEnumTabStyel.Flat;
+            this.tabList.TabStyel = Green.GreenTabList.TabStyle.Flat;
             this.tabList.TextColorIsActive = System.Drawing.Color.FromArgb(39, 152, 212);
             // 
             // tabControls
