@@ -21,7 +21,7 @@ namespace Green
         /// the list.
         /// </summary>
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [TypeConverter(typeof(MyTypeConverter))]
+        [TypeConverter(typeof(MemberListConverter))]
         public List<GroupMember> Items
         {
             get
@@ -125,7 +125,7 @@ namespace Green
     /// Shows a list of entries as one comma-separated line of names and lets the designer expand it
     /// by position.
     /// </summary>
-    public class MyTypeConverter : TypeConverter
+    public class MemberListConverter : TypeConverter
     {
         public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
         {
@@ -162,7 +162,7 @@ namespace Green
                         // far, so later names shift down.
                         if (item.Name != null)
                         {
-                            properties.Add(new MemberDescriptor1(item, properties.Count));
+                            properties.Add(new ItemMemberDescriptor(item, properties.Count));
 
                         }
                     }
@@ -177,47 +177,47 @@ namespace Green
         /// <summary>
         /// Exposes one group's name as an editable text row labelled by its position.
         /// </summary>
-        class MemberDescriptor : SimplePropertyDescriptor
+        class GroupMemberDescriptor : SimplePropertyDescriptor
         {
-            public GroupMember Member1 { get; private set; }
+            public GroupMember Member { get; private set; }
 
-            public MemberDescriptor(GroupMember member, int index)
+            public GroupMemberDescriptor(GroupMember member, int index)
                 : base(member.GetType(), index.ToString(), typeof(string))
             {
-                Member1 = member;
+                Member = member;
             }
 
             public override object GetValue(object component)
             {
-                return Member1.Name;
+                return Member.Name;
             }
 
             public override void SetValue(object component, object value)
             {
-                Member1.Name = (string)value;
+                Member.Name = (string)value;
             }
         }
         /// <summary>
         /// Same as the group row, but for a single entry.
         /// </summary>
-        class MemberDescriptor1 : SimplePropertyDescriptor
+        class ItemMemberDescriptor : SimplePropertyDescriptor
         {
-            public ItemMember Member1 { get; private set; }
+            public ItemMember Member { get; private set; }
 
-            public MemberDescriptor1(ItemMember member, int index)
+            public ItemMemberDescriptor(ItemMember member, int index)
                 : base(member.GetType(), index.ToString(), typeof(string))
             {
-                Member1 = member;
+                Member = member;
             }
 
             public override object GetValue(object component)
             {
-                return Member1.Name;
+                return Member.Name;
             }
 
             public override void SetValue(object component, object value)
             {
-                Member1.Name = (string)value;
+                Member.Name = (string)value;
             }
         }
     }

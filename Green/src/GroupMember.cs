@@ -18,7 +18,7 @@ namespace Green
         public bool IsOpen { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        [TypeConverter(typeof(MyTypeConverter))]
+        [TypeConverter(typeof(MemberListConverter))]
         public List<ItemMember> Childern { get; } = new List<ItemMember>();
 
         /// <summary>The group's button that GreenNav lays out; made on first use.</summary>
