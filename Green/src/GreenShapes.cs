@@ -489,7 +489,7 @@ namespace Green
             double theta = -Math.PI / 2;
             // The full turn 2π is split evenly between the vertices. With Side 8, each step is 45
             // degrees.
-            double thetaIncrement = 6.283185307179586 / side;
+            double thetaIncrement = 2 * Math.PI / side;
             for (int i = 0; i < side; i++)
             {
                 // The x distance comes from half the rectangle's width and the y distance from half
