@@ -108,8 +108,7 @@ namespace Green
             catch (Exception)
             {
                 var dt = _DataSource as DataTable;
-                var ff = ExtenssionMethod.ToDynamicList(dt, "sfsf");
-                DataList = ff;
+                DataList = ExtenssionMethod.ToDynamicList(dt, "sfsf");
             }
             // Every row is read by reflection, and values are matched to ValueMember, ImageMember
             // and DisplayMember by exact property name. The three lists are paired by position
