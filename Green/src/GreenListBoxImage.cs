@@ -774,19 +774,19 @@ namespace Green
         }
 
         /// <summary>
-        /// Only the bottom and right edges are traced, as an open line of type 1 (Line) points, so
-        /// the shadow appears below and to the right of the tile.
+        /// Only the bottom and right edges are traced, as an open line of Line points, so the
+        /// shadow appears below and to the right of the tile.
         /// </summary>
         GraphicsPath getRectPath(Rectangle R)
         {
-            byte[] rect = new byte[3];
-            for (int I = 0; I < rect.Length; I++)
-                rect[I] = 1;
+            byte[] types = new byte[3];
+            for (int I = 0; I < types.Length; I++)
+                types[I] = (byte)PathPointType.Line;
             List<Point> p = new List<Point>();
             p.Add(new Point(R.Left, R.Bottom));
             p.Add(new Point(R.Right, R.Bottom));
             p.Add(new Point(R.Right, R.Top));
-            return new GraphicsPath(p.ToArray(), rect);
+            return new GraphicsPath(p.ToArray(), types);
         }
         #endregion
 
