@@ -1,7 +1,7 @@
 namespace Control_System.PL {
     public partial class frmMain : System.Windows.Forms.Form {
         private void InitializeSalesPurchasesCustomersTabs() {
-            System.ComponentModel.ComponentResourceManager c = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.btnStores.PaddingText = new System.Windows.Forms.Padding(0, 0, 35, 0);
             this.btnStores.Radius = 10;
             this.btnStores.Shape = Green.BaseControls.GreenShape.CutCorner;
@@ -9,7 +9,7 @@ namespace Control_System.PL {
             this.btnStores.Tag = "Store_frm";
             this.btnStores.TextColorIsActive = System.Drawing.Color.White;
             this.btnStores.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnBegingInventory, "btnBegingInventory");
+            resources.ApplyResources(this.btnBegingInventory, "btnBegingInventory");
             this.btnBegingInventory.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnBegingInventory.BackgroundColor = System.Drawing.Color.Empty;
             this.btnBegingInventory.BorderColor = System.Drawing.Color.Transparent;
@@ -32,7 +32,7 @@ namespace Control_System.PL {
             this.btnBegingInventory.Tag = "BillFirestItem_frm";
             this.btnBegingInventory.TextColorIsActive = System.Drawing.Color.White;
             this.btnBegingInventory.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnProducts, "btnProducts");
+            resources.ApplyResources(this.btnProducts, "btnProducts");
             this.btnProducts.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnProducts.BackgroundColor = System.Drawing.Color.Empty;
             this.btnProducts.BorderColor = System.Drawing.Color.Transparent;
@@ -55,7 +55,7 @@ namespace Control_System.PL {
             this.btnProducts.Tag = "ProdecutCardSearch_frm";
             this.btnProducts.TextColorIsActive = System.Drawing.Color.White;
             this.btnProducts.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnUnits, "btnUnits");
+            resources.ApplyResources(this.btnUnits, "btnUnits");
             this.btnUnits.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnUnits.BackgroundColor = System.Drawing.Color.Empty;
             this.btnUnits.BorderColor = System.Drawing.Color.Transparent;
@@ -78,7 +78,7 @@ namespace Control_System.PL {
             this.btnUnits.Tag = "Unit_frm";
             this.btnUnits.TextColorIsActive = System.Drawing.Color.White;
             this.btnUnits.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnStockTaking, "btnStockTaking");
+            resources.ApplyResources(this.btnStockTaking, "btnStockTaking");
             this.btnStockTaking.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnStockTaking.BackgroundColor = System.Drawing.Color.Empty;
             this.btnStockTaking.BorderColor = System.Drawing.Color.Transparent;
@@ -101,7 +101,7 @@ namespace Control_System.PL {
             this.btnStockTaking.Tag = "BalanseItemes_frm";
             this.btnStockTaking.TextColorIsActive = System.Drawing.Color.White;
             this.btnStockTaking.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnProductAVG, "btnProductAVG");
+            resources.ApplyResources(this.btnProductAVG, "btnProductAVG");
             this.btnProductAVG.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnProductAVG.BackgroundColor = System.Drawing.Color.Empty;
             this.btnProductAVG.BorderColor = System.Drawing.Color.Transparent;
@@ -124,7 +124,7 @@ namespace Control_System.PL {
             this.btnProductAVG.Tag = "frmProductAVG";
             this.btnProductAVG.TextColorIsActive = System.Drawing.Color.White;
             this.btnProductAVG.Click += new System.EventHandler(this.GreenButton7_Click);
-            c.ApplyResources(this.btnRepairProfit, "btnRepairProfit");
+            resources.ApplyResources(this.btnRepairProfit, "btnRepairProfit");
             this.btnRepairProfit.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnRepairProfit.BackgroundColor = System.Drawing.Color.Empty;
             this.btnRepairProfit.BorderColor = System.Drawing.Color.Transparent;
@@ -147,7 +147,7 @@ namespace Control_System.PL {
             this.btnRepairProfit.Tag = "frmRepiarProfit";
             this.btnRepairProfit.TextColorIsActive = System.Drawing.Color.White;
             this.btnRepairProfit.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnManufacturing, "btnManufacturing");
+            resources.ApplyResources(this.btnManufacturing, "btnManufacturing");
             this.btnManufacturing.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnManufacturing.BackgroundColor = System.Drawing.Color.Empty;
             this.btnManufacturing.BorderColor = System.Drawing.Color.Transparent;
@@ -170,7 +170,7 @@ namespace Control_System.PL {
             this.btnManufacturing.Tag = "Manufacturing_frm";
             this.btnManufacturing.TextColorIsActive = System.Drawing.Color.White;
             this.btnManufacturing.Click += new System.EventHandler(this.GreenButton8_Click_1);
-            c.ApplyResources(this.btnProductFromExel, "btnProductFromExel");
+            resources.ApplyResources(this.btnProductFromExel, "btnProductFromExel");
             this.btnProductFromExel.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnProductFromExel.BackgroundColor = System.Drawing.Color.Empty;
             this.btnProductFromExel.BorderColor = System.Drawing.Color.Transparent;
@@ -193,7 +193,7 @@ namespace Control_System.PL {
             this.btnProductFromExel.Tag = "ProductsExecl_frm";
             this.btnProductFromExel.TextColorIsActive = System.Drawing.Color.White;
             this.btnProductFromExel.Click += new System.EventHandler(this.greenButton11_Click);
-            c.ApplyResources(this.btnProductEditPrice, "btnProductEditPrice");
+            resources.ApplyResources(this.btnProductEditPrice, "btnProductEditPrice");
             this.btnProductEditPrice.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnProductEditPrice.BackgroundColor = System.Drawing.Color.Empty;
             this.btnProductEditPrice.BorderColor = System.Drawing.Color.Transparent;
@@ -230,9 +230,9 @@ namespace Control_System.PL {
             this.tabSales.IconSize = 15F;
             this.tabSales.IconStyle = Green.TabListPage.MyEnum.Solid;
             this.tabSales.Name = "tabSales";
-            c.ApplyResources(this.tabSales, "tabSales");
+            resources.ApplyResources(this.tabSales, "tabSales");
             this.tabSales.TabVisible = true;
-            c.ApplyResources(this.btnRatioReport, "btnRatioReport");
+            resources.ApplyResources(this.btnRatioReport, "btnRatioReport");
             this.btnRatioReport.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnRatioReport.BackgroundColor = System.Drawing.Color.Empty;
             this.btnRatioReport.BorderColor = System.Drawing.Color.Transparent;
@@ -255,7 +255,7 @@ namespace Control_System.PL {
             this.btnRatioReport.Tag = "RptNetSalesUser_frm";
             this.btnRatioReport.TextColorIsActive = System.Drawing.Color.White;
             this.btnRatioReport.Click += new System.EventHandler(this.greenButton20_Click);
-            c.ApplyResources(this.btnExpandedSales, "btnExpandedSales");
+            resources.ApplyResources(this.btnExpandedSales, "btnExpandedSales");
             this.btnExpandedSales.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnExpandedSales.BackgroundColor = System.Drawing.Color.Empty;
             this.btnExpandedSales.BorderColor = System.Drawing.Color.Transparent;
@@ -278,7 +278,7 @@ namespace Control_System.PL {
             this.btnExpandedSales.Tag = "frm_SalesProductReport";
             this.btnExpandedSales.TextColorIsActive = System.Drawing.Color.White;
             this.btnExpandedSales.Click += new System.EventHandler(this.greenButton12_Click);
-            c.ApplyResources(this.btnDelegetes, "btnDelegetes");
+            resources.ApplyResources(this.btnDelegetes, "btnDelegetes");
             this.btnDelegetes.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnDelegetes.BackgroundColor = System.Drawing.Color.Empty;
             this.btnDelegetes.BorderColor = System.Drawing.Color.Transparent;
@@ -301,7 +301,7 @@ namespace Control_System.PL {
             this.btnDelegetes.Tag = "Delegate_frm";
             this.btnDelegetes.TextColorIsActive = System.Drawing.Color.White;
             this.btnDelegetes.Click += new System.EventHandler(this.greenButton7_Click_2);
-            c.ApplyResources(this.bntAddSales, "bntAddSales");
+            resources.ApplyResources(this.bntAddSales, "bntAddSales");
             this.bntAddSales.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.bntAddSales.BackgroundColor = System.Drawing.Color.Empty;
             this.bntAddSales.BorderColor = System.Drawing.Color.Transparent;
@@ -324,7 +324,7 @@ namespace Control_System.PL {
             this.bntAddSales.Tag = "BillSales_frm";
             this.bntAddSales.TextColorIsActive = System.Drawing.Color.White;
             this.bntAddSales.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnQutation, "btnQutation");
+            resources.ApplyResources(this.btnQutation, "btnQutation");
             this.btnQutation.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnQutation.BackgroundColor = System.Drawing.Color.Empty;
             this.btnQutation.BorderColor = System.Drawing.Color.Transparent;
@@ -347,7 +347,7 @@ namespace Control_System.PL {
             this.btnQutation.Tag = "BillOfferPricer_frm";
             this.btnQutation.TextColorIsActive = System.Drawing.Color.White;
             this.btnQutation.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnAddRestaurnts, "btnAddRestaurnts");
+            resources.ApplyResources(this.btnAddRestaurnts, "btnAddRestaurnts");
             this.btnAddRestaurnts.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnAddRestaurnts.BackgroundColor = System.Drawing.Color.Empty;
             this.btnAddRestaurnts.BorderColor = System.Drawing.Color.Transparent;
@@ -370,7 +370,7 @@ namespace Control_System.PL {
             this.btnAddRestaurnts.Tag = "Resturant_frm";
             this.btnAddRestaurnts.TextColorIsActive = System.Drawing.Color.White;
             this.btnAddRestaurnts.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnDrivers, "btnDrivers");
+            resources.ApplyResources(this.btnDrivers, "btnDrivers");
             this.btnDrivers.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnDrivers.BackgroundColor = System.Drawing.Color.Empty;
             this.btnDrivers.BorderColor = System.Drawing.Color.Transparent;
@@ -393,7 +393,7 @@ namespace Control_System.PL {
             this.btnDrivers.Tag = "Driver_frm";
             this.btnDrivers.TextColorIsActive = System.Drawing.Color.White;
             this.btnDrivers.Click += new System.EventHandler(this.greenButton14_Click);
-            c.ApplyResources(this.btnShippingCompany, "btnShippingCompany");
+            resources.ApplyResources(this.btnShippingCompany, "btnShippingCompany");
             this.btnShippingCompany.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnShippingCompany.BackgroundColor = System.Drawing.Color.Empty;
             this.btnShippingCompany.BorderColor = System.Drawing.Color.Transparent;
@@ -416,7 +416,7 @@ namespace Control_System.PL {
             this.btnShippingCompany.Tag = "ShippingCompany_frm";
             this.btnShippingCompany.TextColorIsActive = System.Drawing.Color.White;
             this.btnShippingCompany.Click += new System.EventHandler(this.greenButton16_Click);
-            c.ApplyResources(this.btnDeliveryAreas, "btnDeliveryAreas");
+            resources.ApplyResources(this.btnDeliveryAreas, "btnDeliveryAreas");
             this.btnDeliveryAreas.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnDeliveryAreas.BackgroundColor = System.Drawing.Color.Empty;
             this.btnDeliveryAreas.BorderColor = System.Drawing.Color.Transparent;
@@ -439,7 +439,7 @@ namespace Control_System.PL {
             this.btnDeliveryAreas.Tag = "DeliveryArea_frm";
             this.btnDeliveryAreas.TextColorIsActive = System.Drawing.Color.White;
             this.btnDeliveryAreas.Click += new System.EventHandler(this.greenButton15_Click);
-            c.ApplyResources(this.btnReturnSales, "btnReturnSales");
+            resources.ApplyResources(this.btnReturnSales, "btnReturnSales");
             this.btnReturnSales.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnReturnSales.BackgroundColor = System.Drawing.Color.Empty;
             this.btnReturnSales.BorderColor = System.Drawing.Color.Transparent;
@@ -470,9 +470,9 @@ namespace Control_System.PL {
             this.tabBay.IconSize = 15F;
             this.tabBay.IconStyle = Green.TabListPage.MyEnum.Solid;
             this.tabBay.Name = "tabBay";
-            c.ApplyResources(this.tabBay, "tabBay");
+            resources.ApplyResources(this.tabBay, "tabBay");
             this.tabBay.TabVisible = true;
-            c.ApplyResources(this.btnPurchasingAnalysis, "btnPurchasingAnalysis");
+            resources.ApplyResources(this.btnPurchasingAnalysis, "btnPurchasingAnalysis");
             this.btnPurchasingAnalysis.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnPurchasingAnalysis.BackgroundColor = System.Drawing.Color.Empty;
             this.btnPurchasingAnalysis.BorderColor = System.Drawing.Color.Transparent;
@@ -495,7 +495,7 @@ namespace Control_System.PL {
             this.btnPurchasingAnalysis.Tag = "frm_BayProductReport";
             this.btnPurchasingAnalysis.TextColorIsActive = System.Drawing.Color.White;
             this.btnPurchasingAnalysis.Click += new System.EventHandler(this.greenButton13_Click);
-            c.ApplyResources(this.btnAddBay, "btnAddBay");
+            resources.ApplyResources(this.btnAddBay, "btnAddBay");
             this.btnAddBay.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnAddBay.BackgroundColor = System.Drawing.Color.Empty;
             this.btnAddBay.BorderColor = System.Drawing.Color.Transparent;
@@ -518,7 +518,7 @@ namespace Control_System.PL {
             this.btnAddBay.Tag = "BillBay_frm";
             this.btnAddBay.TextColorIsActive = System.Drawing.Color.White;
             this.btnAddBay.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnOrder, "btnOrder");
+            resources.ApplyResources(this.btnOrder, "btnOrder");
             this.btnOrder.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnOrder.BackgroundColor = System.Drawing.Color.Empty;
             this.btnOrder.BorderColor = System.Drawing.Color.Transparent;
@@ -541,7 +541,7 @@ namespace Control_System.PL {
             this.btnOrder.Tag = "BillPurchaseOrder_frm";
             this.btnOrder.TextColorIsActive = System.Drawing.Color.White;
             this.btnOrder.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnReturnBay, "btnReturnBay");
+            resources.ApplyResources(this.btnReturnBay, "btnReturnBay");
             this.btnReturnBay.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnReturnBay.BackgroundColor = System.Drawing.Color.Empty;
             this.btnReturnBay.BorderColor = System.Drawing.Color.Transparent;
@@ -569,7 +569,7 @@ namespace Control_System.PL {
             this.cus_2.IconSize = 15F;
             this.cus_2.IconStyle = Green.TabListPage.MyEnum.Solid;
             this.cus_2.Name = "cus_2";
-            c.ApplyResources(this.cus_2, "cus_2");
+            resources.ApplyResources(this.cus_2, "cus_2");
             this.cus_2.TabVisible = true;
             this.flowLayoutPanel8.Controls.Add(this.btnAddCustomer);
             this.flowLayoutPanel8.Controls.Add(this.btnListCustomer);
@@ -579,9 +579,9 @@ namespace Control_System.PL {
             this.flowLayoutPanel8.Controls.Add(this.btnListDetailsSupplier);
             this.flowLayoutPanel8.Controls.Add(this.btnCustomerFromExel);
             this.flowLayoutPanel8.Controls.Add(this.btnSupplierFromExel);
-            c.ApplyResources(this.flowLayoutPanel8, "flowLayoutPanel8");
+            resources.ApplyResources(this.flowLayoutPanel8, "flowLayoutPanel8");
             this.flowLayoutPanel8.Name = "flowLayoutPanel8";
-            c.ApplyResources(this.btnAddCustomer, "btnAddCustomer");
+            resources.ApplyResources(this.btnAddCustomer, "btnAddCustomer");
             this.btnAddCustomer.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnAddCustomer.BackgroundColor = System.Drawing.Color.Empty;
             this.btnAddCustomer.BorderColor = System.Drawing.Color.Transparent;
@@ -604,7 +604,7 @@ namespace Control_System.PL {
             this.btnAddCustomer.Tag = "Customers_frm";
             this.btnAddCustomer.TextColorIsActive = System.Drawing.Color.White;
             this.btnAddCustomer.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnListCustomer, "btnListCustomer");
+            resources.ApplyResources(this.btnListCustomer, "btnListCustomer");
             this.btnListCustomer.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnListCustomer.BackgroundColor = System.Drawing.Color.Empty;
             this.btnListCustomer.BorderColor = System.Drawing.Color.Transparent;
@@ -627,7 +627,7 @@ namespace Control_System.PL {
             this.btnListCustomer.Tag = "AccountTransSearch_frm";
             this.btnListCustomer.TextColorIsActive = System.Drawing.Color.White;
             this.btnListCustomer.Click += new System.EventHandler(this.btnListCustomer_Click);
-            c.ApplyResources(this.btnListDetailsCustomer, "btnListDetailsCustomer");
+            resources.ApplyResources(this.btnListDetailsCustomer, "btnListDetailsCustomer");
             this.btnListDetailsCustomer.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnListDetailsCustomer.BackgroundColor = System.Drawing.Color.Empty;
             this.btnListDetailsCustomer.BorderColor = System.Drawing.Color.Transparent;
@@ -650,7 +650,7 @@ namespace Control_System.PL {
             this.btnListDetailsCustomer.Tag = "CustomersTransProdect_Form";
             this.btnListDetailsCustomer.TextColorIsActive = System.Drawing.Color.White;
             this.btnListDetailsCustomer.Click += new System.EventHandler(this.btnListDetailsCustomer_Click);
-            c.ApplyResources(this.btnSupplier, "btnSupplier");
+            resources.ApplyResources(this.btnSupplier, "btnSupplier");
             this.btnSupplier.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnSupplier.BackgroundColor = System.Drawing.Color.Empty;
             this.btnSupplier.BorderColor = System.Drawing.Color.Transparent;
@@ -673,7 +673,7 @@ namespace Control_System.PL {
             this.btnSupplier.Tag = "Suppliers_Form";
             this.btnSupplier.TextColorIsActive = System.Drawing.Color.White;
             this.btnSupplier.Click += new System.EventHandler(this.OpenForm);
-            c.ApplyResources(this.btnListSupplier, "btnListSupplier");
+            resources.ApplyResources(this.btnListSupplier, "btnListSupplier");
             this.btnListSupplier.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnListSupplier.BackgroundColor = System.Drawing.Color.Empty;
             this.btnListSupplier.BorderColor = System.Drawing.Color.Transparent;
@@ -696,7 +696,7 @@ namespace Control_System.PL {
             this.btnListSupplier.Tag = "AccountTransSearch_frm";
             this.btnListSupplier.TextColorIsActive = System.Drawing.Color.White;
             this.btnListSupplier.Click += new System.EventHandler(this.btnListSupplier_Click);
-            c.ApplyResources(this.btnListDetailsSupplier, "btnListDetailsSupplier");
+            resources.ApplyResources(this.btnListDetailsSupplier, "btnListDetailsSupplier");
             this.btnListDetailsSupplier.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnListDetailsSupplier.BackgroundColor = System.Drawing.Color.Empty;
             this.btnListDetailsSupplier.BorderColor = System.Drawing.Color.Transparent;
@@ -719,7 +719,7 @@ namespace Control_System.PL {
             this.btnListDetailsSupplier.Tag = "CustomersTransProdect_Form";
             this.btnListDetailsSupplier.TextColorIsActive = System.Drawing.Color.White;
             this.btnListDetailsSupplier.Click += new System.EventHandler(this.btnListDetailsSupplier_Click);
-            c.ApplyResources(this.btnCustomerFromExel, "btnCustomerFromExel");
+            resources.ApplyResources(this.btnCustomerFromExel, "btnCustomerFromExel");
             this.btnCustomerFromExel.BackgorundColorIsActive = System.Drawing.Color.FromArgb(((int)(((byte)(39)))), ((int)(((byte)(152)))), ((int)(((byte)(212)))));
             this.btnCustomerFromExel.BackgroundColor = System.Drawing.Color.Empty;
             this.btnCustomerFromExel.BorderColor = System.Drawing.Color.Transparent;
