@@ -1,11 +1,5 @@
 using Green;
-using System;
-using System.ComponentModel;
 using System.Drawing;
-using System.Windows.Forms;
-using Control_System.Properties;
-using Control_System.DAL;
-using System.Data.SqlClient;
 
 namespace Control_System.PL
 {
@@ -14,7 +8,7 @@ namespace Control_System.PL
 
         private void InitializeEmployeesReportsMaintenanceTabs()
         {
-            ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmMain));
             this.btnCustomerFromExel.IconColor = Color.FromArgb(39, 152, 212);
             this.btnCustomerFromExel.IconColorIsActive = System.Drawing.Color.White;
             this.btnCustomerFromExel.IconIsShow = true;

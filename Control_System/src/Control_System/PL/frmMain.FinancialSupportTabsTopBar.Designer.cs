@@ -1,6 +1,4 @@
 using Green;
-using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace Control_System.PL
