@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using System.Data.SqlClient;
 namespace Control_System.PL
 {
     public class ChangePassword_frm : System.Windows.Forms.Form
@@ -346,11 +345,9 @@ namespace Control_System.PL
                         if (string.Equals(Properties.Settings.Default.UserChangePassword, txtOldPassword.Text, StringComparison.Ordinal))
                         {
                             BL.Users_CLS Users = new BL.Users_CLS();
-                            var _with1 = Users;
                             // The record updated is chosen by the stored user ID, never by the
                             // typed username.
-                            string str1 = Properties.Settings.Default.UserID.ToString();
-                            _with1.Update_Password(str1, txtNewPassword.Text);
+                            Users.Update_Password(Properties.Settings.Default.UserID.ToString(), txtNewPassword.Text);
                             Properties.Settings.Default.UserChangePassword = txtNewPassword.Text;
                             MessageBox.Show("تم تعديل كلمة المرور بنجاح", "Message", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
