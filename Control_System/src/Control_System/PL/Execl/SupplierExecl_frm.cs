@@ -1,6 +1,4 @@
-using Control_System;
 using Control_System.BL.Account;
-using Control_System.DB;
 using Control_System.PL.Account;
 using ExcelDataReader;
 using System;

@@ -1,8 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
-using System.Windows.Forms;
 
 namespace Control_System.PL.IncomExpenses
 {
