@@ -21,8 +21,7 @@ namespace Control_System.PL.IncomExpenses
             // with no columns instead.
             if (DT.Count() != 0)
             {
-                var countryTable = DT.CopyToDataTable();
-                return countryTable;
+                return DT.CopyToDataTable();
             } else
                 return new DataTable();
 
