@@ -1,7 +1,6 @@
 using Control_System.BL;
 using Control_System.BL.Account;
 using Control_System.BL.Sales;
-using Control_System.PL.RPT;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
