@@ -26,22 +26,22 @@ namespace Control_System.PL
 
                 // Rebinding DataSource resets each combo's selection, so the shown text is saved
                 // first and put back after reloading the units.
-                string text = combFiestUnit.Text;
+                string fiestUnitText = combFiestUnit.Text;
                 Unit_cls unit_Cl = new Unit_cls();
                 combFiestUnit.DataSource = unit_Cl.Search_Unit("");
                 combFiestUnit.DisplayMember = "UnitName";
                 combFiestUnit.ValueMember = "UnitID";
-                combFiestUnit.Text = text;
-                string text2 = combSecoundUnit.Text;
+                combFiestUnit.Text = fiestUnitText;
+                string secoundUnitText = combSecoundUnit.Text;
                 combSecoundUnit.DataSource = unit_Cl.Search_Unit("");
                 combSecoundUnit.DisplayMember = "UnitName";
                 combSecoundUnit.ValueMember = "UnitID";
-                combSecoundUnit.Text = text2;
-                string text3 = combThreeUnit.Text;
+                combSecoundUnit.Text = secoundUnitText;
+                string threeUnitText = combThreeUnit.Text;
                 combThreeUnit.DataSource = unit_Cl.Search_Unit("");
                 combThreeUnit.DisplayMember = "UnitName";
                 combThreeUnit.ValueMember = "UnitID";
-                combThreeUnit.Text = text3;
+                combThreeUnit.Text = threeUnitText;
             }
             catch (Exception ex)
             {
@@ -388,7 +388,7 @@ namespace Control_System.PL
 
                 // This keeps what was typed or scanned before the box is overwritten with the
                 // product name, so it can be matched against each unit's barcode below.
-                string text = txtSearch.Text;
+                string searchText = txtSearch.Text;
                 Id = dt_Prodecut.Rows[0]["ProdecutID"].ToString();
                 txtSearch.Text = dt_Prodecut.Rows[0]["ProdecutName"].ToString();
                 _ = cls.BalancyProdecuts(Id);
@@ -414,15 +414,15 @@ namespace Control_System.PL
                 // product's UnitDefoult (1 to 3), then the first unit. Setting SelectedIndex
                 // raises combUnit_SelectedIndexChanged, which fills price, factor and average
                 // cost.
-                if (dt_Prodecut.Rows[0]["FiestUnitBarcode"].ToString() == text)
+                if (dt_Prodecut.Rows[0]["FiestUnitBarcode"].ToString() == searchText)
                 {
                     combUnit.SelectedIndex = 0;
                 }
-                else if (dt_Prodecut.Rows[0]["SecoundUnitBarcode"].ToString() == text)
+                else if (dt_Prodecut.Rows[0]["SecoundUnitBarcode"].ToString() == searchText)
                 {
                     combUnit.SelectedIndex = 1;
                 }
-                else if (dt_Prodecut.Rows[0]["ThreeUnitBarcode"].ToString() == text)
+                else if (dt_Prodecut.Rows[0]["ThreeUnitBarcode"].ToString() == searchText)
                 {
                     combUnit.SelectedIndex = 2;
                 }
@@ -661,14 +661,14 @@ namespace Control_System.PL
         /// </summary>
         private void SumDgv()
         {
-            double num = 0.0;
+            double sum = 0.0;
             for (int i = 0; i < DGV1.Rows.Count; i++)
             {
-                num += Convert.ToDouble(DGV1.Rows[i].Cells["NetAfterVat"].Value);
+                sum += Convert.ToDouble(DGV1.Rows[i].Cells["NetAfterVat"].Value);
             }
 
-            txtSum.Text = num.ToString();
-            txtFiestUnitPrice1.Text = num.ToString();
+            txtSum.Text = sum.ToString();
+            txtFiestUnitPrice1.Text = sum.ToString();
         }
 
         private void cleartxt()
@@ -874,22 +874,19 @@ namespace Control_System.PL
                 {
                     txtUnitFactor = dt_Prodecut.Rows[0]["FiestUnitFactor"].ToString();
                     txtUnitOperating = dt_Prodecut.Rows[0]["FiestUnitOperating"].ToString();
-                    double num = double.Parse(dt_Prodecut.Rows[0]["FiestUnitPrice1"].ToString());
-                    txtPrice.Text = num.ToString();
+                    txtPrice.Text = double.Parse(dt_Prodecut.Rows[0]["FiestUnitPrice1"].ToString()).ToString();
                 }
                 else if (combUnit.SelectedIndex == 1)
                 {
                     txtUnitFactor = dt_Prodecut.Rows[0]["SecoundUnitFactor"].ToString();
                     txtUnitOperating = dt_Prodecut.Rows[0]["SecoundUnitOperating"].ToString();
-                    double num2 = double.Parse(dt_Prodecut.Rows[0]["SecoundUnitPrice1"].ToString());
-                    txtPrice.Text = num2.ToString();
+                    txtPrice.Text = double.Parse(dt_Prodecut.Rows[0]["SecoundUnitPrice1"].ToString()).ToString();
                 }
                 else if (combUnit.SelectedIndex == 2)
                 {
                     txtUnitFactor = dt_Prodecut.Rows[0]["ThreeUnitFactor"].ToString();
                     txtUnitOperating = dt_Prodecut.Rows[0]["ThreeUnitOperating"].ToString();
-                    double num3 = double.Parse(dt_Prodecut.Rows[0]["ThreeUnitPrice1"].ToString());
-                    txtPrice.Text = num3.ToString();
+                    txtPrice.Text = double.Parse(dt_Prodecut.Rows[0]["ThreeUnitPrice1"].ToString()).ToString();
                 }
 
                 // Products of type 2 skip the average-cost lookup, so txtProdecutAvg stays "0" and
@@ -898,8 +895,8 @@ namespace Control_System.PL
                 // reset values.
                 if ((int)dt_Prodecut.Rows[0]["ProdecutType"] != 2)
                 {
-                    double num4 = new AVG_cls().AVG(int.Parse(Id), null);
-                    txtProdecutAvg = (num4 * Convert.ToDouble(txtUnitFactor)).ToString();
+                    double avg = new AVG_cls().AVG(int.Parse(Id), null);
+                    txtProdecutAvg = (avg * Convert.ToDouble(txtUnitFactor)).ToString();
                 }
             }
             catch
