@@ -542,20 +542,20 @@ namespace Control_System.PL
                 }
                 else
                 {
-                    int num = 0;
+                    int rowIndex = 0;
                     // The loop breaks only when a row has the same ProdecutID and unit text, and
                     // control then drops to the merge prompt. If nothing matches, a new row is
                     // appended and the method returns.
                     while (true)
                     {
-                        if (num < DGV1.Rows.Count)
+                        if (rowIndex < DGV1.Rows.Count)
                         {
-                            if (DGV1.Rows[num].Cells["ProdecutID"].Value.ToString() == Id && DGV1.Rows[num].Cells["Unit"].Value.ToString() == combUnit.Text)
+                            if (DGV1.Rows[rowIndex].Cells["ProdecutID"].Value.ToString() == Id && DGV1.Rows[rowIndex].Cells["Unit"].Value.ToString() == combUnit.Text)
                             {
                                 break;
                             }
 
-                            num++;
+                            rowIndex++;
                             continue;
                         }
 
@@ -563,24 +563,24 @@ namespace Control_System.PL
                         // this is the line's buying cost. With a per-piece average of 4, a unit
                         // factor of 12 and quantity 2, it gives 4 × 12 × 2 = 96.
                         string txt_AVGPrise = (Convert.ToDouble(txtProdecutAvg) * Convert.ToDouble(txtQuantity.Text)).ToString();
-                        double num2 = Convert.ToDouble(txtQuantity.Text);
-                        double num3 = num2 * double.Parse(txtPrice.Text);
-                        double num4 = double.Parse(txtDiscount.Text);
-                        // Discount is entered as a percentage, but num5 is the amount that ends up
+                        double quantity = Convert.ToDouble(txtQuantity.Text);
+                        double total = quantity * double.Parse(txtPrice.Text);
+                        double discountPercent = double.Parse(txtDiscount.Text);
+                        // Discount is entered as a percentage, but discountAmount is the amount that ends up
                         // in the Discount cell. With quantity 2 and price 50, total 100 at 10%
                         // gives 10, after-discount 90, VAT 15% gives 13.5, and net 103.5.
-                        double num5 = num3 * num4 / 100.0;
-                        double num6 = num3 - num5;
-                        double num7 = num6 * Convert.ToDouble(txtMainVat.Text) / 100.0;
-                        double txt_NetAfterVat = num7 + num6;
+                        double discountAmount = total * discountPercent / 100.0;
+                        double totalAfterDiscount = total - discountAmount;
+                        double vat = totalAfterDiscount * Convert.ToDouble(txtMainVat.Text) / 100.0;
+                        double txt_NetAfterVat = vat + totalAfterDiscount;
                         string Unit_Type = "";
                         // Grid position maps to unit number: 0 gives "1", 1 gives "2", and any
                         // other index gives "3".
                         Unit_Type = ((combUnit.SelectedIndex == 0) ? "1" : ((combUnit.SelectedIndex != 1) ? "3" : "2"));
-                        // The order of the arguments matters: num7 goes into Vat, num6 into
-                        // TotalAfterDiscount and num5 into Discount. XQuantity always starts at
+                        // The order of the arguments matters: vat goes into Vat, totalAfterDiscount into
+                        // TotalAfterDiscount and discountAmount into Discount. XQuantity always starts at
                         // "0" for rows added here.
-                        AddRowDgv(Id, txtSearch.Text, Unit_Type, combUnit.Text, txtUnitFactor, txtUnitOperating, txtQuantity.Text, "0", txtProdecutAvg, txt_AVGPrise, txtPrice.Text, num7.ToString(), txtMainVat.Text, num6.ToString(), num5.ToString(), txt_NetAfterVat.ToString());
+                        AddRowDgv(Id, txtSearch.Text, Unit_Type, combUnit.Text, txtUnitFactor, txtUnitOperating, txtQuantity.Text, "0", txtProdecutAvg, txt_AVGPrise, txtPrice.Text, vat.ToString(), txtMainVat.Text, totalAfterDiscount.ToString(), discountAmount.ToString(), txt_NetAfterVat.ToString());
                         lblCount.Text = DGV1.Rows.Count.ToString();
                         SumDgv();
                         cleartxt();
@@ -592,21 +592,20 @@ namespace Control_System.PL
                         // This is the merge path for a product and unit already in the grid. The
                         // stored Discount cell is an amount, not a percentage, so it is subtracted
                         // as it stands from the new total.
-                        DGV1.Rows[num].Cells["Quantity"].Value = Convert.ToDouble(DGV1.Rows[num].Cells["Quantity"].Value) + Convert.ToDouble(txtQuantity.Text);
-                        DGV1.Rows[num].Selected = true;
-                        double num8 = Convert.ToDouble(DGV1.Rows[num].Cells["Quantity"].Value) * Convert.ToDouble(DGV1.Rows[num].Cells["Price"].Value);
-                        DGV1.Rows[num].Cells["TotalPrice"].Value = num8;
-                        double num9 = double.Parse(DGV1.Rows[num].Cells["Discount"].Value.ToString());
-                        DGV1.Rows[num].Cells["TotalAfterDiscount"].Value = num8 - num9;
-                        double num10 = double.Parse(DGV1.Rows[num].Cells["TotalAfterDiscount"].Value.ToString());
-                        double num11 = Convert.ToDouble(DGV1.Rows[num].Cells["MainVat"].Value.ToString());
-                        double num12 = num10 * num11;
-                        double num13 = num12 / 100.0;
-                        DGV1.Rows[num].Cells["Vat"].Value = num13.ToString();
-                        DGV1.Rows[num].Cells["NetAfterVat"].Value = num10 + double.Parse(DGV1.Rows[num].Cells["Vat"].Value.ToString());
-                        DGV1.Rows[num].Cells["TotalBayPrice"].Value = Convert.ToDouble(DGV1.Rows[num].Cells["Quantity"].Value) * Convert.ToDouble(DGV1.Rows[num].Cells["BayPrice"].Value);
-                        DGV1.Rows[num].Cells["Profits"].Value = (double.Parse(DGV1.Rows[num].Cells["TotalAfterDiscount"].Value.ToString()) - double.Parse(DGV1.Rows[num].Cells["TotalBayPrice"].Value.ToString())).ToString();
-                        DGV1.Rows[num].Selected = true;
+                        DGV1.Rows[rowIndex].Cells["Quantity"].Value = Convert.ToDouble(DGV1.Rows[rowIndex].Cells["Quantity"].Value) + Convert.ToDouble(txtQuantity.Text);
+                        DGV1.Rows[rowIndex].Selected = true;
+                        double total = Convert.ToDouble(DGV1.Rows[rowIndex].Cells["Quantity"].Value) * Convert.ToDouble(DGV1.Rows[rowIndex].Cells["Price"].Value);
+                        DGV1.Rows[rowIndex].Cells["TotalPrice"].Value = total;
+                        double discount = double.Parse(DGV1.Rows[rowIndex].Cells["Discount"].Value.ToString());
+                        DGV1.Rows[rowIndex].Cells["TotalAfterDiscount"].Value = total - discount;
+                        double totalAfterDiscount = double.Parse(DGV1.Rows[rowIndex].Cells["TotalAfterDiscount"].Value.ToString());
+                        double vatPercent = Convert.ToDouble(DGV1.Rows[rowIndex].Cells["MainVat"].Value.ToString());
+                        double vat = totalAfterDiscount * vatPercent / 100.0;
+                        DGV1.Rows[rowIndex].Cells["Vat"].Value = vat.ToString();
+                        DGV1.Rows[rowIndex].Cells["NetAfterVat"].Value = totalAfterDiscount + double.Parse(DGV1.Rows[rowIndex].Cells["Vat"].Value.ToString());
+                        DGV1.Rows[rowIndex].Cells["TotalBayPrice"].Value = Convert.ToDouble(DGV1.Rows[rowIndex].Cells["Quantity"].Value) * Convert.ToDouble(DGV1.Rows[rowIndex].Cells["BayPrice"].Value);
+                        DGV1.Rows[rowIndex].Cells["Profits"].Value = (double.Parse(DGV1.Rows[rowIndex].Cells["TotalAfterDiscount"].Value.ToString()) - double.Parse(DGV1.Rows[rowIndex].Cells["TotalBayPrice"].Value.ToString())).ToString();
+                        DGV1.Rows[rowIndex].Selected = true;
                         SumDgv();
                     }
                 }
@@ -712,20 +711,19 @@ namespace Control_System.PL
         {
             try
             {
-                double num = Convert.ToDouble(ExtentionMethed_cls.TooStringStarChar(DGV1.CurrentRow.Cells["Quantity"].Value.ToString()));
-                DGV1.CurrentRow.Cells["Quantity"].Value = num;
-                double num2 = ExtentionMethed_cls.ToDouble(ExtentionMethed_cls.TooStringStarChar(DGV1.CurrentRow.Cells["Price"].Value.ToString()));
-                DGV1.CurrentRow.Cells["Price"].Value = num2;
-                double num3 = Convert.ToDouble(DGV1.CurrentRow.Cells["Quantity"].Value) * Convert.ToDouble(DGV1.CurrentRow.Cells["Price"].Value);
-                DGV1.CurrentRow.Cells["TotalPrice"].Value = num3;
-                double num4 = double.Parse(DGV1.CurrentRow.Cells["Discount"].Value.ToString());
-                DGV1.CurrentRow.Cells["TotalAfterDiscount"].Value = num3 - num4;
-                double num5 = double.Parse(DGV1.CurrentRow.Cells["TotalAfterDiscount"].Value.ToString());
-                double num6 = Convert.ToDouble(DGV1.CurrentRow.Cells["MainVat"].Value.ToString());
-                double num7 = num5 * num6;
-                double num8 = num7 / 100.0;
-                DGV1.CurrentRow.Cells["Vat"].Value = num8.ToString();
-                DGV1.CurrentRow.Cells["NetAfterVat"].Value = num5 + double.Parse(DGV1.CurrentRow.Cells["Vat"].Value.ToString());
+                double quantity = Convert.ToDouble(ExtentionMethed_cls.TooStringStarChar(DGV1.CurrentRow.Cells["Quantity"].Value.ToString()));
+                DGV1.CurrentRow.Cells["Quantity"].Value = quantity;
+                double price = ExtentionMethed_cls.ToDouble(ExtentionMethed_cls.TooStringStarChar(DGV1.CurrentRow.Cells["Price"].Value.ToString()));
+                DGV1.CurrentRow.Cells["Price"].Value = price;
+                double total = Convert.ToDouble(DGV1.CurrentRow.Cells["Quantity"].Value) * Convert.ToDouble(DGV1.CurrentRow.Cells["Price"].Value);
+                DGV1.CurrentRow.Cells["TotalPrice"].Value = total;
+                double discount = double.Parse(DGV1.CurrentRow.Cells["Discount"].Value.ToString());
+                DGV1.CurrentRow.Cells["TotalAfterDiscount"].Value = total - discount;
+                double totalAfterDiscount = double.Parse(DGV1.CurrentRow.Cells["TotalAfterDiscount"].Value.ToString());
+                double vatPercent = Convert.ToDouble(DGV1.CurrentRow.Cells["MainVat"].Value.ToString());
+                double vat = totalAfterDiscount * vatPercent / 100.0;
+                DGV1.CurrentRow.Cells["Vat"].Value = vat.ToString();
+                DGV1.CurrentRow.Cells["NetAfterVat"].Value = totalAfterDiscount + double.Parse(DGV1.CurrentRow.Cells["Vat"].Value.ToString());
                 DGV1.CurrentRow.Cells["TotalBayPrice"].Value = Convert.ToDouble(DGV1.CurrentRow.Cells["Quantity"].Value) * Convert.ToDouble(DGV1.CurrentRow.Cells["BayPrice"].Value);
                 DGV1.CurrentRow.Cells["Profits"].Value = (double.Parse(DGV1.CurrentRow.Cells["TotalAfterDiscount"].Value.ToString()) - double.Parse(DGV1.CurrentRow.Cells["TotalBayPrice"].Value.ToString())).ToString();
                 SumDgv();
