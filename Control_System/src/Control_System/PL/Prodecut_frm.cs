@@ -214,8 +214,7 @@ namespace Control_System.PL
         {
             try
             {
-                DataTable dataTable = settingInvoice_Cls.Details_Setting();
-                if (dataTable.Rows.Count > 0)
+                if (settingInvoice_Cls.Details_Setting().Rows.Count > 0)
                 {
                     settingInvoice_Cls.Update_Setting_Using_Unit("1", true, combFiestUnit.Text);
                 }
@@ -229,10 +228,9 @@ namespace Control_System.PL
         {
             try
             {
-                DataTable dataTable = settingInvoice_Cls.Details_Setting();
                 // Settings row "1" is written only when a settings row exists. The cached static
                 // is updated too, so the rest of the program sees the change without a reload.
-                if (dataTable.Rows.Count > 0)
+                if (settingInvoice_Cls.Details_Setting().Rows.Count > 0)
                 {
                     cls.Update_ISGenrateBarcode("1", chISGenrateBarcode.Checked);
                     BillSetting_cls.ISGenrateBarcode = chISGenrateBarcode.Checked;
@@ -908,13 +906,13 @@ namespace Control_System.PL
             {
                 if (settingInvoice_Cls.Details_Setting().Rows.Count > 0)
                 {
-                    string cATID = "";
+                    string categoryID = "";
                     // With no category selected, category defaulting is switched off and the
                     // stored id is cleared.
                     if (combGroup.SelectedItem != null)
                     {
-                        cATID = combGroup.SelectedValue.ToString();
-                        settingInvoice_Cls.Update_Setting_UsingCategory("1", true, cATID);
+                        categoryID = combGroup.SelectedValue.ToString();
+                        settingInvoice_Cls.Update_Setting_UsingCategory("1", true, categoryID);
                     }
                     else
                     {
