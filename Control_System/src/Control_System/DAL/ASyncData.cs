@@ -68,7 +68,7 @@ namespace Control_System.DAL
         /// </summary>
         private bool start_Order_table_dependency()
         {
-            bool flag;
+            bool started;
             try
             {
                 orders_table_dependency = new SqlTableDependency<DependedcyName>
@@ -78,13 +78,13 @@ namespace Control_System.DAL
                 // Passes 120 and 180 to Start; with this library they are the listener timeout and
                 // watchdog timeout in seconds.
                 orders_table_dependency.Start(120,180);
-                 flag = true;
+                 started = true;
             }
             catch (Exception)
             {
-                flag = false;
+                started = false;
             }
-            return flag;
+            return started;
         }
         private void Prodecuts_table_dependency_OnError(object sender, ErrorEventArgs e)
         {
