@@ -15,7 +15,7 @@ namespace Control_System.UControle
         /// <summary>
         /// The Tag names the form class to open, for example "SettingInvoice_frm".
         /// </summary>
-        void Opne_Click(object sender, EventArgs e) { var MyTag = (((Control)sender).Tag).ToString(); checkOpen(MyTag); }
+        void Opne_Click(object sender, EventArgs e) { checkOpen(((Control)sender).Tag.ToString()); }
 
         void checkOpen(string FormName)
         {
@@ -29,20 +29,20 @@ namespace Control_System.UControle
                 {
                     // Only the first type in this assembly with that simple name is used. An
                     // unknown name does nothing.
-                    Type close_type = System.Linq.Enumerable.FirstOrDefault<Type>(System.Reflection.Assembly.GetExecutingAssembly().GetTypes(), (Type x) => x.Name == FormName);
-                    if (close_type == null)
+                    Type formType = System.Reflection.Assembly.GetExecutingAssembly().GetTypes().FirstOrDefault(x => x.Name == FormName);
+                    if (formType == null)
                     {
                         return;
                     }
                     else
                     {
-                        Form openFriend = Activator.CreateInstance(close_type) as Form;
+                        Form form = Activator.CreateInstance(formType) as Form;
                         PL.frmMain frmMainOpen = (System.Windows.Forms.Application.OpenForms["frmMain"]) as PL.frmMain;
                         // Owned by the main window, the new form stays above it and minimizes with
                         // it. If frmMain is not open, the form has no owner.
-                        openFriend.Owner = System.Windows.Forms.Application.OpenForms["frmMain"];
-                        openFriend.Show();
-                        openFriend.BringToFront();
+                        form.Owner = System.Windows.Forms.Application.OpenForms["frmMain"];
+                        form.Show();
+                        form.BringToFront();
                         this.Hide();
                     }
                 }

@@ -15,7 +15,7 @@ namespace Control_System.UControle
         /// Each button wired here must have a Tag holding a form class name. A null Tag throws
         /// here, outside the try.
         /// </summary>
-        void Opne_Click(object sender, EventArgs e) {  var MyTag = (((Control)sender).Tag).ToString(); checkOpen(MyTag); }
+        void Opne_Click(object sender, EventArgs e) {  checkOpen(((Control)sender).Tag.ToString()); }
 
         /// <summary>
         /// If the form is already open, restore it rather than open a second copy. OpenForms is
@@ -31,18 +31,18 @@ namespace Control_System.UControle
                 }
                 else
                 {
-                    Type close_type = System.Linq.Enumerable.FirstOrDefault<Type>(System.Reflection.Assembly.GetExecutingAssembly().GetTypes(), (Type x) => x.Name == FormName);
-                    if (close_type == null)
+                    Type formType = System.Reflection.Assembly.GetExecutingAssembly().GetTypes().FirstOrDefault(x => x.Name == FormName);
+                    if (formType == null)
                     {
                         return;
                     }
                     else
                     {
                         // The form type needs a parameterless constructor.
-                        Form openFriend = Activator.CreateInstance(close_type) as Form;
+                        Form form = Activator.CreateInstance(formType) as Form;
                         PL.frmMain frmMainOpen = (System.Windows.Forms.Application.OpenForms["frmMain"]) as PL.frmMain;
-                        openFriend.Owner = frmMainOpen;
-                        openFriend.Show();
+                        form.Owner = frmMainOpen;
+                        form.Show();
                         this.Hide();
                     }
                 }
