@@ -37,7 +37,6 @@ namespace Control_System.UControle
                     else
                     {
                         Form form = Activator.CreateInstance(formType) as Form;
-                        PL.frmMain frmMainOpen = (System.Windows.Forms.Application.OpenForms["frmMain"]) as PL.frmMain;
                         // Owned by the main window, the new form stays above it and minimizes with
                         // it. If frmMain is not open, the form has no owner.
                         form.Owner = System.Windows.Forms.Application.OpenForms["frmMain"];
