@@ -148,8 +148,8 @@ namespace Control_System.DAL
                             {
                                 foreach (BillSales_frm frm in MainParentFrm.OwnedForms.Where(i => i.Name == "BillSales_frm"))
                                 {
-                                    UControle.txtProduct btn = (UControle.txtProduct)frm.Controls.Find("txtSearch", true).ElementAt(0);
-                                    btn.LoadData();
+                                    UControle.txtProduct search = (UControle.txtProduct)frm.Controls.Find("txtSearch", true).ElementAt(0);
+                                    search.LoadData();
                                 }
                             }
                             break;
@@ -163,8 +163,8 @@ namespace Control_System.DAL
                             {
                                 foreach (BillSales_frm frm in MainParentFrm.OwnedForms.Where(i => i.Name == "BillSales_frm"))
                                 {
-                                    UControle.txtProduct btn = (UControle.txtProduct)frm.Controls.Find("txtSearch", true).ElementAt(0);
-                                    btn.LoadData();
+                                    UControle.txtProduct search = (UControle.txtProduct)frm.Controls.Find("txtSearch", true).ElementAt(0);
+                                    search.LoadData();
                                 }
                             }
                             break;
@@ -228,7 +228,7 @@ namespace Control_System.DAL
                                     ///update prodecuts balance in table and static data
                                     foreach (DataRow item in dttmporderdet.Rows)
                                     {
-                                        string P = $@"SELECT    ISNULL( sum(QtyConverter),0) Qty, OrderDetails.StoreID StoreID,   Prodecuts.ProdecutID, Prodecuts.ProdecutName, Prodecuts.FiestUnit, Prodecuts.FiestUnitOperating, Prodecuts.FiestUnitFactor, Prodecuts.FiestUnitBarcode, Prodecuts.FiestUnitPrice1, Prodecuts.FiestUnitPrice2, 
+                                        string query = $@"SELECT    ISNULL( sum(QtyConverter),0) Qty, OrderDetails.StoreID StoreID,   Prodecuts.ProdecutID, Prodecuts.ProdecutName, Prodecuts.FiestUnit, Prodecuts.FiestUnitOperating, Prodecuts.FiestUnitFactor, Prodecuts.FiestUnitBarcode, Prodecuts.FiestUnitPrice1, Prodecuts.FiestUnitPrice2, 
                          Prodecuts.FiestUnitPrice3, Prodecuts.Vat, Prodecuts.VatType FROM Prodecuts left JOIN
                          OrderDetails ON Prodecuts.ProdecutID = OrderDetails.ProdecutID
                             where Prodecuts.ProdecutID ={item["ProdecutID"].ToInt()}
@@ -238,7 +238,7 @@ namespace Control_System.DAL
                                         // stores returns several rows, and all of them replace the
                                         // product's cached rows. For example, 5 units in store 1 and
                                         // 3 in store 2 leave two cached rows, 5 and 3.
-                                        dt = await Task.Run(() => asyncdataAccessLayer.ExecteRader(P, CommandType.Text, new SqlParameter[] { }));
+                                        dt = await Task.Run(() => asyncdataAccessLayer.ExecteRader(query, CommandType.Text, new SqlParameter[] { }));
                                         foreach (DataRow old in StaticData.ProductDt.Select("ProdecutID=" + item["ProdecutID"].ToInt())) StaticData.ProductDt.Rows.Remove(old);
                                         foreach (DataRow row in dt.Rows) StaticData.ProductDt.ImportRow(row);
                                     }
@@ -246,8 +246,8 @@ namespace Control_System.DAL
                                     {
                                         foreach (BillSales_frm frm in MainParentFrm.OwnedForms.Where(i => i.Name == "BillSales_frm"))
                                         {
-                                            UControle.txtProduct btn = (UControle.txtProduct)frm.Controls.Find("txtSearch", true).ElementAt(0);
-                                            btn.LoadData();
+                                            UControle.txtProduct search = (UControle.txtProduct)frm.Controls.Find("txtSearch", true).ElementAt(0);
+                                            search.LoadData();
                                         }
                                     }
                                     break;
