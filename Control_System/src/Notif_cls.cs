@@ -11,7 +11,7 @@ FROM            dbo.Maintenance INNER JOIN
                          dbo.Customers ON dbo.Maintenance.CustomerID = dbo.Customers.CustomerID ";
     public DataTable Rpt_Maintenance(string search)
     {
-        string Query2 = @"SELECT        dbo.Users.EmpName, dbo.DamagedType.DamagedTypeName, dbo.Maintenance.*, dbo.Customers.CustomerName, dbo.Customers.Phone, dbo.Customers.Phone2
+        string SearchQuery = @"SELECT        dbo.Users.EmpName, dbo.DamagedType.DamagedTypeName, dbo.Maintenance.*, dbo.Customers.CustomerName, dbo.Customers.Phone, dbo.Customers.Phone2
 FROM            dbo.Maintenance INNER JOIN
                          dbo.Users ON dbo.Maintenance.UserID = dbo.Users.ID INNER JOIN
                          dbo.DamagedType ON dbo.Maintenance.DamagedTypeID = dbo.DamagedType.DamagedTypeID INNER JOIN
@@ -20,7 +20,7 @@ and  convert(nvarchar,MaintenanceID)+DeviceTypeID+dbo.DamagedType.DamagedTypeNam
 
         // The status filter is appended after the join, so only jobs with DeviceStatus 1 or 4
         // match, and the search pattern is part of the join condition.
-        return ExecteRader(Query2 + " where DeviceStatus=@DeviceStatus or DeviceStatus=@DeviceStatus2", CommandType.Text, Parameter("@DeviceStatus", SqlDbType.SmallInt, 1), Parameter("@DeviceStatus2", SqlDbType.SmallInt, 4), Parameter("@search", SqlDbType.NVarChar, search));
+        return ExecteRader(SearchQuery + " where DeviceStatus=@DeviceStatus or DeviceStatus=@DeviceStatus2", CommandType.Text, Parameter("@DeviceStatus", SqlDbType.SmallInt, 1), Parameter("@DeviceStatus2", SqlDbType.SmallInt, 4), Parameter("@search", SqlDbType.NVarChar, search));
     }
 
     public string Count_Maintenance()
