@@ -52,7 +52,7 @@ namespace Control_System.RPT.Reports
                 Date = x.Field<DateTime>("MyDate"),
                 Qty = Task.Run(() => order_Cls.Balence_Prodecut(x.Field<Int32>("ProdecutID").ToString(),StoreId?.ToString())).Result
             }).Skip(skip).ToList();
-            Pen frm = new Pen(Color.Black, 0.3F);
+            Pen pen = new Pen(Color.Black, 0.3F);
             int i = 1;
             // This starts false and turns true only when rows remain past this page, which ends
             // the print loop on the last page.
@@ -97,7 +97,7 @@ namespace Control_System.RPT.Reports
                 }
             }
 
-            frm.Dispose();
+            pen.Dispose();
             Footer(e);
 
 
@@ -113,14 +113,14 @@ namespace Control_System.RPT.Reports
         /// </summary>
         private void DrawHeader(PrintPageEventArgs e, IEnumerable<Rectangle> rec)
         {
-            Pen frm = new Pen(Color.Black, 0.3F);
-            e.Graphics.DrawRectangle(frm, rec.First());
-            e.Graphics.DrawRectangle(frm, rec.Skip(1).First());
-            e.Graphics.DrawRectangle(frm, rec.Skip(2).First());
-            e.Graphics.DrawRectangle(frm, rec.Skip(3).First());
+            Pen pen = new Pen(Color.Black, 0.3F);
+            e.Graphics.DrawRectangle(pen, rec.First());
+            e.Graphics.DrawRectangle(pen, rec.Skip(1).First());
+            e.Graphics.DrawRectangle(pen, rec.Skip(2).First());
+            e.Graphics.DrawRectangle(pen, rec.Skip(3).First());
           
 
-            frm.Dispose();
+            pen.Dispose();
             using (var brush = new SolidBrush(Color.Red))
             using (var format = new StringFormat() { Alignment = StringAlignment.Center, LineAlignment = StringAlignment.Center })
             {
