@@ -21,7 +21,7 @@ namespace Green
     public class GreenComboBox : Green.BaseIcon, IMessageFilter
     {
         public event EventHandler DropDownChange;
-        public event EventHandler<SelectedChangeEventHandler> SelectedIndexChanged;
+        public event EventHandler<SelectedChangeEventArgs> SelectedIndexChanged;
         public event EventHandler AddClick;
 
         public bool ShowButton { get; set; } = true;
@@ -29,7 +29,7 @@ namespace Green
         public virtual void OnAddClick(object sender, EventArgs e)
         {
         }
-        public virtual void OnSelectedChanged(object sender, SelectedChangeEventHandler e)
+        public virtual void OnSelectedChanged(object sender, SelectedChangeEventArgs e)
         {
         }
         public virtual void OnDropDownChange(object sender, EventArgs e)
@@ -50,7 +50,7 @@ namespace Green
             // Listbox_SelectedIndexChanged and DropDownStatus. Assigning them here with = replaces
             // anything attached earlier, so handlers must be added with += after construction.
             AddClick = new EventHandler(OnAddClick);
-            SelectedIndexChanged = new EventHandler<SelectedChangeEventHandler>(OnSelectedChanged);
+            SelectedIndexChanged = new EventHandler<SelectedChangeEventArgs>(OnSelectedChanged);
             DropDownChange = new EventHandler(OnDropDownChange);
             IconIsShow = true;
             IconAlign = ContentAlignment.MiddleRight;
@@ -136,7 +136,7 @@ namespace Green
                 {
                     Id = frm.Listbox.SelectedValue.ToString();
                 }
-                SelectedIndexChanged.Invoke(this, new SelectedChangeEventHandler() { SelectedIndex = frm.Listbox.SelectedIndex, SelectedValue = Id.ToString(), Text = frm.Listbox.Text });
+                SelectedIndexChanged.Invoke(this, new SelectedChangeEventArgs() { SelectedIndex = frm.Listbox.SelectedIndex, SelectedValue = Id.ToString(), Text = frm.Listbox.Text });
                 Invalidate();
             }
 

@@ -16,11 +16,11 @@ namespace Green
     [DefaultEvent("SelectedIndexChanged")]
     public class GreenListBoxImage : BaseContaner
     {
-        public event EventHandler<SelectedChangeEventHandler> SelectedIndexChanged;
-        public virtual void OnSelectedChanged(object sender, SelectedChangeEventHandler e) { }
+        public event EventHandler<SelectedChangeEventArgs> SelectedIndexChanged;
+        public virtual void OnSelectedChanged(object sender, SelectedChangeEventArgs e) { }
 
-        public event EventHandler<SelectedChangeEventHandler> MouseMoveTextChanged;
-        public virtual void OnMouseMoveTextChanged(object sender, SelectedChangeEventHandler e) { }
+        public event EventHandler<SelectedChangeEventArgs> MouseMoveTextChanged;
+        public virtual void OnMouseMoveTextChanged(object sender, SelectedChangeEventArgs e) { }
         public GreenListBoxImage()
         {
             // The virtual handlers are assigned as each event's initial delegate, so the event is
@@ -88,7 +88,7 @@ namespace Green
                     selectedValue = null;
                     // Subscribers get two events here: one from the SelectedIndex setter above,
                     // and this one, whose SelectedValue is an empty string rather than null.
-                    SelectedIndexChanged(this, new SelectedChangeEventHandler { SelectedIndex = -1, Text = "", SelectedValue = "" });
+                    SelectedIndexChanged(this, new SelectedChangeEventArgs { SelectedIndex = -1, Text = "", SelectedValue = "" });
                 }
                 Invalidate();
             }
@@ -196,7 +196,7 @@ namespace Green
                     {
                         SelectedValue = null;
                         Text = string.Empty;
-                        SelectedIndexChanged(this, new SelectedChangeEventHandler { SelectedIndex = value, Text = string.Empty, SelectedValue = null });
+                        SelectedIndexChanged(this, new SelectedChangeEventArgs { SelectedIndex = value, Text = string.Empty, SelectedValue = null });
                         Invalidate();
                         return;
                     }
@@ -211,7 +211,7 @@ namespace Green
                             Text = Name;
                             SelectedValue = Id;
                             Text = Name;
-                            SelectedIndexChanged(this, new SelectedChangeEventHandler { SelectedIndex = _SelectedIndex, Text = Name, SelectedValue = Id });
+                            SelectedIndexChanged(this, new SelectedChangeEventArgs { SelectedIndex = _SelectedIndex, Text = Name, SelectedValue = Id });
                             Invalidate();
                         }
                     }
@@ -564,7 +564,7 @@ namespace Green
             if (recs == null || recs.Count == 0) return;
             if (!recs.Any(x => x.Contains(PointToClient(Cursor.Position))))
             {
-                MouseMoveTextChanged(this, new SelectedChangeEventHandler { SelectedIndex = -1, SelectedValue = null, Text = "" });
+                MouseMoveTextChanged(this, new SelectedChangeEventArgs { SelectedIndex = -1, SelectedValue = null, Text = "" });
                 Cursor = Cursors.Default;
                 return;
             }
@@ -574,12 +574,12 @@ namespace Green
                 Cursor = Cursors.Hand;
                 if (index < 0)
                 {
-                    MouseMoveTextChanged(this, new SelectedChangeEventHandler { SelectedIndex = -1, SelectedValue = null, Text = "" });
+                    MouseMoveTextChanged(this, new SelectedChangeEventArgs { SelectedIndex = -1, SelectedValue = null, Text = "" });
                     Cursor = Cursors.Default;
                     return;
                 }
                 var itemActive = RowsDatas.Where(x => x.Index == index).FirstOrDefault();
-                MouseMoveTextChanged(this, new SelectedChangeEventHandler { SelectedIndex = index, SelectedValue = itemActive.Id, Text = itemActive.Name });
+                MouseMoveTextChanged(this, new SelectedChangeEventArgs { SelectedIndex = index, SelectedValue = itemActive.Id, Text = itemActive.Name });
             }
         }
 
@@ -726,7 +726,7 @@ namespace Green
                     {
                         Text = Name;
                         SelectedValue = Id;
-                        SelectedIndexChanged(this, new SelectedChangeEventHandler { SelectedIndex = _SelectedIndex, Text = Name, SelectedValue = Id });
+                        SelectedIndexChanged(this, new SelectedChangeEventArgs { SelectedIndex = _SelectedIndex, Text = Name, SelectedValue = Id });
                     }
                 }
                 else

@@ -242,12 +242,12 @@ namespace Control_System.Tests
             }
         }
 
-        /// <summary>Comparable copy of a SelectedChangeEventHandler.</summary>
+        /// <summary>Comparable copy of a SelectedChangeEventArgs.</summary>
         struct SelectedChangeEventArgsCopy
         {
             public int Index; public string Value; public string Text;
             public SelectedChangeEventArgsCopy(int i, string v, string t) { Index = i; Value = v; Text = t; }
-            public SelectedChangeEventArgsCopy(SelectedChangeEventHandler e) : this(e.SelectedIndex, e.SelectedValue, e.Text) { }
+            public SelectedChangeEventArgsCopy(SelectedChangeEventArgs e) : this(e.SelectedIndex, e.SelectedValue, e.Text) { }
         }
     }
 }
