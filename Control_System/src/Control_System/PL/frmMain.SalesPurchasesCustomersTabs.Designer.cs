@@ -457,7 +457,7 @@ namespace Control_System.PL {
             this.btnReturnSales.PaddingIcon = new System.Windows.Forms.Padding(0, 0, 5, 0);
             this.btnReturnSales.PaddingText = new System.Windows.Forms.Padding(0, 0, 30, 0);
             this.btnReturnSales.Radius = 10;
-            this.btnReturnSales.Shape = ((Green.BaseControls.GreenShape)(4));
+            this.btnReturnSales.Shape = Green.BaseControls.GreenShape.rounded;
             this.btnReturnSales.Side = 8;
             this.btnReturnSales.Tag = "BillSalesR_frm";
             this.btnReturnSales.TextColorIsActive = System.Drawing.Color.White;
