@@ -326,7 +326,7 @@ namespace Control_System.PL
                     if (merged)
                         continue;
                     // The first AVG value, scaled by the first unit's operating factor, is
-                    // overwritten on line 322, so the value passed on is the date-based average.
+                    // overwritten where BayAvg is set below, so the value passed on is the date-based average.
                     var AVG = AVG_cls.AVG(item.Id, null) * (ExtentionMethed_cls.ToDouble(item.FiestUnitOperating));
                     item.LastPurhasePrice = Prodecut_CLS.GetLastPurchasePrice(item.Id.ToString());
 
