@@ -136,7 +136,7 @@ namespace Green
                 {
                     Id = frm.Listbox.SelectedValue.ToString();
                 }
-                SelectedIndexChanged.Invoke(this, new SelectedChangeEventArgs() { SelectedIndex = frm.Listbox.SelectedIndex, SelectedValue = Id.ToString(), Text = frm.Listbox.Text });
+                SelectedIndexChanged.Invoke(this, new SelectedChangeEventArgs() { SelectedIndex = frm.Listbox.SelectedIndex, SelectedValue = Id, Text = frm.Listbox.Text });
                 Invalidate();
             }
 
