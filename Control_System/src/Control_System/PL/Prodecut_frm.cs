@@ -518,12 +518,12 @@ namespace Control_System.PL
                     combUnit.BackColor = Color.Pink;
                     combUnit.Focus();
                 }
-                else if (txtQuantity.Text == "" || Convert.ToDouble(txtQuantity.Text) <= Convert.ToDouble(0))
+                else if (txtQuantity.Text == "" || Convert.ToDouble(txtQuantity.Text) <= 0)
                 {
                     txtQuantity.BackColor = Color.Pink;
                     txtQuantity.Focus();
                 }
-                else if (txtPrice.Text == "" || Convert.ToDouble(txtPrice.Text) <= Convert.ToDouble(0))
+                else if (txtPrice.Text == "" || Convert.ToDouble(txtPrice.Text) <= 0)
                 {
                     txtPrice.BackColor = Color.Pink;
                     txtPrice.Focus();
